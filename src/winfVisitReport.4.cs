@@ -1,0 +1,22 @@
+namespace VellaNo.Presentation.Windows.ServiceManagement {
+    using System.Windows.Forms;
+    using VellaNo.Business.ServiceManagement;
+    using VellaNo.Entities.CMCore;
+    using VellaNo.Entities.CRM;
+    using VellaNo.Global.Objects;
+    using VellaNo.Global.Objects.Controls;
+    using VellaNo.Global.Properties;
+    using VellaNo.Global.Utilities;
+    using VellaNo.Presentation.Windows.Controls;
+    using VellaNo.Resources.Images;
+
+    public sealed partial class winfVisitReport : tmpltTransaction {
+        #region VARIABLE DECLARATION
+        /// <summary>
+        /// Assignment states with explicit numeric values, so each member keeps its number; values
+        /// 0 and 1 are not named here.
+        /// </summary>
+        private enum AssignStatus { Pending = 2, Close = 3 }
+        #endregion VARIABLE DECLARATION
+    }
+}
