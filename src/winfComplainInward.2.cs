@@ -3,17 +3,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
-using BusinessEntities = VellaNo.Entities;
-using VellaNo.Entities;
-using VellaNo.Entities.Repository;
-using VellaNo.Resources;
 using VellaNo.Business.Logic;
 using VellaNo.Global;
-using VellaNo.Global.Repository;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.Resources;
-using VellaNo.Controls;
-using VellaNo.Presentation.Global;
 namespace VellaNo.Presentation.Windows.ServiceManagement
 {
     public sealed partial class winfComplainInward : tmpltTransaction

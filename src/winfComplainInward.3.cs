@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VellaNo.Business;
 using VellaNo.Business.Logic;
-using VellaNo.Entities;
 using VellaNo.Global;
 using System.Data;
 using System.Windows.Forms;

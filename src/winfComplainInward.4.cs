@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
@@ -10,29 +9,15 @@ using System.Text;
 using System.Windows.Forms;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Global;
-using VellaNo.Global.GlobalRepository;
+using static VellaNo.Global.GlobalRepository;
 using VellaNo.Business.Logic;
 using VellaNo.Business.Entitites;
-using VellaNo.Global.MessageRepository;
 using VellaNo.Presentation.Windows.Resources;
-using VellaNo.Presentation.Windows.ServiceManagement.ConfigurationFiles;
-using VellaNo.Presentation.Windows.TransactionManagementInventory;
-using VellaNo.Presentation.Windows.AppInterface;
-using VellaNo.Presentation.Windows.CrossDocking;
 
 namespace VellaNo.Presentation.Windows.ServiceManagement
 {
-    public sealed class winfComplainInward : tmpltTransaction
+    public sealed partial class winfComplainInward : tmpltTransaction
     {
-        private DataTable pvdtComplainInwardDetails;
-        private DataTable pvdtComplainInwardMaterialRequest;
-        private DataSet pvdsComplainInwardDetails;
-        private bool isUsed;
-
-        CMDataGridViewDescriptive dgvComplainDetails;
-            CMDataGridViewDescriptive dgvComplainMaterialRequest;
-            RadioButton rdoSuggestedSpares;
-            RadioButton rdoIssueToParty;
         #region
 
         private void dgvComplainMaterialRequest_DataGridView_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -313,10 +298,6 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             }
         }
 
-        ComplainInward oComplainInward;
-        ComplainInward oComplainInwardTraceInformation;
-        DataTable dtComplainAreaCauseAction;
-        ComplainInwardAreaCauseAction oComplainInwardAreaCauseActionTraceInformation;
         private void dgvComplainDetails_DataGridView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try

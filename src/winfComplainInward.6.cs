@@ -1,17 +1,11 @@
 using VellaNo.Business.Logic;
-using VellaNo.Controls;
-using VellaNo.Entities.VellaNo.Entities;
 using VellaNo.Global;
-using VellaNo.Presentation.Admin;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Resources.Resources.Admin.CommonResources;
 using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using VellaNo.Controls.EventsAndDelegates;
 using System.Reflection;
-using VellaNo.Controls.Validation;
 
 namespace VellaNo.Presentation.Windows.ServiceManagement
 {

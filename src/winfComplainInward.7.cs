@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using VellaNo.Global;
-using VellaNo.Entities;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Business;
 
 namespace VellaNo.Presentation.Windows.ServiceManagement
 {

@@ -5,12 +5,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
-using VellaNo.Business.BusinessManager;
 using VellaNo.Business.Entitites;
-using VellaNo.Entities;
 using VellaNo.Global;
 using VellaNo.Presentation.Windows.Controls;
-using VellaNo.Resources;
 
 namespace VellaNo.Presentation.Windows.ServiceManagement
 {
@@ -145,32 +142,5 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         }
         #endregion
 
-        #region Enums
-
-        /// <summary>
-        /// Types of priorty
-        /// </summary>
-        public enum TypeOfPriority
-        {
-            /// <summary>
-            /// Low, Medium and High take the underlying values 0, 1 and 2 in declaration order, so
-            /// reordering them changes those values.
-            /// </summary>
-            Low,
-            Medium,
-            High
-        }
-
-        /// <summary>
-        /// Types of complaints
-        /// </summary>
-        public enum ComplainType
-        {
-            Complain,
-            Visit
-
-        }
-
-        #endregion
     }
 }

@@ -32,12 +32,14 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             Text = "Service Management - " + SessionInformation.UserName;
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1200, 860);
             WindowState = FormWindowState.Maximized;
             MenuStrip menu = new MenuStrip();
             mnuService = new ToolStripMenuItem("&Service");
             menu.Items.Add(mnuService);
             MainMenuStrip = menu;
             Controls.Add(menu);
+            AddEntry("Complaint &Inward", () => new winfComplainInward(GlobalRepository.FormMode.Add, 1, ComplainInwardFormId));
         }
 
         /// <summary>

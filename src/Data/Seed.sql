@@ -9,3 +9,70 @@ INSERT INTO AccountMaster (AccountMasterId, AccountName, AccountType, Address1, 
 INSERT INTO AccountMaster (AccountMasterId, AccountName, AccountType, Address1, Address2, PinCode) VALUES (3, 'Acme Traders', 'Party', '12 Market Road', 'Town', '400010');
 INSERT INTO ShippingAddress (ShippingAddressId, AccountMasterId, Address1, Address2, Address3) VALUES (1, 3, 'Acme Warehouse', 'Dock 4', 'Town');
 INSERT INTO UserMaster (UserMasterId, UserName, AccountMasterId, IsAdminExecutive) VALUES (1, 'admin', 1, 0);
+-- Items, a default consumption master with its areas, causes and actions, a sales invoice and an AMC.
+INSERT INTO ItemMaster (ItemMasterId, ItemCode, ItemName, ProductCode, DesignNo, AlternateItemName, Unit, AlternateUnit, ConversionFactor, StockMaintain, WarrantyMonths) VALUES
+ (1, 'WP100', 'Water Purifier WP100', 'P-WP100', 'D1', 'Purifier', 'Nos', 'Box', 1, 0, 12),
+ (2, 'AC200', 'Air Conditioner AC200', 'P-AC200', 'D2', 'Split AC', 'Nos', 'Set', 1, 0, 12),
+ (3, 'FLT10', 'Filter Cartridge', 'P-FLT10', 'D3', 'Cartridge', 'Nos', 'Box', 1, 1, 0);
+INSERT INTO ConsumptionMaster (ConsumptionMasterId, ParentItemMasterId, DefaultConsumption) VALUES (1, 1, 1), (2, 2, 1);
+INSERT INTO ConsumptionAreaCauseAction (ConsumptionMasterId, Area, Cause, Action) VALUES
+ (1, 'Filter', 'Clogged', 'Replace cartridge'), (1, 'Filter', 'Leak', 'Tighten housing'), (1, 'Pump', 'No pressure', 'Replace pump'),
+ (2, 'Cooling', 'Low gas', 'Refill gas'), (2, 'Cooling', 'Dirty coil', 'Clean coil');
+INSERT INTO SalesInvoice (SalesInvoiceId, DocumentNo, DocumentDate, CompanyMasterId, BranchGodownMasterId, PartyAccountMasterId, ShippingAddressId, ConsigneeAccountMasterId, TermsAndCondition1, TermsAndCondition2) VALUES
+ (1, 'SI0001', '2026-05-10 00:00:00', 1, 1, 3, 1, 0, 'Warranty of twelve months from the invoice date.', 'Service at the shipping address.');
+INSERT INTO SalesInvoiceDetails (SalesInvoiceDetailsId, SalesInvoiceId, ItemMasterId, BatchNo, Quantity, PackingNo, PackingDetails, Remarks, DetailDescription) VALUES
+ (1, 1, 1, 'B1001', 1, 'PK1', 'Carton', '', 'Purifier with stand');
+INSERT INTO AMC (AMCId, DocumentNo, DocumentDate, CompanyMasterId, BranchGodownMasterId, PartyAccountMasterId, TermsAndCondition1, TermsAndCondition2) VALUES
+ (1, 'AMC0001', '2026-04-15 00:00:00', 1, 1, 3, 'Two preventive visits a year.', 'Parts charged extra.');
+INSERT INTO AMCDetails (AMCDetailsId, AMCId, ItemMasterId, SerialNo, Quantity, FromDate, ToDate) VALUES (1, 1, 2, 'S5001', 1, '2026-04-15 00:00:00', '2027-04-14 00:00:00');
+INSERT INTO CodeGeneration (CompanyMasterId, FormId, Prefix, LastNumber, Width) VALUES (1, 101, 'CI', 0, 5), (1, 102, 'CM', 0, 5), (1, 103, 'VR', 0, 5);
+-- Grid column setup of the complaint inward (form 101).
+INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, DisplayOrder) VALUES
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'ItemName', 'Item Name', 'String', 'Search', 0, 1, '', 'SELECT IM.ItemMasterId, IM.ItemName, IM.ItemCode, IM.ProductCode, IM.DesignNo, IM.AlternateItemName FROM ItemMaster IM WHERE 1 = 1', 1),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'ItemCode', 'Item Code', 'String', 'Search', 0, 1, '', 'SELECT IM.ItemMasterId, IM.ItemCode, IM.ItemName, IM.ProductCode, IM.DesignNo, IM.AlternateItemName FROM ItemMaster IM WHERE 1 = 1', 2),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'PartyName', 'Party Name', 'String', 'Search', 0, 1, '', 'SELECT AM.AccountMasterId AS PartyAccountMasterId, AM.AccountName AS PartyName FROM AccountMaster AM WHERE AM.AccountType = ''Party''', 3),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'BatchNo', 'Batch / Serial No', 'String', 'Search', 0, 1, '', 'SELECT R.ItemMasterId, R.BatchNo, R.PartyAccountMasterId FROM (SELECT SID.BatchNo, SID.ItemMasterId, SI.PartyAccountMasterId, SI.SalesInvoiceId AS ReferenceId FROM SalesInvoiceDetails SID INNER JOIN SalesInvoice SI ON SI.SalesInvoiceId = SID.SalesInvoiceId WHERE IFNULL(SID.TableName, '''') = '''' UNION ALL SELECT AD.SerialNo, AD.ItemMasterId, A.PartyAccountMasterId, A.AMCId FROM AMCDetails AD INNER JOIN AMC A ON A.AMCId = AD.AMCId) R WHERE 1 = 1', 4),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'SearchBatchNo', 'Invoice / AMC No', 'String', 'Search', 0, 1, '', 'SELECT R.ItemMasterId, R.SearchBatchNo, R.PartyAccountMasterId, R.BatchNo FROM (SELECT SI.DocumentNo AS SearchBatchNo, SID.BatchNo, SID.ItemMasterId, SI.PartyAccountMasterId, SI.SalesInvoiceId AS ReferenceId FROM SalesInvoiceDetails SID INNER JOIN SalesInvoice SI ON SI.SalesInvoiceId = SID.SalesInvoiceId WHERE IFNULL(SID.TableName, '''') = '''' UNION ALL SELECT A.DocumentNo, AD.SerialNo, AD.ItemMasterId, A.PartyAccountMasterId, A.AMCId FROM AMCDetails AD INNER JOIN AMC A ON A.AMCId = AD.AMCId) R WHERE 1 = 1', 5),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'Quantity', 'Quantity', 'Decimal', 'Text', 0, 1, '', '', 6),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'Unit', 'Unit', 'String', 'Combo', 0, 1, '', '', 7),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'ComplainNo', 'Complain No', 'String', 'Text', 0, 1, '', '', 8),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'ComplainType', 'Complain Type', 'String', 'Combo', 0, 1, '', '', 9),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'PriorityValue', 'Priority', 'String', 'Combo', 0, 1, '', '', 10),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'ExpectedScheduleDate', 'Expected Schedule Date', 'DateTime', 'Date', 0, 1, '', '', 11),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'ScheduleToEmployee', 'Schedule To Employee', 'Boolean', 'Check', 0, 1, '', '', 12),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'EmployeeName', 'Employee Name', 'String', 'Search', 0, 1, '', 'SELECT AM.AccountMasterId AS EmployeeAccountMasterId, AM.AccountName AS EmployeeName FROM AccountMaster AM WHERE AM.AccountType = ''Employee''', 13),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'ComplainAddress', 'Complain Address', 'String', 'Text', 0, 1, '', '', 14),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'WarrantyStatus', 'Warranty Status', 'String', 'Text', 1, 1, '', '', 15),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'Remarks', 'Remarks', 'String', 'Text', 0, 1, '', '', 16),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'Status', 'Status', 'String', 'Text', 1, 1, 'Open', '', 17),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'ProductCode', 'Product Code', 'String', 'Text', 1, 0, '', '', 20),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'DesignNo', 'Design No', 'String', 'Text', 1, 0, '', '', 21),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'AlternateItemName', 'Alternate Item Name', 'String', 'Text', 1, 0, '', '', 22),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'PackingNo', 'Packing No', 'String', 'Text', 0, 0, '', '', 23),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'PackingDetails', 'Packing Details', 'String', 'Text', 0, 0, '', '', 24),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'DetailDescription', 'Description', 'String', 'Text', 0, 0, '', '', 25),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'TableName', 'Source', 'String', 'Text', 1, 0, '', '', 26),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'TransactionMode', 'Mode', 'String', 'Text', 1, 0, '', '', 27),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'ExtraUnit', 'Unit', 'String', 'Text', 1, 0, '', '', 28),
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'AlternateUnit', 'Alternate Unit', 'String', 'Text', 1, 0, '', '', 29);
+INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, DisplayOrder)
+ SELECT 101, 'ComplainInward_Details', 'ComplainInwardDetails', column1, column1, column2, 'Text', 1, 0, column3, '', 30 FROM (VALUES
+ ('ComplainInwardDetailsId', 'Decimal', ''), ('ComplainInwardId', 'Decimal', ''), ('ItemMasterId', 'Decimal', ''), ('PartyAccountMasterId', 'Decimal', ''), ('ReferenceId', 'Decimal', ''), ('ReferenceDetailsId', 'Decimal', ''), ('HeaderId', 'Decimal', ''),
+ ('ShippingAddressId', 'Decimal', ''), ('ConsigneeAccountMasterId', 'Decimal', ''), ('EmployeeAccountMasterId', 'Decimal', ''), ('ConsumptionMasterId', 'Decimal', ''), ('CompanyMasterId', 'Decimal', ''), ('ConversionFactor', 'Decimal', '1'),
+ ('SourceFormId', 'Int16', ''), ('StockMaintain', 'Int16', ''), ('Priority', 'Int32', ''), ('IsUsed', 'Int32', ''), ('Locked', 'Int32', ''), ('MaterialRequisitionType', 'Boolean', ''), ('DetailsId', 'Decimal', ''), ('UniqueId', 'Int32', ''));
+INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, DisplayOrder) VALUES
+ (101, 'ComplainInward_MaterialRequestDetails', 'ComplainInwardMaterialRequest', 'ItemName', 'Item Name', 'String', 'Search', 0, 1, '', 'SELECT IM.ItemMasterId, IM.ItemName, IM.Unit AS ExtraUnit, IM.AlternateUnit, IM.Unit FROM ItemMaster IM WHERE 1 = 1', 1),
+ (101, 'ComplainInward_MaterialRequestDetails', 'ComplainInwardMaterialRequest', 'Quantity', 'Quantity', 'Decimal', 'Text', 0, 1, '', '', 2),
+ (101, 'ComplainInward_MaterialRequestDetails', 'ComplainInwardMaterialRequest', 'Unit', 'Unit', 'String', 'Combo', 0, 1, '', '', 3),
+ (101, 'ComplainInward_MaterialRequestDetails', 'ComplainInwardMaterialRequest', 'Remarks', 'Remarks', 'String', 'Text', 0, 1, '', '', 4);
+INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, DisplayOrder)
+ SELECT 101, 'ComplainInward_MaterialRequestDetails', 'ComplainInwardMaterialRequest', column1, column1, column2, 'Text', 1, 0, '', '', 10 FROM (VALUES
+ ('ComplainInwardMaterialRequestId', 'Decimal'), ('ComplainInwardDetailsId', 'Decimal'), ('ReferenceUniqueId', 'Decimal'), ('ItemMasterId', 'Decimal'), ('PendingQuantity', 'Decimal'), ('PartyAccountMasterId', 'Decimal'), ('ExtraUnit', 'String'), ('AlternateUnit', 'String'));
+INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, DisplayOrder) VALUES
+ (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'DocumentNo', 'Document No', 'String', 'Text', 1, 1, '', '', 1),
+ (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'DocumentDate', 'Date', 'DateTime', 'Date', 1, 1, '', '', 2),
+ (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'ComplainNo', 'Complain No', 'String', 'Text', 1, 1, '', '', 3),
+ (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'ItemName', 'Item Name', 'String', 'Text', 1, 1, '', '', 4),
+ (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'BatchNo', 'Batch No', 'String', 'Text', 1, 1, '', '', 5),
+ (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'Remarks', 'Remarks', 'String', 'Text', 1, 1, '', '', 6),
+ (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'Status', 'Status', 'String', 'Text', 1, 1, '', '', 7);

@@ -86,6 +86,45 @@ namespace VellaNo.Business.Logic
         }
 
         /// <summary>
+        /// The grid column setup rows of a form's grid, in display order.
+        /// </summary>
+        public static DataTable GetGridColumnSetup(short formId, string gridName)
+        {
+            try
+            {
+                return Run(null, db => db.GetDataTable("SELECT * FROM GridColumnSetup WHERE FormId = @p0 AND GridName = @p1 ORDER BY DisplayOrder", formId, gridName));
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Rows of a search query (its first column the id, its second the text shown) within the
+        /// condition, whose shown text contains the text typed.
+        /// </summary>
+        public static DataTable Search(string query, string condition, string text)
+        {
+            try
+            {
+                DataTable rows = Run(null, db => db.GetDataTable(query + (string.IsNullOrWhiteSpace(condition) ? string.Empty : " AND (" + condition + ")")));
+                for (int i = rows.Rows.Count - 1; i >= 0; i--)
+                {
+                    if (rows.Rows[i][1].ToString().IndexOf(text ?? string.Empty, StringComparison.OrdinalIgnoreCase) < 0)
+                    {
+                        rows.Rows.RemoveAt(i);
+                    }
+                }
+                return rows;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Runs the work on the given connection, or on a new one that is closed afterwards.
         /// </summary>
         internal static T Run<T>(SqlServer connection, Func<SqlServer, T> work)

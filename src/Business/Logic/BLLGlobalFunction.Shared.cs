@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using VellaNo.Global;
+using VellaNo.Stubs;
+
+namespace VellaNo.Business.Logic
+{
+    /// <summary>
+    /// Numbering, edit locks, user-defined fields and row saving shared by the documents.
+    /// </summary>
+    public static partial class BLLGlobalFunction
+    {
+        #region Numbering
+
+        /// <summary>
+        /// The next code of the company's number series for a form (prefix and zero-padded
+        /// number), taken from the series and stored back.
+        /// </summary>
+        public static string NextDocumentNo(SqlServer db, decimal companyMasterId, short formId)
+        {
+            DataTable series = db.GetDataTable("SELECT CodeGenerationId, Prefix, LastNumber, Width FROM CodeGeneration WHERE CompanyMasterId = @p0 AND FormId = @p1", companyMasterId, formId);
+            if (series.Rows.Count == 0)
+            {
+                db.ExecuteNonQuery("INSERT INTO CodeGeneration (CompanyMasterId, FormId, Prefix, LastNumber, Width) VALUES (@p0, @p1, '', 0, 5)", companyMasterId, formId);
+                series = db.GetDataTable("SELECT CodeGenerationId, Prefix, LastNumber, Width FROM CodeGeneration WHERE CompanyMasterId = @p0 AND FormId = @p1", companyMasterId, formId);
+            }
+            DataRow row = series.Rows[0];
+            int next = Convert.ToInt32(row["LastNumber"]) + 1;
+            db.ExecuteNonQuery("UPDATE CodeGeneration SET LastNumber = @p0 WHERE CodeGenerationId = @p1", next, row["CodeGenerationId"]);
+            return row["Prefix"] + next.ToString(CultureInfo.InvariantCulture).PadLeft(Convert.ToInt32(row["Width"]), '0');
+        }
+
+        #endregion
+
+        #region Locks
+
+        /// <summary>
+        /// Locks a row for this login. Returns the name of the user who already holds it, or an
+        /// empty string when the lock is taken (or already ours).
+        /// </summary>
+        public static string CheckUpdateLoginDetailsTransactionId(string tableName, string uniqueId, decimal loginDetailsTransactionId, int lockType, short formId = 0, bool detailsOnly = false, SqlServer connection = null)
+        {
+            try
+            {
+                return Run(connection, db => Lock(db, tableName, Convert.ToDecimal(uniqueId), loginDetailsTransactionId));
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Locks a header row and the given detail rows (of tableName + "Details") for this login.
+        /// Returns the holder's name when any of them is held by another login.
+        /// </summary>
+        public static string CheckUpdateDetailLoginDetailsTransactionId(string tableName, decimal headerId, string detailIds, decimal loginDetailsTransactionId, SqlServer connection = null)
+        {
+            try
+            {
+                return Run(connection, db =>
+                {
+                    string holder = Lock(db, tableName, headerId, loginDetailsTransactionId);
+                    foreach (string id in detailIds.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        holder = holder != string.Empty ? holder : Lock(db, tableName + "Details", Convert.ToDecimal(id), loginDetailsTransactionId);
+                    }
+                    return holder;
+                });
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Releases the locks this login holds on the listed tables.
+        /// </summary>
+        public static void ClearLoginDetailsTransactionId(string tableNames, decimal loginDetailsTransactionId, SqlServer connection = null, short formId = 0)
+        {
+            try
+            {
+                Run(connection, db =>
+                {
+                    foreach (string table in tableNames.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        db.ExecuteNonQuery("DELETE FROM RecordLock WHERE TableName = @p0 AND LoginDetailsTransactionId = @p1", table.Trim(), loginDetailsTransactionId);
+                    }
+                    return 0;
+                });
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        static string Lock(SqlServer db, string tableName, decimal rowId, decimal loginDetailsTransactionId)
+        {
+            DataTable holder = db.GetDataTable("SELECT RL.LoginDetailsTransactionId, IFNULL(U.UserName, '') AS UserName FROM RecordLock RL LEFT JOIN LoginDetailsTransaction L ON L.LoginDetailsTransactionId = RL.LoginDetailsTransactionId LEFT JOIN UserMaster U ON U.UserMasterId = L.UserMasterId WHERE RL.TableName = @p0 AND RL.RowId = @p1", tableName, rowId);
+            if (holder.Rows.Count > 0)
+            {
+                return Convert.ToDecimal(holder.Rows[0]["LoginDetailsTransactionId"]) == loginDetailsTransactionId ? string.Empty : holder.Rows[0]["UserName"].ToString();
+            }
+            db.ExecuteNonQuery("INSERT INTO RecordLock (TableName, RowId, LoginDetailsTransactionId) VALUES (@p0, @p1, @p2)", tableName, rowId, loginDetailsTransactionId);
+            return string.Empty;
+        }
+
+        #endregion
+
+        #region Rows
+
+        /// <summary>
+        /// Inserts a row into a table, taking the values of the columns both share and then the
+        /// given values; returns the new id.
+        /// </summary>
+        public static decimal InsertRow(SqlServer db, string tableName, DataRow source, IDictionary<string, object> values)
+        {
+            Dictionary<string, object> fields = RowValues(db, tableName, source, values);
+            List<string> names = fields.Keys.ToList();
+            db.ExecuteNonQuery("INSERT INTO " + tableName + " (" + string.Join(", ", names) + ") VALUES (" + string.Join(", ", names.Select((n, i) => "@p" + i)) + ")", names.Select(n => fields[n]).ToArray());
+            return db.LastInsertId();
+        }
+
+        /// <summary>
+        /// Updates the row of a table with the given id from the columns both share and the given
+        /// values.
+        /// </summary>
+        public static void UpdateRow(SqlServer db, string tableName, decimal id, DataRow source, IDictionary<string, object> values)
+        {
+            Dictionary<string, object> fields = RowValues(db, tableName, source, values);
+            fields.Remove(tableName + "Id");
+            List<string> names = fields.Keys.ToList();
+            List<object> parameters = names.Select(n => fields[n]).ToList();
+            parameters.Add(id);
+            db.ExecuteNonQuery("UPDATE " + tableName + " SET " + string.Join(", ", names.Select((n, i) => n + " = @p" + i)) + " WHERE " + tableName + "Id = @p" + names.Count, parameters.ToArray());
+        }
+
+        static Dictionary<string, object> RowValues(SqlServer db, string tableName, DataRow source, IDictionary<string, object> values)
+        {
+            Dictionary<string, object> fields = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            foreach (DataRow column in db.GetDataTable("SELECT name FROM pragma_table_info(@p0)", tableName).Rows)
+            {
+                string name = column["name"].ToString();
+                if (source != null && source.Table.Columns.Contains(name) && !name.Equals(tableName + "Id", StringComparison.OrdinalIgnoreCase))
+                {
+                    fields[name] = source[name];
+                }
+                if (values != null && values.ContainsKey(name))
+                {
+                    fields[name] = values[name];
+                }
+            }
+            return fields;
+        }
+
+        #endregion
+    }
+}
