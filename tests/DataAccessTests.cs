@@ -16,7 +16,7 @@ namespace ServiceManagement.Tests
         {
             Execute("INSERT INTO ComplainInward (ComplainInwardId, CompanyMasterId, BranchGodownMasterId) VALUES (1, 1, 1)");
             Execute("INSERT INTO ComplainInwardDetails (ComplainInwardDetailsId, ComplainInwardId, ItemMasterId, PartyAccountMasterId, ComplainAddress, ComplainNo) VALUES (1, 1, 7, 3, 'first', 'C1'), (2, 1, 7, 3, 'second', 'C1'), (3, 1, 8, 3, 'other item', 'C2')");
-            Execute("INSERT INTO SalesInvoiceDetails (SalesInvoiceDetailsId, TableName, ReferenceId, IsMaterialOrCallReportBase) VALUES (1, 'ComplainInward', 11, 0), (2, 'ComplainInward', 12, 0), (3, 'VisitReport', 21, 0)");
+            Execute("INSERT INTO SalesInvoiceDetails (SalesInvoiceDetailsId, TableName, ReferenceId, IsMaterialOrCallReportBase) VALUES (11, 'ComplainInward', 11, 0), (12, 'ComplainInward', 12, 0), (13, 'VisitReport', 21, 0)");
             Execute("INSERT INTO ComplainManagementDetails (ComplainManagementDetailsId, ComplainManagementId, ComplainInwardDetailsId) VALUES (1, 1, 1), (2, 1, 1)");
             Execute("INSERT INTO VisitReportDetails (VisitReportDetailsId, VisitReportId, ComplainManagementDetailsId, ComplainInwardDetailsId, ComplainNo) VALUES (21, 5, 1, 1, 'C1'), (22, 6, 2, 1, 'C1'), (23, 7, 2, 1, 'C9')");
         }
