@@ -416,8 +416,8 @@ namespace VellaNo.Presentation.Windows.Controls
         /// </summary>
         protected void RetrieveCommonControl(TransactionEntity entity)
         {
-            SetRtf(rchtxtTerms1, entity.TermsAndCondition1);
-            SetRtf(rchtxtTerms2, entity.TermsAndCondition2);
+            SetRtf(rchtxtTerms1.RichTextBoxControl, entity.TermsAndCondition1);
+            SetRtf(rchtxtTerms2.RichTextBoxControl, entity.TermsAndCondition2);
         }
 
         /// <summary>
@@ -484,19 +484,22 @@ namespace VellaNo.Presentation.Windows.Controls
             return Resources.ResourceAccessor.GetString(key).Replace("<P1>", p1);
         }
 
-        static void SetRtf(CMRichTextBox box, string text)
+        /// <summary>
+        /// Shows saved terms in a rich text box: RTF as it is, plain text as text.
+        /// </summary>
+        internal static void SetRtf(RichTextBox box, string text)
         {
             if (string.IsNullOrEmpty(text))
             {
-                box.RichTextBoxControl.Clear();
+                box.Clear();
             }
             else if (text.StartsWith(@"{\rtf", StringComparison.Ordinal))
             {
-                box.RichTextBoxControl.Rtf = text;
+                box.Rtf = text;
             }
             else
             {
-                box.RichTextBoxControl.Text = text;
+                box.Text = text;
             }
         }
 

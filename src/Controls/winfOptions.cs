@@ -81,8 +81,8 @@ namespace VellaNo.Presentation.Windows.Controls
             DataTable terms = BLLGlobalFunction.GetTermsAndCondition(tableName, headerId);
             if (terms.Rows.Count > 0)
             {
-                SetText(rchTerms1, terms.Rows[0]["TermsAndCondition1"].ToString());
-                SetText(rchTerms2, terms.Rows[0]["TermsAndCondition2"].ToString());
+                tmpltTransaction.SetRtf(rchTerms1, terms.Rows[0]["TermsAndCondition1"].ToString());
+                tmpltTransaction.SetRtf(rchTerms2, terms.Rows[0]["TermsAndCondition2"].ToString());
             }
             TableLayoutPanel panel = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
             panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
@@ -100,17 +100,5 @@ namespace VellaNo.Presentation.Windows.Controls
 
         /// <summary>Second terms text (RTF).</summary>
         public string TermsAndCondition2 { get { return rchTerms2.Rtf; } }
-
-        static void SetText(RichTextBox box, string text)
-        {
-            if (text.StartsWith(@"{\rtf", StringComparison.Ordinal))
-            {
-                box.Rtf = text;
-            }
-            else
-            {
-                box.Text = text;
-            }
-        }
     }
 }
