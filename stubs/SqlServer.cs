@@ -78,37 +78,34 @@ namespace VellaNo.Stubs
         /// </summary>
         public DataTable GetDataTable(string sql, params object[] values)
         {
-            DataTable loaded = new DataTable();
+            DataTable result = new DataTable();
             using (SqliteCommand command = CreateCommand(sql, values))
             using (IDataReader reader = command.ExecuteReader())
             {
-                loaded.Load(reader);
-            }
-            loaded.PrimaryKey = null;
-            loaded.Constraints.Clear();
-            DataTable result = loaded.Clone();
-            foreach (DataColumn column in result.Columns)
-            {
-                column.ReadOnly = false;
-                column.AllowDBNull = true;
-                column.Unique = false;
-                column.AutoIncrement = false;
-                if (column.DataType == typeof(long) || column.DataType == typeof(object))
+                for (int i = 0; i < reader.FieldCount; i++)
                 {
-                    column.DataType = typeof(decimal);
-                }
-            }
-            foreach (DataRow row in loaded.Rows)
-            {
-                object[] items = row.ItemArray;
-                for (int i = 0; i < items.Length; i++)
-                {
-                    if (result.Columns[i].DataType == typeof(decimal) && !(items[i] is DBNull) && !(items[i] is decimal))
+                    Type type = reader.GetFieldType(i);
+                    string name = reader.GetName(i);
+                    while (result.Columns.Contains(name))
                     {
-                        items[i] = Convert.ToDecimal(items[i], System.Globalization.CultureInfo.InvariantCulture);
+                        name += "1";
                     }
+                    result.Columns.Add(name, type == typeof(long) || type == typeof(object) ? typeof(decimal) : type);
                 }
-                result.Rows.Add(items);
+                object[] items = new object[reader.FieldCount];
+                while (reader.Read())
+                {
+                    for (int i = 0; i < items.Length; i++)
+                    {
+                        object item = reader.IsDBNull(i) ? DBNull.Value : reader.GetValue(i);
+                        if (item != DBNull.Value && result.Columns[i].DataType == typeof(decimal) && !(item is decimal))
+                        {
+                            item = Convert.ToDecimal(item, System.Globalization.CultureInfo.InvariantCulture);
+                        }
+                        items[i] = item;
+                    }
+                    result.Rows.Add(items);
+                }
             }
             result.AcceptChanges();
             return result;

@@ -241,6 +241,11 @@ namespace VellaNo.Presentation.Windows.Controls
                 {
                     return false;
                 }
+                foreach (CMDataGridView grid in Grids(this))
+                {
+                    grid.EndEdit();
+                    grid.RemoveBlankRow();
+                }
                 SyncTransactionProperties();
                 bool adding = CurrentMode == GlobalRepository.FormMode.Add;
                 if (adding && !(HeaderValidation() && AddValidations()))
@@ -253,6 +258,10 @@ namespace VellaNo.Presentation.Windows.Controls
                 }
                 if (!CommonValidations() || !SaveEntry())
                 {
+                    foreach (CMDataGridView grid in Grids(this))
+                    {
+                        grid.KeepBlankRow();
+                    }
                     return false;
                 }
                 ClearLoginDetailsTransactionId();
@@ -478,6 +487,21 @@ namespace VellaNo.Presentation.Windows.Controls
         #endregion
 
         #region Template internals
+
+        static System.Collections.Generic.IEnumerable<CMDataGridView> Grids(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is CMDataGridView)
+                {
+                    yield return (CMDataGridView)control;
+                }
+                foreach (CMDataGridView grid in Grids(control))
+                {
+                    yield return grid;
+                }
+            }
+        }
 
         string ResourceText(string key, string p1)
         {

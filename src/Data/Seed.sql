@@ -59,7 +59,7 @@ INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, D
  SELECT 101, 'ComplainInward_Details', 'ComplainInwardDetails', column1, column1, column2, 'Text', 1, 0, column3, '', 30 FROM (VALUES
  ('ComplainInwardDetailsId', 'Decimal', ''), ('ComplainInwardId', 'Decimal', ''), ('ItemMasterId', 'Decimal', ''), ('PartyAccountMasterId', 'Decimal', ''), ('ReferenceId', 'Decimal', ''), ('ReferenceDetailsId', 'Decimal', ''), ('HeaderId', 'Decimal', ''),
  ('ShippingAddressId', 'Decimal', ''), ('ConsigneeAccountMasterId', 'Decimal', ''), ('EmployeeAccountMasterId', 'Decimal', ''), ('ConsumptionMasterId', 'Decimal', ''), ('CompanyMasterId', 'Decimal', ''), ('ConversionFactor', 'Decimal', '1'),
- ('SourceFormId', 'Int16', ''), ('StockMaintain', 'Int16', ''), ('Priority', 'Int32', ''), ('IsUsed', 'Int32', ''), ('Locked', 'Int32', ''), ('MaterialRequisitionType', 'Boolean', ''), ('DetailsId', 'Decimal', ''), ('UniqueId', 'Int32', ''));
+ ('CarryForwardDocumentUDF', 'Boolean', ''), ('CarryForwardDetailUDF', 'Boolean', ''), ('SourceFormId', 'Int16', ''), ('StockMaintain', 'Int16', ''), ('Priority', 'Int32', ''), ('IsUsed', 'Int32', ''), ('Locked', 'Int32', ''), ('MaterialRequisitionType', 'Boolean', ''), ('DetailsId', 'Decimal', ''), ('UniqueId', 'Int32', ''));
 INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, DisplayOrder) VALUES
  (101, 'ComplainInward_MaterialRequestDetails', 'ComplainInwardMaterialRequest', 'ItemName', 'Item Name', 'String', 'Search', 0, 1, '', 'SELECT IM.ItemMasterId, IM.ItemName, IM.Unit AS ExtraUnit, IM.AlternateUnit, IM.Unit FROM ItemMaster IM WHERE 1 = 1', 1),
  (101, 'ComplainInward_MaterialRequestDetails', 'ComplainInwardMaterialRequest', 'Quantity', 'Quantity', 'Decimal', 'Text', 0, 1, '', '', 2),
@@ -76,3 +76,8 @@ INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, D
  (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'BatchNo', 'Batch No', 'String', 'Text', 1, 1, '', '', 5),
  (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'Remarks', 'Remarks', 'String', 'Text', 1, 1, '', '', 6),
  (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'Status', 'Status', 'String', 'Text', 1, 1, '', '', 7);
+-- User-defined fields: the complaint inward (101) carries the warranty (document) and model (line) of its source sales invoice (201).
+INSERT INTO UserDefinedFields (FormId, FieldName, Caption, FieldType, FieldSize, FieldLevel) VALUES (101, 'Warranty', 'Warranty', 'Text', 20, 'Document'), (101, 'Model', 'Model', 'Text', 20, 'Detail'), (201, 'Warranty', 'Warranty', 'Text', 20, 'Document'), (201, 'Model', 'Model', 'Text', 20, 'Detail');
+INSERT INTO UDFValue (TableName, RowId, FormId, FieldName, FieldValue) VALUES ('SalesInvoice', 1, 201, 'Warranty', '12 months'), ('SalesInvoiceDetails', 1, 201, 'Model', 'WP-2026');
+INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, MaxLength, DisplayOrder) VALUES
+ (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'UDF_Model_101', 'Model', 'String', 'Text', 0, 1, '', '', 20, 18);
