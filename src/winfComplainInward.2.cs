@@ -107,6 +107,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             }
                         }
                         // With no criteria at all, ReferenceSearch is not called.
+                        dtSearchResult = null;
                         if (strCriteria != "")
                         {
                             // The search uses the document date, so what it returns depends on
@@ -331,6 +332,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 strCriteria = strCriteria + " AND ReferenceId IN (" + dgvComplainDetails.DataGridView.CurrentRow.Cells["ReferenceId"].Value.ToString() + ") ";
                             }
                         }
+                        dtSearchResult = null;
                         if (strCriteria != "")
                         {
                             dtSearchResult = BLLComplainInwardDetails.ReferenceSearch("", strCriteria, ref ColumnName, true, "Add", LoginDetailsTransactionId, string.Empty, dtpDocDate.Value, false);
@@ -485,6 +487,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 strCriteria = strCriteria + " AND " + dgvComplainDetails.DataGridView.Criteria;
                             }
                         }
+                        dtSearchResult = null;
                         if (strCriteria != "")
                         {
                             dtSearchResult = BLLComplainInwardDetails.ReferenceSearch("", strCriteria, ref ColumnName, true, "Add", LoginDetailsTransactionId, string.Empty, dtpDocDate.Value, false);

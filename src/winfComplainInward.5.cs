@@ -41,6 +41,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                     if (Convert.ToInt32(BLLGlobalFunction.ExecuteQuery("SELECT 1 FROM ComplainInwardAreaCauseAction WHERE ComplainInwardId = " + oComplainInward.ComplainInwardId, GlobalRepository.Execute.Scalar, null)) > 0)
                     {
+                        dtComplainAreaCauseAction.Clear();
                         dtComplainAreaCauseAction.Load(BLLComplainInwardAreaCauseAction.Get(oComplainInward.ComplainInwardId, null).CreateDataReader());
                         txtArea.Enabled = false;
                         txtCause.Enabled = false;
@@ -262,7 +263,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         {
                             tableName = dr["TableName"].ToString();
                         }
-                        if (!CheckUpdateLoginDetailsTransactionId(tableName, dr["HeaderId"].ToString(), dr["DetailsId"].ToString()))
+                        if (!CheckUpdateLoginDetailsTransactionId(tableName, dr["HeaderId"].ToString(), dr["ReferenceDetailsId"].ToString()))
                         {
                             btnSave.Enabled = false;
                             return;
@@ -311,6 +312,10 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     if (tableName.EndsWith("Details"))
                     {
                         tableName = tableName.Replace("Details", "");
+                    }
+                    else if (tableName.ToUpper() == "AMCSERIAL")
+                    {
+                        tableName = "AMC";
                     }
 
                     winfTermsAndConditionView winf = new winfTermsAndConditionView(tableName.ToString(), Convert.ToDecimal(this.dgvComplainDetails.DataGridView.CurrentRow.Cells["HeaderId"].Value));

@@ -15,32 +15,14 @@ namespace ServiceManagement.Tests
     /// <summary>
     /// The document template and controls, through the complaint inward as the main window opens it.
     /// </summary>
-    public class TemplateTests : TestDatabase
+    public class TemplateTests : FormTest
     {
-        readonly List<string> messages = new List<string>();
-
-        public TemplateTests()
-        {
-            ErrorHandler.ShowMessageBox = (owner, text, caption, buttons, icon) => { messages.Add(text); return DialogResult.Yes; };
-        }
-
-        static tmpltTransaction OpenFromMenu(winfMain main, string entry)
-        {
-            main.mnuService.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == entry).PerformClick();
-            return (tmpltTransaction)main.MdiChildren.Last();
-        }
-
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
 
         [Fact]
         public void ComplaintInwardOpensFromTheMenuWithItsTabsTypedGridsAndTheSessionHeader()
         {
-            using (winfMain main = new winfMain())
             {
-                tmpltTransaction form = OpenFromMenu(main, "Complaint &Inward");
+                tmpltTransaction form = Open("Complaint &Inward");
                 TabControl tabs = Find<TabControl>(form, "tabctrlTransactionTabs");
                 Assert.Equal(new[] { "tabpgGeneralDetails", "tabpgComplainHistory", "tabpgComplainInwardMaterialRequest", "tabpgTermsandCondition", "tabpgMaintainance" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray());
                 CMDataGridView details = Find<CMDataGridViewDescriptive>(form, "dgvComplainDetails").DataGridView;
@@ -53,21 +35,20 @@ namespace ServiceManagement.Tests
                 Assert.IsType<CMDataGridViewCMComboBoxColumn>(details.Columns["PriorityValue"]);
                 Assert.Equal(1m, Convert.ToDecimal(Find<ComboBox>(form, "cboCompany").SelectedValue));
                 Assert.Equal(1m, Convert.ToDecimal(Find<ComboBox>(form, "cboBranch").SelectedValue));
-                Assert.Empty(messages);
+                Assert.Empty(Messages);
             }
         }
 
         [Fact]
         public void SaveWithoutLinesStopsAtTheValidationsAndSavesNothing()
         {
-            using (winfMain main = new winfMain())
             {
-                tmpltTransaction form = OpenFromMenu(main, "Complaint &Inward");
+                tmpltTransaction form = Open("Complaint &Inward");
                 Assert.False(form.Save());
                 Assert.Contains("at least one item", Find<CMDataGridViewDescriptive>(form, "dgvComplainDetails").HelpText);
                 Assert.Equal(0, Convert.ToInt32(BLLGlobalFunction.ExecuteQuery("SELECT COUNT(1) FROM ComplainInward")));
                 Assert.False(form.View("CI99999"));
-                Assert.Contains(messages, m => m.Contains("not found"));
+                Assert.Contains(Messages, m => m.Contains("not found"));
             }
         }
 

@@ -29,7 +29,7 @@ namespace ServiceManagement.Tests
             }
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             File.Delete(DatabaseFile);
         }

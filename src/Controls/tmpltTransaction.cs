@@ -74,7 +74,7 @@ namespace VellaNo.Presentation.Windows.Controls
         protected Label lblTransactionType;
         protected TextBox txtTransactionType;
         protected Label lblDisableReason;
-        protected Label lblLegend;
+        protected FlowLayoutPanel flpLegend;
         protected DataTable dtAuthorizedOrderIds = new DataTable();
         protected DataTable pvdtRefranceForAutoInterBranch = new DataTable();
         protected DataTable pvdtOldAdjustmentDetails = new DataTable();
@@ -201,12 +201,11 @@ namespace VellaNo.Presentation.Windows.Controls
         /// </summary>
         protected virtual void SetColour()
         {
-            string legend = string.Empty;
+            flpLegend.Controls.Clear();
             foreach (DictionaryEntry entry in SpecificColour)
             {
-                legend += (legend == string.Empty ? string.Empty : "   ") + "\u25A0 " + entry.Value;
+                flpLegend.Controls.Add(new Label { AutoSize = true, BackColor = (Color)entry.Key, Text = entry.Value.ToString(), Margin = new Padding(3) });
             }
-            lblLegend.Text = legend;
         }
 
         #endregion
@@ -339,7 +338,8 @@ namespace VellaNo.Presentation.Windows.Controls
         }
 
         /// <summary>
-        /// Deletes the document shown after the user agrees: DeleteValidations, then DeleteEntry.
+        /// Deletes the document shown after the user agrees: DeleteValidations, then DeleteEntry;
+        /// a fresh document takes its place.
         /// </summary>
         public bool Delete()
         {
@@ -360,8 +360,7 @@ namespace VellaNo.Presentation.Windows.Controls
                     return false;
                 }
                 ShowMessage("Document No " + TransactionProperties.DocumentNo + " is deleted.", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
-                btnEdit.Enabled = false;
-                btnDelete.Enabled = false;
+                NewDocument();
                 return true;
             }
             catch (Exception ex)
@@ -706,10 +705,10 @@ namespace VellaNo.Presentation.Windows.Controls
             btnCopy.Visible = false;
             btnAmend.Visible = false;
             lblDisableReason = new Label { Name = "lblDisableReason", Dock = DockStyle.Bottom, AutoSize = true, ForeColor = Color.DarkRed };
-            lblLegend = new Label { Name = "lblLegend", Dock = DockStyle.Bottom, AutoSize = true };
+            flpLegend = new FlowLayoutPanel { Name = "flpLegend", Dock = DockStyle.Bottom, AutoSize = true };
 
             Controls.Add(panBody);
-            Controls.Add(lblLegend);
+            Controls.Add(flpLegend);
             Controls.Add(lblDisableReason);
             Controls.Add(tlpnlOCRButtons);
             ResumeLayout(false);

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using VellaNo.Presentation.Windows.Controls;
+using VellaNo.Presentation.Windows.ServiceManagement;
+
+namespace ServiceManagement.Tests
+{
+    /// <summary>
+    /// Drives the forms as a user does: opened from the main window's menu, cells typed into,
+    /// tabs entered, buttons pressed. Messages are recorded and answered Yes.
+    /// </summary>
+    public abstract class FormTest : TestDatabase
+    {
+        protected readonly List<string> Messages = new List<string>();
+        protected readonly winfMain Main;
+
+        protected FormTest()
+        {
+            ErrorHandler.ShowMessageBox = (owner, text, caption, buttons, icon) => { Messages.Add(text); return DialogResult.Yes; };
+            Main = new winfMain();
+            Main.Show();
+        }
+
+        protected tmpltTransaction Open(string entry)
+        {
+            Main.mnuService.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == entry).PerformClick();
+            return (tmpltTransaction)Main.MdiChildren.Last();
+        }
+
+        protected static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        protected static CMDataGridView Grid(Control form, string name)
+        {
+            return Find<CMDataGridViewDescriptive>(form, name).DataGridView;
+        }
+
+        /// <summary>Types text into a cell and leaves it, as the user does.</summary>
+        protected static void Type(CMDataGridView grid, string column, int row, string text)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            if (grid.EditingControl != null)
+            {
+                grid.EditingControl.Text = text;
+                grid.NotifyCurrentCellDirty(true);
+            }
+            grid.EndEdit();
+        }
+
+        /// <summary>Brings a tab forward and gives it the focus, which raises its Enter.</summary>
+        protected static void Enter(Control form, string tabPage)
+        {
+            TabControl tabs = Find<TabControl>(form, "tabctrlTransactionTabs");
+            tabs.SelectedTab = tabs.TabPages[tabPage];
+            tabs.SelectedTab.Focus();
+            Application.DoEvents();
+        }
+
+        /// <summary>Runs what opens a dialog; when the dialog shows, looks at it and closes it with the result.</summary>
+        protected static void Answer(Action open, Action<Form> onShown, DialogResult result)
+        {
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (shown != null)
+                    {
+                        timer.Stop();
+                        onShown(shown);
+                        shown.DialogResult = result;
+                    }
+                };
+                timer.Start();
+                open();
+            }
+        }
+
+        public override void Dispose()
+        {
+            Main.Dispose();
+            base.Dispose();
+        }
+    }
+}
