@@ -183,5 +183,17 @@ namespace ServiceManagement.Tests
             Type(lines, "ComplainNo", 0, "CN00000001");
             Assert.Equal("Complain No is already entered.", lines.ErrorMessage);
         }
+
+        [Fact]
+        public void ALineScheduledToAnEmployeeNeedsTheEmployeeBeforeItIsSaved()
+        {
+            AddLine();
+            lines["ScheduleToEmployee", 0].Value = true;
+            Assert.False(form.Save());
+            Assert.Equal("Employee Name is missing.", lines.ErrorMessage);
+            Type(lines, "EmployeeName", 0, "Asha");
+            Assert.True(form.Save());
+            Assert.Equal(1m, Scalar("SELECT EmployeeAccountMasterId FROM ComplainInwardDetails"));
+        }
     }
 }

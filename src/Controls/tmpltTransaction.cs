@@ -243,6 +243,10 @@ namespace VellaNo.Presentation.Windows.Controls
                 foreach (CMDataGridView grid in Grids(this))
                 {
                     grid.EndEdit();
+                    if (!grid.ReadOnly && !grid.ValidateCurrentRow())
+                    {
+                        return false;
+                    }
                     grid.RemoveBlankRow();
                 }
                 SyncTransactionProperties();
@@ -374,10 +378,10 @@ namespace VellaNo.Presentation.Windows.Controls
         /// The document number has the focus first: typing a number and Enter shows that
         /// document, moving on to the details starts a new one.
         /// </summary>
-        protected override void OnShown(EventArgs e)
+        protected override void OnLoad(EventArgs e)
         {
-            base.OnShown(e);
-            txtDocNo.Focus();
+            ActiveControl = txtDocNo;
+            base.OnLoad(e);
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)

@@ -28,7 +28,7 @@ namespace VellaNo.Business.Logic
                     "UNION ALL " +
                     "SELECT 'AMCSerial' AS TableName, A.AMCId AS ReferenceId, AD.AMCDetailsId AS ReferenceDetailsId, A.AMCId AS HeaderId, AD.AMCDetailsId * 2 + 1 AS UniqueMasterId, " +
                     "AD.ItemMasterId, IM.ItemCode, IM.ItemName, IM.ProductCode, IM.DesignNo, IM.AlternateItemName, IM.StockMaintain, IM.ConversionFactor, IM.Unit, 'U' AS TransactionMode, AD.Quantity, '' AS PackingNo, '' AS PackingDetails, '' AS Remarks, '' AS DetailDescription, 202 AS SourceFormId, " +
-                    "A.PartyAccountMasterId, AM.AccountName AS PartyName, AD.SerialNo AS BatchNo, AD.SerialNo AS SearchBatchNo, 0 AS ShippingAddressId, 0 AS ConsigneeAccountMasterId, " +
+                    "A.PartyAccountMasterId, AM.AccountName AS PartyName, AD.SerialNo AS BatchNo, A.DocumentNo AS SearchBatchNo, 0 AS ShippingAddressId, 0 AS ConsigneeAccountMasterId, " +
                     "CASE WHEN date(AD.ToDate) >= date(@p0) THEN 'Under AMC' ELSE 'AMC Expired' END AS WarrantyStatus, IFNULL(CM.ConsumptionMasterId, 0) AS ConsumptionMasterId " +
                     "FROM AMCDetails AD INNER JOIN AMC A ON A.AMCId = AD.AMCId INNER JOIN ItemMaster IM ON IM.ItemMasterId = AD.ItemMasterId INNER JOIN AccountMaster AM ON AM.AccountMasterId = A.PartyAccountMasterId " +
                     "LEFT JOIN ConsumptionMaster CM ON CM.ParentItemMasterId = AD.ItemMasterId AND CM.DefaultConsumption = 1 WHERE date(A.DocumentDate) <= date(@p0)" +
