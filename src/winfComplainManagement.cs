@@ -1089,6 +1089,8 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     this.pvdtComplainManagement.Load(BLLComplainManagementDetails.Get(this.oComplainManagement.ComplainManagementId, FormId).CreateDataReader());
                     SetColor();
 
+                    this.pvdtEmployeeDetailsList.Clear();
+                    this.pvdtMaterialRequest.Clear();
                     this.pvdtEmployeeDetailsList.Load(BLLComplainManagementEmployeeList.Get(this.oComplainManagement.ComplainManagementId, FormId).CreateDataReader());
                     this.pvdtMaterialRequest.Load(BLLComplainManagementMaterialRequest.Get(this.oComplainManagement.ComplainManagementId, FormId).CreateDataReader());
 

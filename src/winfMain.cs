@@ -40,6 +40,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             MainMenuStrip = menu;
             Controls.Add(menu);
             AddEntry("Complaint &Inward", () => new winfComplainInward(GlobalRepository.FormMode.Add, 1, ComplainInwardFormId));
+            AddEntry("Complaint &Management", () => new winfComplainManagement(GlobalRepository.FormMode.Add, 2, ComplainManagementFormId));
         }
 
         /// <summary>

@@ -53,8 +53,8 @@ namespace ServiceManagement.Tests
             Assert.Equal(2, line["Priority"]);
             Assert.Equal("In Warranty", line["WarrantyStatus"]);
             Assert.Contains("Acme Warehouse", line["ComplainAddress"].ToString());
-            Assert.Equal("WP-2026", Scalar("SELECT FieldValue FROM UDFValue WHERE TableName = 'ComplainInwardDetails' AND FieldName = 'Model'"));
-            Assert.Equal("12 months", Scalar("SELECT FieldValue FROM UDFValue WHERE TableName = 'ComplainInward' AND FieldName = 'Warranty'"));
+            Assert.Equal("WP-2026", Scalar("SELECT UDF_Model_101 FROM ComplainInwardDetailsUDF"));
+            Assert.Equal("12 months", Scalar("SELECT UDF_Warranty_101 FROM ComplainInwardUDF"));
             Assert.False(Find<Button>(form, "btnSave").Enabled);
         }
 

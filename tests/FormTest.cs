@@ -39,13 +39,18 @@ namespace ServiceManagement.Tests
             return Find<CMDataGridViewDescriptive>(form, name).DataGridView;
         }
 
-        /// <summary>Types text into a cell and leaves it, as the user does.</summary>
+        /// <summary>Types text into a cell (True or False ticks a check box) and leaves it, as the user does.</summary>
         protected static void Type(CMDataGridView grid, string column, int row, string text)
         {
             grid.Focus();
             grid.CurrentCell = grid[column, row];
             grid.BeginEdit(true);
-            if (grid.EditingControl != null)
+            if (grid.CurrentCell is DataGridViewCheckBoxCell)
+            {
+                ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = bool.Parse(text);
+                grid.NotifyCurrentCellDirty(true);
+            }
+            else if (grid.EditingControl != null)
             {
                 grid.EditingControl.Text = text;
                 grid.NotifyCurrentCellDirty(true);

@@ -183,6 +183,8 @@ namespace VellaNo.Presentation.Windows.Controls
                 case PresentationRepository.SearchFor.AccountMaster:
                 case PresentationRepository.SearchFor.Party:
                     return "SELECT AM.AccountMasterId, AM.AccountName AS PartyName, AM.Address1 FROM AccountMaster AM WHERE AM.AccountType = 'Party'";
+                case PresentationRepository.SearchFor.ComplainInward:
+                    return "SELECT CID.ComplainInwardDetailsId, CID.ComplainNo, CI.DocumentNo AS ComplainInwardNo, IM.ItemName, AM.AccountName AS PartyName FROM ComplainInwardDetails CID INNER JOIN ComplainInward CI ON CI.ComplainInwardId = CID.ComplainInwardId INNER JOIN ItemMaster IM ON IM.ItemMasterId = CID.ItemMasterId INNER JOIN AccountMaster AM ON AM.AccountMasterId = CID.PartyAccountMasterId WHERE 1 = 1";
                 default:
                     return string.Empty;
             }

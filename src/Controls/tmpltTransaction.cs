@@ -582,6 +582,11 @@ namespace VellaNo.Presentation.Windows.Controls
             Bind(cboDivision, BLLGlobalFunction.GetFieldValue("DivisionMaster", "DivisionMasterId, DivisionName", ""), 0m);
             dtpDocDate.Value = DateTime.Today;
             SyncTransactionProperties();
+            foreach (ComboBox combo in new ComboBox[] { cboCompany, cboBranch, cboCategory, cboDivision })
+            {
+                combo.SelectedValueChanged += (sender, e) => SyncTransactionProperties();
+            }
+            dtpDocDate.ValueChanged += (sender, e) => SyncTransactionProperties();
         }
 
         static void Bind(ComboBox combo, DataTable rows, decimal selected)

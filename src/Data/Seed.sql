@@ -77,7 +77,54 @@ INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, D
  (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'Remarks', 'Remarks', 'String', 'Text', 1, 1, '', '', 6),
  (101, 'ComplainInward_HistoryDetails', 'ComplainInwardHistory', 'Status', 'Status', 'String', 'Text', 1, 1, '', '', 7);
 -- User-defined fields: the complaint inward (101) carries the warranty (document) and model (line) of its source sales invoice (201).
-INSERT INTO UserDefinedFields (FormId, FieldName, Caption, FieldType, FieldSize, FieldLevel) VALUES (101, 'Warranty', 'Warranty', 'Text', 20, 'Document'), (101, 'Model', 'Model', 'Text', 20, 'Detail'), (201, 'Warranty', 'Warranty', 'Text', 20, 'Document'), (201, 'Model', 'Model', 'Text', 20, 'Detail');
-INSERT INTO UDFValue (TableName, RowId, FormId, FieldName, FieldValue) VALUES ('SalesInvoice', 1, 201, 'Warranty', '12 months'), ('SalesInvoiceDetails', 1, 201, 'Model', 'WP-2026');
+INSERT INTO UserDefinedFields (FormId, FieldName, Caption, FieldType, FieldSize, FieldLevel) VALUES (101, 'Warranty', 'Warranty', 'Text', 20, 'Document'), (101, 'Model', 'Model', 'Text', 20, 'Detail'), (201, 'Warranty', 'Warranty', 'Text', 20, 'Document'), (201, 'Model', 'Model', 'Text', 20, 'Detail'), (102, 'Model', 'Model', 'Text', 20, 'Detail');
+INSERT INTO SalesInvoiceUDF (SalesInvoiceId, UDF_Warranty_201) VALUES (1, '12 months');
+INSERT INTO SalesInvoiceDetailsUDF (SalesInvoiceDetailsId, UDF_Model_201) VALUES (1, 'WP-2026');
 INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, MaxLength, DisplayOrder) VALUES
  (101, 'ComplainInward_Details', 'ComplainInwardDetails', 'UDF_Model_101', 'Model', 'String', 'Text', 0, 1, '', '', 20, 18);
+-- Grid column setup of the complaint management (form 102).
+INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, MaxLength, DisplayOrder) VALUES
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'Selection', 'Select', 'Boolean', 'Check', 0, 1, '', '', 0, 1),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'AssignStatus', 'Status', 'String', 'Combo', 1, 1, '', '', 0, 2),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'ComplainInwardNo', 'Complain Inward No', 'String', 'Text', 1, 1, '', '', 0, 3),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'ComplainInwardDate', 'Date', 'DateTime', 'Date', 1, 1, '', '', 0, 4),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'ComplainNo', 'Complain No', 'String', 'Text', 1, 1, '', '', 0, 5),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'ItemName', 'Item Name', 'String', 'Text', 1, 1, '', '', 0, 6),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'PartyName', 'Party Name', 'String', 'Text', 1, 1, '', '', 0, 7),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'BatchNo', 'Batch / Serial No', 'String', 'Text', 1, 1, '', '', 0, 8),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'Quantity', 'Quantity', 'Decimal', 'Text', 1, 1, '', '', 0, 9),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'ComplainAddress', 'Complain Address', 'String', 'Text', 1, 1, '', '', 0, 10),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'ExpectedScheduleDate', 'Expected Schedule Date', 'DateTime', 'Date', 1, 1, '', '', 0, 11),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'Remarks', 'Remarks', 'String', 'Text', 0, 1, '', '', 0, 12),
+ (102, 'ComplainManagement', 'ComplainInwardDetails', 'UDF_Model_102', 'Model', 'String', 'Text', 0, 1, '', '', 20, 13),
+ (102, 'ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'EmployeeName', 'Employee Name', 'String', 'Search', 0, 1, '', 'SELECT AM.AccountMasterId AS EmployeeAccountMasterId, AM.AccountName AS EmployeeName FROM AccountMaster AM WHERE AM.AccountType = ''Employee''', 0, 1),
+ (102, 'ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'Supervisor', 'Supervisor', 'Boolean', 'Check', 0, 1, '', '', 0, 2),
+ (102, 'ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'ExpectedScheduleDate', 'Expected Schedule Date', 'DateTime', 'Date', 0, 1, '', '', 0, 3),
+ (102, 'ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'StartDateTime', 'Start Date', 'DateTime', 'Date', 0, 1, '', '', 0, 4),
+ (102, 'ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'EndDateTime', 'End Date', 'DateTime', 'Date', 0, 1, '', '', 0, 5),
+ (102, 'ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'Remarks', 'Remarks', 'String', 'Text', 0, 1, '', '', 0, 6),
+ (102, 'ComplainManagementProductdetails', 'MaterialRequestDetails', 'ItemName', 'Item Name', 'String', 'Search', 0, 1, '', 'SELECT IM.ItemMasterId, IM.ItemName, IM.ItemCode, IM.ProductCode, IM.DesignNo, IM.AlternateItemName, IM.Unit, IM.Unit AS ExtraUnit, IM.AlternateUnit FROM ItemMaster IM WHERE 1 = 1', 0, 1),
+ (102, 'ComplainManagementProductdetails', 'MaterialRequestDetails', 'ItemCode', 'Item Code', 'String', 'Text', 1, 1, '', '', 0, 2),
+ (102, 'ComplainManagementProductdetails', 'MaterialRequestDetails', 'Quantity', 'Quantity', 'Decimal', 'Text', 0, 1, '', '', 0, 3),
+ (102, 'ComplainManagementProductdetails', 'MaterialRequestDetails', 'Unit', 'Unit', 'String', 'Combo', 0, 1, '', '', 0, 4),
+ (102, 'ComplainManagementProductdetails', 'MaterialRequestDetails', 'PendingQuantity', 'Pending Quantity', 'Decimal', 'Text', 1, 1, '', '', 0, 5),
+ (102, 'ComplainManagementProductdetails', 'MaterialRequestDetails', 'UsedQuantity', 'Used Quantity', 'Decimal', 'Text', 1, 1, '', '', 0, 6),
+ (102, 'ComplainManagementProductdetails', 'MaterialRequestDetails', 'BillingRequired', 'Billing Required', 'Boolean', 'Check', 0, 1, '', '', 0, 7),
+ (102, 'ComplainManagementProductdetails', 'MaterialRequestDetails', 'Remarks', 'Remarks', 'String', 'Text', 0, 1, '', '', 0, 8);
+INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, DisplayOrder)
+ SELECT 102, column1, column2, column3, column3, column4, column5, 1, 0, '', '', 30 FROM (VALUES
+ ('ComplainManagement', 'ComplainInwardDetails', 'ComplainInwardId', 'Decimal', 'Text'), ('ComplainManagement', 'ComplainInwardDetails', 'ComplainInwardDetailsId', 'Decimal', 'Text'),
+ ('ComplainManagement', 'ComplainInwardDetails', 'ComplainManagementDetailsId', 'Decimal', 'Text'), ('ComplainManagement', 'ComplainInwardDetails', 'PartyAccountMasterId', 'Decimal', 'Text'),
+ ('ComplainManagement', 'ComplainInwardDetails', 'TableName', 'String', 'Text'), ('ComplainManagement', 'ComplainInwardDetails', 'MaterialRequisitionType', 'Boolean', 'Text'),
+ ('ComplainManagement', 'ComplainInwardDetails', 'ScheduleToEmployee', 'Boolean', 'Text'), ('ComplainManagement', 'ComplainInwardDetails', 'ComplainRemarks', 'String', 'Text'),
+ ('ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'EmployeeAccountMasterId', 'Decimal', 'Text'), ('ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'ReferenceUniqueId', 'Int32', 'Text'),
+ ('ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'UniqueDetailsId', 'Int32', 'Counter'), ('ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'ComplainInwardDetailsId', 'Decimal', 'Text'),
+ ('ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'ComplainManagementDetailsId', 'Decimal', 'Text'), ('ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'ComplainManagementEmployeeListId', 'Decimal', 'Text'),
+ ('ComplainManagmentEmployeeDetials', 'EmployeeListDetails', 'ReturnableIssueId', 'Decimal', 'Text'),
+ ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'ItemMasterId', 'Decimal', 'Text'), ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'ComplainManagementMaterialRequestId', 'Decimal', 'Text'),
+ ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'ComplainInwardMaterialRequestId', 'Int32', 'Text'), ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'ReferenceUniqueId', 'Int32', 'Text'),
+ ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'UniqueDetailsId', 'Int32', 'Text'), ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'PartyAccountMasterId', 'Decimal', 'Text'),
+ ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'ComplainManagementEmployeeListId', 'Decimal', 'Text'), ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'ReturnableIssueDetailsId', 'Decimal', 'Text'),
+ ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'ExtraUnit', 'String', 'Text'), ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'AlternateUnit', 'String', 'Text'),
+ ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'ProductCode', 'String', 'Text'), ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'DesignNo', 'String', 'Text'),
+ ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'AlternateItemName', 'String', 'Text'));

@@ -28,19 +28,8 @@ namespace VellaNo.Business.Logic
                 ComplainInward complainInward = new ComplainInward();
                 if (header.Rows.Count > 0)
                 {
-                    DataRow row = header.Rows[0];
-                    complainInward.ComplainInwardId = Convert.ToDecimal(row["ComplainInwardId"]);
-                    complainInward.DocumentNo = row["DocumentNo"].ToString();
-                    complainInward.SerialNo = row["SerialNo"].ToString();
-                    complainInward.DocumentDate = Convert.ToDateTime(row["DocumentDate"]);
-                    complainInward.CompanyMasterId = Convert.ToDecimal(row["CompanyMasterId"]);
-                    complainInward.BranchGodownMasterId = Convert.ToDecimal(row["BranchGodownMasterId"]);
-                    complainInward.CategoryMasterId = Convert.ToDecimal(row["CategoryMasterId"]);
-                    complainInward.DivisionMasterId = Convert.ToDecimal(row["DivisionMasterId"]);
-                    complainInward.YearId = Convert.ToDecimal(row["YearId"]);
-                    complainInward.TermsAndCondition1 = row["TermsAndCondition1"].ToString();
-                    complainInward.TermsAndCondition2 = row["TermsAndCondition2"].ToString();
-                    complainInward.EntryUserMasterId = Convert.ToDecimal(row["EntryUserMasterId"]);
+                    complainInward.ComplainInwardId = Convert.ToDecimal(header.Rows[0]["ComplainInwardId"]);
+                    BLLGlobalFunction.ReadHeader(header.Rows[0], complainInward);
                     DataSet udf = BLLGlobalFunction.GetUDFValue("ComplainInward", complainInward.ComplainInwardId);
                     complainInward.UserDefinedFields = udf.Tables["Fields"];
                 }
@@ -64,20 +53,8 @@ namespace VellaNo.Business.Logic
                 using (SqlServer db = new SqlServer())
                 {
                     db.BeginTransaction();
-                    bool numberUsed = false;
-                    if (complainInward.DocumentNo != string.Empty)
-                    {
-                        numberUsed = Convert.ToInt32(db.ExecuteScalar("SELECT COUNT(1) FROM ComplainInward WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND YearId = @p2", complainInward.DocumentNo, complainInward.CompanyMasterId, complainInward.YearId)) > 0;
-                    }
-                    if (complainInward.DocumentNo == string.Empty || numberUsed)
-                    {
-                        do
-                        {
-                            complainInward.DocumentNo = BLLGlobalFunction.NextDocumentNo(db, complainInward.CompanyMasterId, FormId);
-                        }
-                        while (Convert.ToInt32(db.ExecuteScalar("SELECT COUNT(1) FROM ComplainInward WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND YearId = @p2", complainInward.DocumentNo, complainInward.CompanyMasterId, complainInward.YearId)) > 0);
-                    }
-                    complainInward.ComplainInwardId = BLLGlobalFunction.InsertRow(db, "ComplainInward", null, HeaderValues(complainInward));
+                    bool numberUsed = BLLGlobalFunction.GiveDocumentNo(db, "ComplainInward", complainInward, FormId);
+                    complainInward.ComplainInwardId = BLLGlobalFunction.InsertRow(db, "ComplainInward", null, BLLGlobalFunction.HeaderValues(complainInward));
                     SaveLines(db, complainInward, details, materialRequest, areaCauseAction);
                     db.Commit();
                     return numberUsed;
@@ -100,7 +77,7 @@ namespace VellaNo.Business.Logic
                 using (SqlServer db = new SqlServer())
                 {
                     db.BeginTransaction();
-                    BLLGlobalFunction.UpdateRow(db, "ComplainInward", complainInward.ComplainInwardId, null, HeaderValues(complainInward));
+                    BLLGlobalFunction.UpdateRow(db, "ComplainInward", complainInward.ComplainInwardId, null, BLLGlobalFunction.HeaderValues(complainInward));
                     foreach (string id in deletedMaterialRequestIds.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         db.ExecuteNonQuery("DELETE FROM ComplainInwardMaterialRequest WHERE ComplainInwardMaterialRequestId = @p0", Convert.ToDecimal(id));
@@ -131,7 +108,8 @@ namespace VellaNo.Business.Logic
                 using (SqlServer db = new SqlServer())
                 {
                     db.BeginTransaction();
-                    db.ExecuteNonQuery("DELETE FROM UDFValue WHERE (TableName = 'ComplainInward' AND RowId = @p0) OR (TableName = 'ComplainInwardDetails' AND RowId IN (SELECT ComplainInwardDetailsId FROM ComplainInwardDetails WHERE ComplainInwardId = @p0))", complainInwardId);
+                    db.ExecuteNonQuery("DELETE FROM ComplainInwardUDF WHERE ComplainInwardId = @p0", complainInwardId);
+                    db.ExecuteNonQuery("DELETE FROM ComplainInwardDetailsUDF WHERE ComplainInwardDetailsId IN (SELECT ComplainInwardDetailsId FROM ComplainInwardDetails WHERE ComplainInwardId = @p0)", complainInwardId);
                     db.ExecuteNonQuery("DELETE FROM ComplainInwardAreaCauseAction WHERE ComplainInwardId = @p0", complainInwardId);
                     db.ExecuteNonQuery("DELETE FROM ComplainInwardMaterialRequest WHERE ComplainInwardId = @p0", complainInwardId);
                     db.ExecuteNonQuery("DELETE FROM ComplainInwardDetails WHERE ComplainInwardId = @p0", complainInwardId);
@@ -143,18 +121,6 @@ namespace VellaNo.Business.Logic
             {
                 throw;
             }
-        }
-
-        static Dictionary<string, object> HeaderValues(ComplainInward complainInward)
-        {
-            return new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)
-            {
-                { "DocumentNo", complainInward.DocumentNo }, { "SerialNo", complainInward.SerialNo }, { "DocumentDate", complainInward.DocumentDate },
-                { "CompanyMasterId", complainInward.CompanyMasterId }, { "BranchGodownMasterId", complainInward.BranchGodownMasterId },
-                { "CategoryMasterId", complainInward.CategoryMasterId }, { "DivisionMasterId", complainInward.DivisionMasterId }, { "YearId", complainInward.YearId },
-                { "TermsAndCondition1", complainInward.TermsAndCondition1 }, { "TermsAndCondition2", complainInward.TermsAndCondition2 },
-                { "EntryUserMasterId", complainInward.EntryUserMasterId }
-            };
         }
 
         /// <summary>
@@ -171,28 +137,12 @@ namespace VellaNo.Business.Logic
                 {
                     values["Priority"] = (int)Enum.Parse(typeof(Priority), line["PriorityValue"].ToString());
                 }
-                decimal lineId = Convert.ToDecimal(line["ComplainInwardDetailsId"]);
-                if (lineId > 0)
-                {
-                    BLLGlobalFunction.UpdateRow(db, "ComplainInwardDetails", lineId, line, values);
-                }
-                else
-                {
-                    lineId = BLLGlobalFunction.InsertRow(db, "ComplainInwardDetails", line, values);
-                }
+                decimal lineId = BLLGlobalFunction.SaveRow(db, "ComplainInwardDetails", line, values);
                 BLLGlobalFunction.SaveDetailUDFValues(db, "ComplainInwardDetails", lineId, line);
                 foreach (DataRow request in materialRequest.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && Convert.ToDecimal(r["ReferenceUniqueId"]) == Convert.ToDecimal(line["UniqueId"])))
                 {
                     Dictionary<string, object> requestValues = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { { "ComplainInwardId", complainInward.ComplainInwardId }, { "ComplainInwardDetailsId", lineId }, { "MaterialRequisitionType", line["MaterialRequisitionType"] } };
-                    decimal requestId = Convert.ToDecimal(request["ComplainInwardMaterialRequestId"]);
-                    if (requestId > 0)
-                    {
-                        BLLGlobalFunction.UpdateRow(db, "ComplainInwardMaterialRequest", requestId, request, requestValues);
-                    }
-                    else
-                    {
-                        BLLGlobalFunction.InsertRow(db, "ComplainInwardMaterialRequest", request, requestValues);
-                    }
+                    BLLGlobalFunction.SaveRow(db, "ComplainInwardMaterialRequest", request, requestValues);
                 }
             }
             db.ExecuteNonQuery("DELETE FROM ComplainInwardAreaCauseAction WHERE ComplainInwardId = @p0", complainInward.ComplainInwardId);

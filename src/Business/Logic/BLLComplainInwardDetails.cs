@@ -82,13 +82,14 @@ namespace VellaNo.Business.Logic
     {
         /// <summary>
         /// The material requests of a complaint, with the UniqueId of their line as
-        /// ReferenceUniqueId; only those of the given requisition type when checkType is true.
+        /// ReferenceUniqueId; when checkType is true only suggested spares (requisition type 0),
+        /// which are assigned with the complaint rather than issued to the party.
         /// </summary>
         public static DataTable Get(decimal complainInwardId, short formId, bool checkType, SqlServer connection = null)
         {
             try
             {
-                return BLLGlobalFunction.Run(connection, db => db.GetDataTable("SELECT CIMR.*, IM.ItemName, IM.ItemCode, IM.Unit AS ExtraUnit, IM.AlternateUnit, CID.UniqueId AS ReferenceUniqueId FROM ComplainInwardMaterialRequest CIMR INNER JOIN ComplainInwardDetails CID ON CID.ComplainInwardDetailsId = CIMR.ComplainInwardDetailsId INNER JOIN ItemMaster IM ON IM.ItemMasterId = CIMR.ItemMasterId WHERE CIMR.ComplainInwardId = @p0" + (checkType ? " AND CIMR.MaterialRequisitionType = 1" : string.Empty) + " ORDER BY CIMR.ComplainInwardMaterialRequestId", complainInwardId));
+                return BLLGlobalFunction.Run(connection, db => db.GetDataTable("SELECT CIMR.*, IM.ItemName, IM.ItemCode, IM.Unit AS ExtraUnit, IM.AlternateUnit, CID.UniqueId AS ReferenceUniqueId FROM ComplainInwardMaterialRequest CIMR INNER JOIN ComplainInwardDetails CID ON CID.ComplainInwardDetailsId = CIMR.ComplainInwardDetailsId INNER JOIN ItemMaster IM ON IM.ItemMasterId = CIMR.ItemMasterId WHERE CIMR.ComplainInwardId = @p0" + (checkType ? " AND CIMR.MaterialRequisitionType = 0" : string.Empty) + " ORDER BY CIMR.ComplainInwardMaterialRequestId", complainInwardId));
             }
             catch
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -79,42 +80,49 @@ namespace VellaNo.Business.Logic
         }
 
         /// <summary>
-        /// Saves the header UDF values of a document and the detail UDF columns (UDF_...) of its
-        /// lines.
+        /// Saves the header UDF values of a document into its UDF table (tableName + "UDF", a
+        /// UDF_FieldName_FormId column per field).
         /// </summary>
         public static void SaveUDFValues(SqlServer db, string tableName, decimal id, DataTable userDefinedFields)
         {
-            db.ExecuteNonQuery("DELETE FROM UDFValue WHERE TableName = @p0 AND RowId = @p1", tableName, id);
-            if (userDefinedFields == null)
+            Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            if (userDefinedFields != null)
             {
-                return;
+                foreach (DataRow field in userDefinedFields.Rows)
+                {
+                    values["UDF_" + field["FieldName"] + "_" + field["FormId"]] = field["FieldValue"];
+                }
             }
-            foreach (DataRow field in userDefinedFields.Rows)
-            {
-                db.ExecuteNonQuery("INSERT INTO UDFValue (TableName, RowId, FormId, FieldName, FieldValue) VALUES (@p0, @p1, @p2, @p3, @p4)", tableName, id, field["FormId"], field["FieldName"], field["FieldValue"]);
-            }
+            SaveUDFRow(db, tableName + "UDF", tableName + "Id", id, values);
         }
 
         /// <summary>
-        /// Saves the UDF_FieldName_FormId columns of a line.
+        /// Saves the UDF_FieldName_FormId columns of a line into its UDF table (tableName + "UDF").
         /// </summary>
         public static void SaveDetailUDFValues(SqlServer db, string tableName, decimal id, DataRow line)
         {
-            db.ExecuteNonQuery("DELETE FROM UDFValue WHERE TableName = @p0 AND RowId = @p1", tableName, id);
+            Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             foreach (DataColumn column in line.Table.Columns)
             {
-                string[] parts = column.ColumnName.Split('_');
-                if (parts.Length == 3 && parts[0] == "UDF")
+                if (column.ColumnName.StartsWith("UDF_", StringComparison.Ordinal))
                 {
-                    db.ExecuteNonQuery("INSERT INTO UDFValue (TableName, RowId, FormId, FieldName, FieldValue) VALUES (@p0, @p1, @p2, @p3, @p4)", tableName, id, parts[2], parts[1], line[column].ToString());
+                    values[column.ColumnName] = line[column];
                 }
             }
+            SaveUDFRow(db, tableName + "UDF", tableName + "Id", id, values);
+        }
+
+        static void SaveUDFRow(SqlServer db, string udfTable, string keyColumn, decimal id, Dictionary<string, object> values)
+        {
+            db.ExecuteNonQuery("DELETE FROM " + udfTable + " WHERE " + keyColumn + " = @p0", id);
+            values[keyColumn] = id;
+            InsertRow(db, udfTable, null, values);
         }
 
         /// <summary>
-        /// The UDF values of a saved document: "DocumentLevel" (one row, a UDF_FieldName_FormId
-        /// column per header field), "DetailLevel" (a row per line, keyed by tableName + "DetailsId")
-        /// and "Fields" (the saved values as rows).
+        /// The UDF values of a saved document: "DocumentLevel" (its row of tableName + "UDF"),
+        /// "DetailLevel" (the rows of tableName + "DetailsUDF" of its lines) and "Fields" (the
+        /// header values as FieldName and FieldValue rows).
         /// </summary>
         public static DataSet GetUDFValue(string tableName, decimal id)
         {
@@ -123,17 +131,24 @@ namespace VellaNo.Business.Logic
                 return Run(null, db =>
                 {
                     DataSet values = new DataSet();
-                    DataTable header = db.GetDataTable("SELECT FormId, FieldName, FieldValue, RowId FROM UDFValue WHERE TableName = @p0 AND RowId = @p1", tableName, id);
-                    DataTable lines = db.GetDataTable("SELECT U.FormId, U.FieldName, U.FieldValue, U.RowId FROM UDFValue U INNER JOIN " + tableName + "Details D ON D." + tableName + "DetailsId = U.RowId WHERE U.TableName = @p0 AND D." + tableName + "Id = @p1", tableName + "Details", id);
-                    DataTable documentLevel = Pivot(header, "DocumentLevel", tableName + "Id");
-                    if (documentLevel.Rows.Count == 0)
+                    DataTable documentLevel = db.GetDataTable("SELECT * FROM " + tableName + "UDF WHERE " + tableName + "Id = @p0", id);
+                    documentLevel.TableName = "DocumentLevel";
+                    DataTable detailLevel = db.GetDataTable("SELECT U.* FROM " + tableName + "DetailsUDF U INNER JOIN " + tableName + "Details D ON D." + tableName + "DetailsId = U." + tableName + "DetailsId WHERE D." + tableName + "Id = @p0", id);
+                    detailLevel.TableName = "DetailLevel";
+                    DataTable fields = new DataTable("Fields");
+                    fields.Columns.Add("FieldName");
+                    fields.Columns.Add("FieldValue");
+                    foreach (DataColumn column in documentLevel.Columns)
                     {
-                        documentLevel.Rows.Add(id);
+                        string[] parts = column.ColumnName.Split('_');
+                        if (parts.Length == 3 && parts[0] == "UDF" && documentLevel.Rows.Count > 0)
+                        {
+                            fields.Rows.Add(parts[1], documentLevel.Rows[0][column]);
+                        }
                     }
                     values.Tables.Add(documentLevel);
-                    values.Tables.Add(Pivot(lines, "DetailLevel", tableName + "DetailsId"));
-                    header.TableName = "Fields";
-                    values.Tables.Add(header);
+                    values.Tables.Add(detailLevel);
+                    values.Tables.Add(fields);
                     return values;
                 });
             }
@@ -141,27 +156,6 @@ namespace VellaNo.Business.Logic
             {
                 throw;
             }
-        }
-
-        static DataTable Pivot(DataTable values, string name, string keyColumn)
-        {
-            DataTable pivot = new DataTable(name);
-            pivot.Columns.Add(keyColumn, typeof(decimal));
-            foreach (DataRow value in values.Rows)
-            {
-                string column = "UDF_" + value["FieldName"] + "_" + value["FormId"];
-                if (!pivot.Columns.Contains(column))
-                {
-                    pivot.Columns.Add(column);
-                }
-                DataRow row = pivot.AsEnumerable().FirstOrDefault(r => r.Field<decimal>(keyColumn) == Convert.ToDecimal(value["RowId"]));
-                if (row == null)
-                {
-                    row = pivot.Rows.Add(Convert.ToDecimal(value["RowId"]));
-                }
-                row[column] = value["FieldValue"];
-            }
-            return pivot;
         }
 
         #endregion

@@ -140,6 +140,83 @@ namespace VellaNo.Business.Logic
             db.ExecuteNonQuery("UPDATE " + tableName + " SET " + string.Join(", ", names.Select((n, i) => n + " = @p" + i)) + " WHERE " + tableName + "Id = @p" + names.Count, parameters.ToArray());
         }
 
+        /// <summary>
+        /// Inserts the row when its id (tableName + "Id") is not above zero, else updates it;
+        /// returns its id.
+        /// </summary>
+        public static decimal SaveRow(SqlServer db, string tableName, DataRow source, IDictionary<string, object> values)
+        {
+            object id = source.Table.Columns.Contains(tableName + "Id") ? source[tableName + "Id"] : null;
+            if (id != null && !(id is DBNull) && Convert.ToDecimal(id) > 0)
+            {
+                UpdateRow(db, tableName, Convert.ToDecimal(id), source, values);
+                return Convert.ToDecimal(id);
+            }
+            return InsertRow(db, tableName, source, values);
+        }
+
+        #endregion
+
+        #region Document headers
+
+        /// <summary>
+        /// Gives a new document its number: the typed one when it is free in the company and
+        /// year, else the next of the series. Returns true when the typed number was taken.
+        /// </summary>
+        public static bool GiveDocumentNo(SqlServer db, string tableName, Entitites.TransactionEntity document, short formId)
+        {
+            string used = "SELECT COUNT(1) FROM " + tableName + " WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND YearId = @p2";
+            bool numberUsed = document.DocumentNo != string.Empty && Convert.ToInt32(db.ExecuteScalar(used, document.DocumentNo, document.CompanyMasterId, document.YearId)) > 0;
+            if (document.DocumentNo == string.Empty || numberUsed)
+            {
+                do
+                {
+                    document.DocumentNo = NextDocumentNo(db, document.CompanyMasterId, formId);
+                }
+                while (Convert.ToInt32(db.ExecuteScalar(used, document.DocumentNo, document.CompanyMasterId, document.YearId)) > 0);
+            }
+            return numberUsed;
+        }
+
+        /// <summary>
+        /// The header columns of a document, for saving.
+        /// </summary>
+        public static Dictionary<string, object> HeaderValues(Entitites.TransactionEntity document)
+        {
+            return new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)
+            {
+                { "DocumentNo", document.DocumentNo }, { "SerialNo", document.SerialNo }, { "DocumentDate", document.DocumentDate },
+                { "CompanyMasterId", document.CompanyMasterId }, { "BranchGodownMasterId", document.BranchGodownMasterId },
+                { "CategoryMasterId", document.CategoryMasterId }, { "DivisionMasterId", document.DivisionMasterId }, { "YearId", document.YearId },
+                { "PartyAccountMasterId", document.PartyAccountMasterId },
+                { "TermsAndCondition1", document.TermsAndCondition1 }, { "TermsAndCondition2", document.TermsAndCondition2 },
+                { "EntryUserMasterId", document.EntryUserMasterId }
+            };
+        }
+
+        /// <summary>
+        /// Reads the header columns of a saved document.
+        /// </summary>
+        public static void ReadHeader(DataRow row, Entitites.TransactionEntity document)
+        {
+            document.DocumentNo = row["DocumentNo"].ToString();
+            document.SerialNo = row["SerialNo"].ToString();
+            document.DocumentDate = Convert.ToDateTime(row["DocumentDate"]);
+            document.CompanyMasterId = Convert.ToDecimal(row["CompanyMasterId"]);
+            document.BranchGodownMasterId = Convert.ToDecimal(row["BranchGodownMasterId"]);
+            document.CategoryMasterId = Convert.ToDecimal(row["CategoryMasterId"]);
+            document.DivisionMasterId = Convert.ToDecimal(row["DivisionMasterId"]);
+            document.YearId = Convert.ToDecimal(row["YearId"]);
+            document.PartyAccountMasterId = row["PartyAccountMasterId"] is DBNull ? 0 : Convert.ToDecimal(row["PartyAccountMasterId"]);
+            document.TermsAndCondition1 = row["TermsAndCondition1"].ToString();
+            document.TermsAndCondition2 = row["TermsAndCondition2"].ToString();
+            document.EntryUserMasterId = Convert.ToDecimal(row["EntryUserMasterId"]);
+        }
+
+        #endregion
+
+        #region Row values
+
         static Dictionary<string, object> RowValues(SqlServer db, string tableName, DataRow source, IDictionary<string, object> values)
         {
             Dictionary<string, object> fields = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
