@@ -87,6 +87,31 @@ namespace ServiceManagement.Tests
             }
         }
 
+        /// <summary>
+        /// Saves a complaint on the invoiced purifier, with a request for 2 filter cartridges, from
+        /// the complaint inward form; returns the form showing it.
+        /// </summary>
+        protected tmpltTransaction SaveComplaintInward()
+        {
+            tmpltTransaction form = Open("Complaint &Inward");
+            CMDataGridView lines = Grid(form, "dgvComplainDetails");
+            Type(lines, "PartyName", 0, "Acme");
+            Type(lines, "ItemName", 0, "Water");
+            Type(lines, "ComplainNo", 0, "CN");
+            lines["PriorityValue", 0].Value = winfComplainInward.TypeOfPriority.High;
+            lines["ExpectedScheduleDate", 0].Value = DateTime.Today.AddDays(2);
+            Enter(form, "tabpgComplainInwardMaterialRequest");
+            CMDataGridView requests = Grid(form, "dgvComplainMaterialRequest");
+            Type(requests, "ItemName", 0, "Filter");
+            Type(requests, "Quantity", 0, "2");
+            Enter(form, "tabpgGeneralDetails");
+            if (!form.Save())
+            {
+                throw new InvalidOperationException("complaint inward not saved: " + string.Join("; ", Messages));
+            }
+            return form;
+        }
+
         public override void Dispose()
         {
             Main.Dispose();

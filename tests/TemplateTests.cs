@@ -59,9 +59,12 @@ namespace ServiceManagement.Tests
             decimal second = BLLGlobalFunction.StartLoginDetailsTransaction(101);
             Assert.Equal("", BLLGlobalFunction.CheckUpdateLoginDetailsTransactionId("ComplainInward", "5", first, 1));
             Assert.Equal("", BLLGlobalFunction.CheckUpdateLoginDetailsTransactionId("ComplainInward", "5", first, 1));
-            Assert.Equal("admin", BLLGlobalFunction.CheckUpdateDetailLoginDetailsTransactionId("ComplainInward", 5m, "7", second));
-            BLLGlobalFunction.ClearLoginDetailsTransactionId("ComplainInward", first);
+            Assert.Equal("admin", BLLGlobalFunction.CheckUpdateLoginDetailsTransactionId("ComplainInward", "5", second, 1));
+            Assert.Equal("", BLLGlobalFunction.CheckUpdateDetailLoginDetailsTransactionId("ComplainInward", 5m, "7", first));
+            Assert.Equal("admin", BLLGlobalFunction.CheckUpdateDetailLoginDetailsTransactionId("ComplainInward", 5m, "8,7", second));
+            BLLGlobalFunction.ClearLoginDetailsTransactionId("complainInward", first);
             Assert.Equal("", BLLGlobalFunction.CheckUpdateLoginDetailsTransactionId("ComplainInward", "5", second, 1));
+            Assert.Equal("", BLLGlobalFunction.CheckUpdateDetailLoginDetailsTransactionId("ComplainInward", 5m, "7", second));
         }
 
         [Fact]

@@ -32,7 +32,8 @@ CREATE TABLE CodeGeneration (CodeGenerationId INTEGER PRIMARY KEY, CompanyMaster
 CREATE TABLE LoginDetailsTransaction (LoginDetailsTransactionId INTEGER PRIMARY KEY, UserMasterId DECIMAL(18,0), FormId INT, StartTime DATETIME);
 CREATE TABLE UserDefinedFields (UserDefinedFieldsId INTEGER PRIMARY KEY, FormId INT, FieldName NVARCHAR(50), Caption NVARCHAR(60), FieldType NVARCHAR(20), FieldSize INT, FieldLevel NVARCHAR(20) DEFAULT 'Document');
 CREATE TABLE UDFOnTheFlyMaster (UDFOnTheFlyMasterId INTEGER PRIMARY KEY, UserDefinedFieldsId DECIMAL(18,0), FormId INT, SelectionValue NVARCHAR(100));
-CREATE TABLE RecordLock (RecordLockId INTEGER PRIMARY KEY, TableName NVARCHAR(60), RowId DECIMAL(18,0), LoginDetailsTransactionId DECIMAL(18,0), UNIQUE (TableName, RowId));
+-- Edit locks: a header row (DetailId 0) or one of its detail rows, held by a login.
+CREATE TABLE RecordLock (RecordLockId INTEGER PRIMARY KEY, TableName NVARCHAR(60) COLLATE NOCASE, RowId DECIMAL(18,0), DetailId DECIMAL(18,0) DEFAULT 0, LoginDetailsTransactionId DECIMAL(18,0), UNIQUE (TableName, RowId, DetailId));
 -- User-defined field values: a table per document table, a UDF_FieldName_FormId column per field.
 CREATE TABLE SalesInvoiceUDF (SalesInvoiceId INTEGER PRIMARY KEY, UDF_Warranty_201 NVARCHAR(20));
 CREATE TABLE SalesInvoiceDetailsUDF (SalesInvoiceDetailsId INTEGER PRIMARY KEY, UDF_Model_201 NVARCHAR(20));

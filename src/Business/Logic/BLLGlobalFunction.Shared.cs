@@ -45,7 +45,7 @@ namespace VellaNo.Business.Logic
         {
             try
             {
-                return Run(connection, db => Lock(db, tableName, Convert.ToDecimal(uniqueId), loginDetailsTransactionId));
+                return Run(connection, db => Lock(db, tableName, Convert.ToDecimal(uniqueId), 0, loginDetailsTransactionId));
             }
             catch
             {
@@ -54,8 +54,9 @@ namespace VellaNo.Business.Logic
         }
 
         /// <summary>
-        /// Locks a header row and the given detail rows (of tableName + "Details") for this login.
-        /// Returns the holder's name when any of them is held by another login.
+        /// Locks the given detail rows of a header row for this login (kept under the header's
+        /// table, so releasing that table releases them). Returns the holder's name when any of
+        /// them is held by another login.
         /// </summary>
         public static string CheckUpdateDetailLoginDetailsTransactionId(string tableName, decimal headerId, string detailIds, decimal loginDetailsTransactionId, SqlServer connection = null)
         {
@@ -63,10 +64,10 @@ namespace VellaNo.Business.Logic
             {
                 return Run(connection, db =>
                 {
-                    string holder = Lock(db, tableName, headerId, loginDetailsTransactionId);
+                    string holder = string.Empty;
                     foreach (string id in detailIds.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                     {
-                        holder = holder != string.Empty ? holder : Lock(db, tableName + "Details", Convert.ToDecimal(id), loginDetailsTransactionId);
+                        holder = holder != string.Empty ? holder : Lock(db, tableName, headerId, Convert.ToDecimal(id), loginDetailsTransactionId);
                     }
                     return holder;
                 });
@@ -99,14 +100,14 @@ namespace VellaNo.Business.Logic
             }
         }
 
-        static string Lock(SqlServer db, string tableName, decimal rowId, decimal loginDetailsTransactionId)
+        static string Lock(SqlServer db, string tableName, decimal rowId, decimal detailId, decimal loginDetailsTransactionId)
         {
-            DataTable holder = db.GetDataTable("SELECT RL.LoginDetailsTransactionId, IFNULL(U.UserName, '') AS UserName FROM RecordLock RL LEFT JOIN LoginDetailsTransaction L ON L.LoginDetailsTransactionId = RL.LoginDetailsTransactionId LEFT JOIN UserMaster U ON U.UserMasterId = L.UserMasterId WHERE RL.TableName = @p0 AND RL.RowId = @p1", tableName, rowId);
+            DataTable holder = db.GetDataTable("SELECT RL.LoginDetailsTransactionId, IFNULL(U.UserName, '') AS UserName FROM RecordLock RL LEFT JOIN LoginDetailsTransaction L ON L.LoginDetailsTransactionId = RL.LoginDetailsTransactionId LEFT JOIN UserMaster U ON U.UserMasterId = L.UserMasterId WHERE RL.TableName = @p0 AND RL.RowId = @p1 AND RL.DetailId = @p2", tableName, rowId, detailId);
             if (holder.Rows.Count > 0)
             {
                 return Convert.ToDecimal(holder.Rows[0]["LoginDetailsTransactionId"]) == loginDetailsTransactionId ? string.Empty : holder.Rows[0]["UserName"].ToString();
             }
-            db.ExecuteNonQuery("INSERT INTO RecordLock (TableName, RowId, LoginDetailsTransactionId) VALUES (@p0, @p1, @p2)", tableName, rowId, loginDetailsTransactionId);
+            db.ExecuteNonQuery("INSERT INTO RecordLock (TableName, RowId, DetailId, LoginDetailsTransactionId) VALUES (@p0, @p1, @p2, @p3)", tableName, rowId, detailId, loginDetailsTransactionId);
             return string.Empty;
         }
 
