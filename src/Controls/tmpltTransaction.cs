@@ -617,7 +617,7 @@ namespace VellaNo.Presentation.Windows.Controls
             errpErrorProvider = new ErrorProvider();
             panBody = new Panel { Name = "panBody", Dock = DockStyle.Fill };
             splitAllControls = new SplitContainer { Name = "splitAllControls", Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 140 };
-            splitHeader = new SplitContainer { Name = "splitHeader", Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 90 };
+            splitHeader = new SplitContainer { Name = "splitHeader", Dock = DockStyle.Fill, Orientation = Orientation.Vertical, SplitterDistance = 540 };
             splitcontMoreDetails = new SplitContainer { Name = "splitcontMoreDetails", Dock = DockStyle.Fill };
             tabctrlTransactionTabs = new TabControl { Name = "tabctrlTransactionTabs", Dock = DockStyle.Fill };
             tabpgGeneralDetails = new TabPage("General Details") { Name = "tabpgGeneralDetails" };
@@ -660,7 +660,7 @@ namespace VellaNo.Presentation.Windows.Controls
             tabpgTermsandCondition.Controls.Add(terms);
             tabpgTermsandCondition.Controls.Add(btnTermsFromSource);
 
-            tlpnlHeader = new TableLayoutPanel { Name = "tlpnlHeader", Dock = DockStyle.Fill, ColumnCount = 8, RowCount = 3 };
+            tlpnlHeader = new TableLayoutPanel { Name = "tlpnlHeader", Dock = DockStyle.Fill, ColumnCount = 4, RowCount = 5 };
             cboCompany = HeaderCombo("cboCompany");
             cboBranch = HeaderCombo("cboBranch");
             cboCategory = HeaderCombo("cboCategory");
