@@ -41,6 +41,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             Controls.Add(menu);
             AddEntry("Complaint &Inward", () => new winfComplainInward(GlobalRepository.FormMode.Add, 1, ComplainInwardFormId));
             AddEntry("Complaint &Management", () => new winfComplainManagement(GlobalRepository.FormMode.Add, 2, ComplainManagementFormId));
+            AddEntry("&Visit Report", () => new winfVisitReport(GlobalRepository.FormMode.Add, 3, VisitReportFormId));
         }
 
         /// <summary>

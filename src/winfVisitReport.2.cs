@@ -11,7 +11,7 @@ using MelteroControls = VellaNo.Presentation.Windows.Controls;
 using VellaNo.Business.Entitites;
 using VellaNo.Business.Logic;
 using VellaNo.Global;
-using VellaNo.Presentation.Windows.Controls.PresentationRepository;
+using static VellaNo.Presentation.Windows.Controls.PresentationRepository;
 using VellaNo.Presentation.Windows.Resources;
 using System.Linq.Expressions;
 
@@ -411,7 +411,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     }
                     else
                     {
-                        txtComplainNo.Search.Condition = "  AND (CMEL.EmployeeAccountMasterId=" + SessionInformation.AccountMasterId.ToString() + " OR ADAM.AdminExecutiveAccountMasterId = " + SessionInformation.AccountMasterId.ToString() + " )" +
+                        txtComplainNo.Search.Condition = "(CMEL.EmployeeAccountMasterId=" + SessionInformation.AccountMasterId.ToString() + " OR ADAM.AdminExecutiveAccountMasterId = " + SessionInformation.AccountMasterId.ToString() + " )" +
                                                             " AND CM.CompanyMasterId = " + TransactionProperties.CompanyMasterId.ToString() + "" +
                                                                " AND CM.BranchGodownMasterId =" + TransactionProperties.BranchGodownMasterId.ToString() + "" +
                                                                " AND CM.DivisionMasterId= " + TransactionProperties.DivisionMasterId.ToString() + "";
@@ -437,10 +437,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     }
                     else
                     {
-                        // With no party chosen, the condition filters by user, company, branch and
+                        // With no party chosen, the condition filters by company, branch and
                         // division only.
-                        txtComplainNo.Search.Condition = "  AND (CMEL.EmployeeAccountMasterId=" + SessionInformation.AccountMasterId.ToString() +
-                                                            " AND CM.CompanyMasterId = " + TransactionProperties.CompanyMasterId.ToString() + "" +
+                        txtComplainNo.Search.Condition = "CM.CompanyMasterId = " + TransactionProperties.CompanyMasterId.ToString() + "" +
                " AND CM.BranchGodownMasterId =" + TransactionProperties.BranchGodownMasterId.ToString() + "" +
                                                                " AND CM.DivisionMasterId= " + TransactionProperties.DivisionMasterId.ToString() + "";
                     }
@@ -569,7 +568,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             // An inward complaint scheduled to employees that has no management
                             // detail yet (id <= 0) is looked up by its inward detail id. Every
                             // other case uses the management detail id.
-                            if (dd.Count() > 0 && Convert.ToBoolean(dd.AsDataView().Table.Rows[0]["ScheduleToEmployee"]) == true && ((DataGridView)(dgvComplainManagementDetails.DataGridView))["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView))["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
+                            if (dd.Count() > 0 && Convert.ToBoolean(dd.First()["ScheduleToEmployee"]) == true && ((DataGridView)(dgvComplainManagementDetails.DataGridView))["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView))["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
                                 mUniqueId = dtComplainManagementDetails.AsEnumerable().Where(complainId => complainId.Field<Boolean>("Selection") == true).Select(complainId => complainId.Field<decimal>("ComplainInwardDetailsId")).First();
                             else
                                 mUniqueId = dtComplainManagementDetails.AsEnumerable().Where(complainId => complainId.Field<Boolean>("Selection") == true).Select(complainId => complainId.Field<decimal>("ComplainManagementDetailsId")).First();
@@ -593,7 +592,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // left as pending row changes.
                                 dtEmployeeListDetails.AcceptChanges();
                             }
-                            if (dgvEmployeeListDetails.DataGridView != null && ((DataGridView)(dgvEmployeeListDetails.DataGridView)).Rows.Count > 0 && dd.Count() > 0 && Convert.ToBoolean(dd.AsDataView().Table.Rows[0]["ScheduleToEmployee"]) == true && ((DataGridView)(dgvComplainManagementDetails.DataGridView))["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView))["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
+                            if (dgvEmployeeListDetails.DataGridView != null && ((DataGridView)(dgvEmployeeListDetails.DataGridView)).Rows.Count > 0 && dd.Count() > 0 && Convert.ToBoolean(dd.First()["ScheduleToEmployee"]) == true && ((DataGridView)(dgvComplainManagementDetails.DataGridView))["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView))["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
                             {
                                 // In the same scheduled-inward-without-management case, start and
                                 // end times are cleared so they must be entered again for the
@@ -607,10 +606,10 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         }
                         ((DataGridView)(dgvComplainManagementDetails.DataGridView))["AssignStatus", e.RowIndex].Value = AssignStatus.Pending.ToString();
                         // Area, cause and action details load only when the row has an inward
-                        // detail id above zero. The id is read from the grid's current row, not
-                        // from the edited row.
+                        // detail id above zero, in place of those of an earlier selection.
+                        pvdtVisitReportAreaCauseAction.Clear();
                         if (Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView))["ComplainInwardDetailsId", e.RowIndex].Value) > 0)
-                            pvdtVisitReportAreaCauseAction.Load(BLLVisitReportAreaCauseAction.Get(Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView)).CurrentRow.Cells["ComplainInwardDetailsId"].Value)).CreateDataReader());
+                            pvdtVisitReportAreaCauseAction.Load(BLLVisitReportAreaCauseAction.Get(Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView))["ComplainInwardDetailsId", e.RowIndex].Value)).CreateDataReader());
 
                     }
 

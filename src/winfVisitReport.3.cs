@@ -137,7 +137,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                if (this.CurrentMode == GlobalRepository.FormMode.Edit)
+                if (this.CurrentMode == GlobalRepository.FormMode.Edit || this.CurrentMode == GlobalRepository.FormMode.New)
                 {
                     int iCount = (from List in dtMaterialIssueDetails.AsEnumerable()
                                    where List.Field<decimal>("complainManagementId") == Convert.ToDecimal(this.dgvEmployeeListDetails.DataGridView["complainManagementId", e.RowIndex].Value)
@@ -184,6 +184,10 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         if (strFilterCondition.Trim() != string.Empty && strCriteria != string.Empty)
                         {
                             strFilterCondition = strFilterCondition + " AND " + strCriteria;
+                        }
+                        else if (strCriteria != string.Empty)
+                        {
+                            strFilterCondition = strCriteria;
                         }
 
                         dtMaterialIssueDetails.Load(BLLVisitReportMaterialUsedDetails.PendingGet(decComplainManagementDetails, strFilterCondition).CreateDataReader());

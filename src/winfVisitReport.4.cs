@@ -1,14 +1,6 @@
 namespace VellaNo.Presentation.Windows.ServiceManagement {
     using System.Windows.Forms;
-    using VellaNo.Business.ServiceManagement;
-    using VellaNo.Entities.CMCore;
-    using VellaNo.Entities.CRM;
-    using VellaNo.Global.Objects;
-    using VellaNo.Global.Objects.Controls;
-    using VellaNo.Global.Properties;
-    using VellaNo.Global.Utilities;
     using VellaNo.Presentation.Windows.Controls;
-    using VellaNo.Resources.Images;
 
     public sealed partial class winfVisitReport : tmpltTransaction {
         #region VARIABLE DECLARATION

@@ -322,7 +322,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     SetDisableReason(ResourceAccessor.GetString("Userwrites").Replace("<P1>", "MaterialRequestDetails"), true, true);
                 }
 
-                if (Global.SessionInformation.UserMasterId != oVisitReport.EntryUserMasterId)
+                if (Global.SessionInformation.UserMasterId != oVisitReport.EntryUserMasterId && !isVisitReportCanBeFillByAnyone)
                 {
                     SetDisableReason(ResourceAccessor.GetString("DocumentRetrivalUserValidation"), true, true);
                 }

@@ -51,17 +51,20 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 dtComplainManagementDetails.Clear();
                 dtComplainManagementDetails.Load(BLLVisitReportDetails.Get(oVisitReport.VisitReportId, this.FormId).CreateDataReader());
 
+                pvdtVisitReportAreaCauseAction.Clear();
                 pvdtVisitReportAreaCauseAction.Load(BLLVisitReportAreaCauseAction.GetDetails(oVisitReport.VisitReportId).CreateDataReader());
 
                 txtArea.Enabled = false;
                 txtCause.Enabled = false;
                 txtAction.Enabled = false;
 
+                dtEmployeeListDetails.Clear();
                 dtEmployeeListDetails.Load(BLLVisitReportEmployeeList.Get(oVisitReport.VisitReportId, this.FormId).CreateDataReader());
 
                 // Loading rows into the table can replace computed column expressions, so they are
                 // saved first and put back after the load.
                 Hashtable htbl = GlobalRepository.GetExpressions(dtMaterialIssueDetails.Columns);
+                dtMaterialIssueDetails.Clear();
                 dtMaterialIssueDetails.Load(BLLVisitReportMaterialUsedDetails.Get(oVisitReport.VisitReportId, this.FormId).CreateDataReader());
                 GlobalRepository.SetExpressions(htbl, dtMaterialIssueDetails.Columns);
 
@@ -177,7 +180,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 // Errors are logged and shown rather than rethrown, so a failed load can leave the
                 // form partly filled and some buttons still enabled.
-                Controls.ErrorHandler.LogError(ex, Assembly.GetExecutingAssembly().GetName().Name, true, this);
+                ErrorHandler.LogError(ex, Assembly.GetExecutingAssembly().GetName().Name, true, this);
             }
         }
 
@@ -222,7 +225,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 }
                 catch (Exception ex)
                 {
-                    Controls.ErrorHandler.LogError(ex, Assembly.GetExecutingAssembly().GetName().Name, true, this);
+                    ErrorHandler.LogError(ex, Assembly.GetExecutingAssembly().GetName().Name, true, this);
                 }
 
 

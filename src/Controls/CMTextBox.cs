@@ -185,6 +185,8 @@ namespace VellaNo.Presentation.Windows.Controls
                     return "SELECT AM.AccountMasterId, AM.AccountName AS PartyName, AM.Address1 FROM AccountMaster AM WHERE AM.AccountType = 'Party'";
                 case PresentationRepository.SearchFor.ComplainInward:
                     return "SELECT CID.ComplainInwardDetailsId, CID.ComplainNo, CI.DocumentNo AS ComplainInwardNo, IM.ItemName, AM.AccountName AS PartyName FROM ComplainInwardDetails CID INNER JOIN ComplainInward CI ON CI.ComplainInwardId = CID.ComplainInwardId INNER JOIN ItemMaster IM ON IM.ItemMasterId = CID.ItemMasterId INNER JOIN AccountMaster AM ON AM.AccountMasterId = CID.PartyAccountMasterId WHERE 1 = 1";
+                case PresentationRepository.SearchFor.ComplainManagement:
+                    return "SELECT DISTINCT CMD.ComplainManagementDetailsId, CMD.ComplainNo, CM.DocumentNo AS ComplainManagementNo, AM.AccountName AS PartyName FROM ComplainManagementDetails CMD INNER JOIN ComplainManagement CM ON CM.ComplainManagementId = CMD.ComplainManagementId INNER JOIN ComplainInwardDetails CID ON CID.ComplainInwardDetailsId = CMD.ComplainInwardDetailsId INNER JOIN AccountMaster AM ON AM.AccountMasterId = CID.PartyAccountMasterId INNER JOIN ComplainManagementEmployeeList CMEL ON CMEL.ComplainManagementDetailsId = CMD.ComplainManagementDetailsId LEFT JOIN AdminExecutiveMaster ADAM ON ADAM.BranchGodownMasterId = CM.BranchGodownMasterId WHERE 1 = 1";
                 default:
                     return string.Empty;
             }

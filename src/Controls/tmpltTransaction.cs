@@ -619,7 +619,7 @@ namespace VellaNo.Presentation.Windows.Controls
             splitAllControls = new SplitContainer { Name = "splitAllControls", Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 140 };
             splitHeader = new SplitContainer { Name = "splitHeader", Dock = DockStyle.Fill, Orientation = Orientation.Vertical, SplitterDistance = 540 };
             splitcontMoreDetails = new SplitContainer { Name = "splitcontMoreDetails", Dock = DockStyle.Fill };
-            tabctrlTransactionTabs = new TabControl { Name = "tabctrlTransactionTabs", Dock = DockStyle.Fill };
+            tabctrlTransactionTabs = new TransactionTabs { Name = "tabctrlTransactionTabs", Dock = DockStyle.Fill };
             tabpgGeneralDetails = new TabPage("General Details") { Name = "tabpgGeneralDetails" };
             tabpgTransportDetails = new TabPage("Transport Details") { Name = "tabpgTransportDetails" };
             tabpgTransactionType = new TabPage("Transaction Type") { Name = "tabpgTransactionType" };
@@ -745,6 +745,21 @@ namespace VellaNo.Presentation.Windows.Controls
             catch (Exception ex)
             {
                 ErrorHandler.LogError(ex, Assembly.GetExecutingAssembly().GetName().Name, true, this);
+            }
+        }
+
+        /// <summary>
+        /// Tabs that report a change of tab only once they are on screen: Mono's TabControl also
+        /// reports one for each page removed while a form is still being built.
+        /// </summary>
+        sealed class TransactionTabs : TabControl
+        {
+            protected override void OnSelectedIndexChanged(EventArgs e)
+            {
+                if (IsHandleCreated)
+                {
+                    base.OnSelectedIndexChanged(e);
+                }
             }
         }
 

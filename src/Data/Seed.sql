@@ -128,3 +128,51 @@ INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, D
  ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'ExtraUnit', 'String', 'Text'), ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'AlternateUnit', 'String', 'Text'),
  ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'ProductCode', 'String', 'Text'), ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'DesignNo', 'String', 'Text'),
  ('ComplainManagementProductdetails', 'MaterialRequestDetails', 'AlternateItemName', 'String', 'Text'));
+-- Visit report (form 103): its option, the filter cartridges issued to Asha, Ravi as the branch's admin executive, grid column setup.
+INSERT INTO FormWiseOption (FormId, OptionDetails, OptionValue) VALUES (103, 'Visit Report Can Be Fill By Anyone', 0);
+INSERT INTO ReturnableIssue (ReturnableIssueId, DocumentNo, DocumentDate, CompanyMasterId, BranchGodownMasterId, PartyAccountMasterId) VALUES (1, 'RI0001', '2026-11-01 00:00:00', 1, 1, 1);
+INSERT INTO ReturnableIssueDetails (ReturnableIssueDetailsId, ReturnableIssueId, ItemMasterId, BatchNo, Quantity, PendingQuantity, Unit) VALUES (1, 1, 3, 'F-77', 5, 5, 'Nos');
+INSERT INTO AdminExecutiveMaster (BranchGodownMasterId, AdminExecutiveAccountMasterId) VALUES (1, 2);
+INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, DisplayOrder) VALUES
+ (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'Selection', 'Select', 'Boolean', 'Check', 0, 1, '', '', 1),
+ (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'AssignStatus', 'Status', 'String', 'Combo', 0, 1, '', '', 2),
+ (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'NextVisitDate', 'Next Visit Date', 'DateTime', 'Date', 0, 1, '', '', 3),
+ (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ComplainNo', 'Complain No', 'String', 'Text', 1, 1, '', '', 4),
+ (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ComplainManagementNo', 'Complain Management No', 'String', 'Text', 1, 1, '', '', 5),
+ (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ComplainInwardNo', 'Complain Inward No', 'String', 'Text', 1, 1, '', '', 6),
+ (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ItemName', 'Item Name', 'String', 'Text', 1, 1, '', '', 7),
+ (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'PartyName', 'Party Name', 'String', 'Text', 1, 1, '', '', 8),
+ (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'BatchNo', 'Batch / Serial No', 'String', 'Text', 1, 1, '', '', 9),
+ (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ComplainAddress', 'Complain Address', 'String', 'Text', 1, 1, '', '', 10),
+ (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'Remarks', 'Remarks', 'String', 'Text', 0, 1, '', '', 11),
+ (103, 'VisitReport_PersonOfComplainManage_Grid', 'VisitReportEmployeeListDetails', 'VisitedEmployee', 'Visited', 'Boolean', 'Check', 0, 1, '', '', 1),
+ (103, 'VisitReport_PersonOfComplainManage_Grid', 'VisitReportEmployeeListDetails', 'EmployeeName', 'Employee Name', 'String', 'Text', 1, 1, '', '', 2),
+ (103, 'VisitReport_PersonOfComplainManage_Grid', 'VisitReportEmployeeListDetails', 'StartDateTime', 'Start Date', 'DateTime', 'Date', 0, 1, '', '', 3),
+ (103, 'VisitReport_PersonOfComplainManage_Grid', 'VisitReportEmployeeListDetails', 'EndDateTime', 'End Date', 'DateTime', 'Date', 0, 1, '', '', 4),
+ (103, 'VisitReport_PersonOfComplainManage_Grid', 'VisitReportEmployeeListDetails', 'Remarks', 'Remarks', 'String', 'Text', 0, 1, '', '', 5),
+ (103, 'VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'ItemName', 'Item Name', 'String', 'Text', 1, 1, '', '', 1),
+ (103, 'VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'IssueNo', 'Issue No', 'String', 'Text', 1, 1, '', '', 2),
+ (103, 'VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'EmployeeName', 'Issued To', 'String', 'Text', 1, 1, '', '', 3),
+ (103, 'VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'BatchNo', 'Batch No', 'String', 'Text', 1, 1, '', '', 4),
+ (103, 'VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'PreviousDocPendingQuantity', 'Pending Quantity', 'Decimal', 'Text', 1, 1, '', '', 5),
+ (103, 'VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'Quantity', 'Used Quantity', 'Decimal', 'Text', 0, 1, '', '', 6),
+ (103, 'VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'FillQuantity', 'Fill Quantity', 'Decimal', 'Text', 0, 1, '', '', 7),
+ (103, 'VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'Replacement', 'Replacement', 'Boolean', 'Check', 0, 1, '', '', 8),
+ (103, 'VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'Unit', 'Unit', 'String', 'Text', 1, 1, '', '', 9),
+ (103, 'VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'Remarks', 'Remarks', 'String', 'Text', 0, 1, '', '', 10);
+INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, IsReadOnly, IsVisible, DefaultValue, SearchQuery, DisplayOrder)
+ SELECT 103, column1, column2, column3, column3, column4, 'Text', 1, 0, '', '', 30 FROM (VALUES
+ ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'TableName', 'String'), ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ComplainInwardId', 'Decimal'),
+ ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ComplainInwardDetailsId', 'Decimal'), ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ComplainManagementId', 'Decimal'),
+ ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ComplainManagementDetailsId', 'Decimal'), ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'VisitReportDetailsId', 'Decimal'),
+ ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'VisitReportId', 'Decimal'), ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ScheduleToEmployee', 'Boolean'),
+ ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ItemMasterId', 'Decimal'), ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ReferenceId', 'Decimal'),
+ ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'ConsumptionMasterId', 'Decimal'), ('ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'CurrentFormId', 'Int16'),
+ ('VisitReport_PersonOfComplainManage_Grid', 'VisitReportEmployeeListDetails', 'EmployeeAccountMasterId', 'Decimal'), ('VisitReport_PersonOfComplainManage_Grid', 'VisitReportEmployeeListDetails', 'AdminExecutiveAccountMasterId', 'Decimal'),
+ ('VisitReport_PersonOfComplainManage_Grid', 'VisitReportEmployeeListDetails', 'UniqueDetailsId', 'Decimal'), ('VisitReport_PersonOfComplainManage_Grid', 'VisitReportEmployeeListDetails', 'VisitReportEmployeeListId', 'Decimal'),
+ ('VisitReport_PersonOfComplainManage_Grid', 'VisitReportEmployeeListDetails', 'ComplainManagementId', 'Decimal'), ('VisitReport_PersonOfComplainManage_Grid', 'VisitReportEmployeeListDetails', 'ComplainManagementDetailsId', 'Decimal'),
+ ('VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'VisitReportMaterialUsedDetailsId', 'Decimal'), ('VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'VisitReportDetailsId', 'Decimal'),
+ ('VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'ReturnableIssueId', 'Decimal'), ('VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'ReturnableIssueDetailsId', 'Decimal'),
+ ('VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'ItemMasterId', 'Decimal'), ('VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'PartyAccountMasterId', 'Decimal'),
+ ('VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'ComplainManagementDetailsId', 'Decimal'), ('VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'ComplainManagementId', 'Decimal'),
+ ('VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'IssuedQuantity', 'Decimal'), ('VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'ReturnableIssueBatchDetailsId', 'Decimal'), ('VisitReport_MaterialUsedDetails_Grid', 'VisitReportMaterialRequestDetails', 'ItemCode', 'String'));
