@@ -243,6 +243,10 @@ namespace VellaNo.Presentation.Windows.Controls
                 foreach (CMDataGridView grid in Grids(this))
                 {
                     grid.EndEdit();
+                    if (grid.DataSource != null)
+                    {
+                        grid.BindingContext[grid.DataSource].EndCurrentEdit();
+                    }
                     if (!grid.ReadOnly && !grid.ValidateCurrentRow())
                     {
                         return false;
