@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using VellaNo.Global;
+using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Stubs;
 
 namespace VellaNo.Presentation.Windows.ServiceManagement
@@ -22,6 +23,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += (sender, e) => ErrorHandler.LogError(e.Exception, Assembly.GetExecutingAssembly().GetName().Name, true, null);
             OpenDatabase(ConfigurationManager.AppSettings["DatabasePath"]);
             Application.Run(new winfMain());
         }

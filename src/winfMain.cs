@@ -53,6 +53,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 Form form = open();
                 form.MdiParent = this;
+                form.WindowState = FormWindowState.Maximized;
                 form.Show();
             });
         }

@@ -88,6 +88,7 @@ namespace VellaNo.Presentation.Windows.Controls
 
         readonly int transactionCode;
         bool headerValidated;
+        bool shown;
         string disableReasons = string.Empty;
 
         #region Constructor
@@ -219,6 +220,7 @@ namespace VellaNo.Presentation.Windows.Controls
         {
             tmpltTransaction form = (tmpltTransaction)Activator.CreateInstance(GetType(), GlobalRepository.FormMode.Add, transactionCode, FormId);
             form.MdiParent = MdiParent;
+            form.WindowState = WindowState;
             if (Visible)
             {
                 form.Show();
@@ -380,12 +382,21 @@ namespace VellaNo.Presentation.Windows.Controls
 
         /// <summary>
         /// The document number has the focus first: typing a number and Enter shows that
-        /// document, moving on to the details starts a new one.
+        /// document, moving on to the details starts a new one (focus that the window itself moves
+        /// while it opens does not count). The form's own header keeps 600 pixels on the right.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             ActiveControl = txtDocNo;
+            splitHeader.SplitterDistance = Math.Max(splitHeader.Panel1MinSize, splitHeader.Width - 600);
             base.OnLoad(e);
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            shown = true;
+            txtDocNo.Focus();
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -621,7 +632,7 @@ namespace VellaNo.Presentation.Windows.Controls
             errpErrorProvider = new ErrorProvider();
             panBody = new Panel { Name = "panBody", Dock = DockStyle.Fill };
             splitAllControls = new SplitContainer { Name = "splitAllControls", Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 140 };
-            splitHeader = new SplitContainer { Name = "splitHeader", Dock = DockStyle.Fill, Orientation = Orientation.Vertical, SplitterDistance = 540 };
+            splitHeader = new SplitContainer { Name = "splitHeader", Dock = DockStyle.Fill, Orientation = Orientation.Vertical, FixedPanel = FixedPanel.Panel2 };
             splitcontMoreDetails = new SplitContainer { Name = "splitcontMoreDetails", Dock = DockStyle.Fill };
             tabctrlTransactionTabs = new TransactionTabs { Name = "tabctrlTransactionTabs", Dock = DockStyle.Fill };
             tabpgGeneralDetails = new TabPage("General Details") { Name = "tabpgGeneralDetails" };
@@ -646,7 +657,7 @@ namespace VellaNo.Presentation.Windows.Controls
             tabctrlTransactionTabs.TabPages.AddRange(new TabPage[] { tabpgGeneralDetails, tabpgTransportDetails, tabpgTransactionType, tabpgPaymentTerm, tabpgItemSpecification, tabpgTermsandCondition, tabpgFinanceEffect, tabpgEventDetails, tabpgProvisionalExpense, tabpgAdvanceTaxAdjustment });
             tabctrlTransactionTabs.Enter += (sender, e) =>
             {
-                if (CurrentMode == GlobalRepository.FormMode.Add && !headerValidated)
+                if (shown && CurrentMode == GlobalRepository.FormMode.Add && !headerValidated)
                 {
                     headerValidated = HeaderValidation();
                 }
