@@ -21,35 +21,31 @@ namespace ServiceManagement.Tests
         [Fact]
         public void ComplaintInwardOpensFromTheMenuWithItsTabsTypedGridsAndTheSessionHeader()
         {
-            {
-                tmpltTransaction form = Open("Complaint &Inward");
-                TabControl tabs = Find<TabControl>(form, "tabctrlTransactionTabs");
-                Assert.Equal(new[] { "tabpgGeneralDetails", "tabpgComplainHistory", "tabpgComplainInwardMaterialRequest", "tabpgTermsandCondition", "tabpgMaintainance" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray());
-                CMDataGridView details = Find<CMDataGridViewDescriptive>(form, "dgvComplainDetails").DataGridView;
-                DataTable table = (DataTable)details.DataSource;
-                Assert.Equal("ComplainInwardDetails", table.ToString());
-                DataRow row = table.NewRow();
-                Assert.Equal(typeof(int), table.Columns["UniqueId"].DataType);
-                Assert.Equal(0m, row.Field<decimal>("Quantity"));
-                Assert.False(row.Field<bool>("ScheduleToEmployee"));
-                Assert.IsType<CMDataGridViewCMComboBoxColumn>(details.Columns["PriorityValue"]);
-                Assert.Equal(1m, Convert.ToDecimal(Find<ComboBox>(form, "cboCompany").SelectedValue));
-                Assert.Equal(1m, Convert.ToDecimal(Find<ComboBox>(form, "cboBranch").SelectedValue));
-                Assert.Empty(Messages);
-            }
+            tmpltTransaction form = Open("Complaint &Inward");
+            TabControl tabs = Find<TabControl>(form, "tabctrlTransactionTabs");
+            Assert.Equal(new[] { "tabpgGeneralDetails", "tabpgComplainHistory", "tabpgComplainInwardMaterialRequest", "tabpgTermsandCondition", "tabpgMaintainance" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray());
+            CMDataGridView details = Find<CMDataGridViewDescriptive>(form, "dgvComplainDetails").DataGridView;
+            DataTable table = (DataTable)details.DataSource;
+            Assert.Equal("ComplainInwardDetails", table.ToString());
+            DataRow row = table.NewRow();
+            Assert.Equal(typeof(int), table.Columns["UniqueId"].DataType);
+            Assert.Equal(0m, row.Field<decimal>("Quantity"));
+            Assert.False(row.Field<bool>("ScheduleToEmployee"));
+            Assert.IsType<CMDataGridViewCMComboBoxColumn>(details.Columns["PriorityValue"]);
+            Assert.Equal(1m, Convert.ToDecimal(Find<ComboBox>(form, "cboCompany").SelectedValue));
+            Assert.Equal(1m, Convert.ToDecimal(Find<ComboBox>(form, "cboBranch").SelectedValue));
+            Assert.Empty(Messages);
         }
 
         [Fact]
         public void SaveWithoutLinesStopsAtTheValidationsAndSavesNothing()
         {
-            {
-                tmpltTransaction form = Open("Complaint &Inward");
-                Assert.False(form.Save());
-                Assert.Contains("at least one item", Find<CMDataGridViewDescriptive>(form, "dgvComplainDetails").HelpText);
-                Assert.Equal(0, Convert.ToInt32(BLLGlobalFunction.ExecuteQuery("SELECT COUNT(1) FROM ComplainInward")));
-                Assert.False(form.View("CI99999"));
-                Assert.Contains(Messages, m => m.Contains("not found"));
-            }
+            tmpltTransaction form = Open("Complaint &Inward");
+            Assert.False(form.Save());
+            Assert.Contains("at least one item", Find<CMDataGridViewDescriptive>(form, "dgvComplainDetails").HelpText);
+            Assert.Equal(0, Convert.ToInt32(BLLGlobalFunction.ExecuteQuery("SELECT COUNT(1) FROM ComplainInward")));
+            Assert.False(form.View("CI99999"));
+            Assert.Contains(Messages, m => m.Contains("not found"));
         }
 
         [Fact]
