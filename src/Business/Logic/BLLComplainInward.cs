@@ -24,14 +24,11 @@ namespace VellaNo.Business.Logic
         {
             try
             {
-                DataTable header = BLLGlobalFunction.Run(null, db => db.GetDataTable("SELECT * FROM ComplainInward WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND BranchGodownMasterId = @p2 AND CategoryMasterId = @p3 AND YearId = @p4", documentNo, companyMasterId, branchGodownMasterId, categoryMasterId, yearId));
                 ComplainInward complainInward = new ComplainInward();
-                if (header.Rows.Count > 0)
+                DataRow header = BLLGlobalFunction.ReadDocument("ComplainInward", complainInward, documentNo, companyMasterId, branchGodownMasterId, categoryMasterId, yearId);
+                if (header != null)
                 {
-                    complainInward.ComplainInwardId = Convert.ToDecimal(header.Rows[0]["ComplainInwardId"]);
-                    BLLGlobalFunction.ReadHeader(header.Rows[0], complainInward);
-                    DataSet udf = BLLGlobalFunction.GetUDFValue("ComplainInward", complainInward.ComplainInwardId);
-                    complainInward.UserDefinedFields = udf.Tables["Fields"];
+                    complainInward.ComplainInwardId = Convert.ToDecimal(header["ComplainInwardId"]);
                 }
                 return complainInward;
             }

@@ -26,12 +26,10 @@ namespace VellaNo.Business.Logic
             try
             {
                 ComplainManagement complainManagement = new ComplainManagement();
-                DataTable header = BLLGlobalFunction.Run(null, db => db.GetDataTable("SELECT * FROM ComplainManagement WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND BranchGodownMasterId = @p2 AND CategoryMasterId = @p3 AND YearId = @p4", documentNo, companyMasterId, branchGodownMasterId, categoryMasterId, yearId));
-                if (header.Rows.Count > 0)
+                DataRow header = BLLGlobalFunction.ReadDocument("ComplainManagement", complainManagement, documentNo, companyMasterId, branchGodownMasterId, categoryMasterId, yearId);
+                if (header != null)
                 {
-                    complainManagement.ComplainManagementId = Convert.ToDecimal(header.Rows[0]["ComplainManagementId"]);
-                    BLLGlobalFunction.ReadHeader(header.Rows[0], complainManagement);
-                    complainManagement.UserDefinedFields = BLLGlobalFunction.GetUDFValue("ComplainManagement", complainManagement.ComplainManagementId).Tables["Fields"];
+                    complainManagement.ComplainManagementId = Convert.ToDecimal(header["ComplainManagementId"]);
                 }
                 return complainManagement;
             }

@@ -196,9 +196,26 @@ namespace VellaNo.Business.Logic
         }
 
         /// <summary>
+        /// Finds the document with this number in the company, branch, category and year, reads
+        /// its header and header UDF values into the entity and returns its row; null when there
+        /// is none.
+        /// </summary>
+        public static DataRow ReadDocument(string tableName, Entitites.TransactionEntity document, string documentNo, decimal companyMasterId, decimal branchGodownMasterId, decimal categoryMasterId, decimal yearId)
+        {
+            DataTable header = Run(null, db => db.GetDataTable("SELECT * FROM " + tableName + " WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND BranchGodownMasterId = @p2 AND CategoryMasterId = @p3 AND YearId = @p4", documentNo, companyMasterId, branchGodownMasterId, categoryMasterId, yearId));
+            if (header.Rows.Count == 0)
+            {
+                return null;
+            }
+            ReadHeader(header.Rows[0], document);
+            document.UserDefinedFields = GetUDFValue(tableName, Convert.ToDecimal(header.Rows[0][tableName + "Id"])).Tables["Fields"];
+            return header.Rows[0];
+        }
+
+        /// <summary>
         /// Reads the header columns of a saved document.
         /// </summary>
-        public static void ReadHeader(DataRow row, Entitites.TransactionEntity document)
+        static void ReadHeader(DataRow row, Entitites.TransactionEntity document)
         {
             document.DocumentNo = row["DocumentNo"].ToString();
             document.SerialNo = row["SerialNo"].ToString();

@@ -25,13 +25,11 @@ namespace VellaNo.Business.Logic
             try
             {
                 VisitReport visitReport = new VisitReport();
-                DataTable header = BLLGlobalFunction.Run(null, db => db.GetDataTable("SELECT * FROM VisitReport WHERE DocumentNo = @p0 AND CompanyMasterId = @p1 AND BranchGodownMasterId = @p2 AND CategoryMasterId = @p3 AND YearId = @p4", documentNo, companyMasterId, branchGodownMasterId, categoryMasterId, yearId));
-                if (header.Rows.Count > 0)
+                DataRow header = BLLGlobalFunction.ReadDocument("VisitReport", visitReport, documentNo, companyMasterId, branchGodownMasterId, categoryMasterId, yearId);
+                if (header != null)
                 {
-                    visitReport.VisitReportId = Convert.ToDecimal(header.Rows[0]["VisitReportId"]);
-                    BLLGlobalFunction.ReadHeader(header.Rows[0], visitReport);
-                    visitReport.IsVisitReportCanBeFillByAnyone = Convert.ToBoolean(header.Rows[0]["IsVisitReportCanBeFillByAnyone"]);
-                    visitReport.UserDefinedFields = BLLGlobalFunction.GetUDFValue("VisitReport", visitReport.VisitReportId).Tables["Fields"];
+                    visitReport.VisitReportId = Convert.ToDecimal(header["VisitReportId"]);
+                    visitReport.IsVisitReportCanBeFillByAnyone = Convert.ToBoolean(header["IsVisitReportCanBeFillByAnyone"]);
                 }
                 return visitReport;
             }
