@@ -195,5 +195,20 @@ namespace ServiceManagement.Tests
             Assert.True(form.Save());
             Assert.Equal(1m, Scalar("SELECT EmployeeAccountMasterId FROM ComplainInwardDetails"));
         }
+
+        [Fact]
+        public void ALineNeedsItsPartyAndSavingNeedsAComplaintNumber()
+        {
+            Type(lines, "ItemName", 0, "Filter");
+            lines.CurrentCell = lines["ItemName", 1];
+            Assert.Equal(0, lines.CurrentCell.RowIndex);
+            Assert.Equal("Party Name is missing.", lines.ErrorMessage);
+            Type(lines, "PartyName", 0, "Acme");
+            Type(lines, "ItemName", 0, "Water");
+            lines["PriorityValue", 0].Value = winfComplainInward.TypeOfPriority.Low;
+            lines["ExpectedScheduleDate", 0].Value = DateTime.Today;
+            Assert.False(form.Save());
+            Assert.Equal("Complain No can not be blank.", lines.ErrorMessage);
+        }
     }
 }

@@ -117,9 +117,14 @@ namespace ServiceManagement.Tests
             Assert.False(form.Save());
             Assert.Contains("supervisor", employees.ErrorMessage);
             Type(employees, "Supervisor", 0, "True");
+            AddEmployee(1, "Asha", false);
+            Assert.False(form.Save());
+            Assert.Equal("EmployeeName is already entered.", employees.ErrorMessage);
+            Type(employees, "EmployeeName", 1, "Ravi");
             Assert.True(form.Save());
             Assert.Equal("CM00001", form.TransactionProperties.DocumentNo);
             Assert.Equal(1, Scalar("SELECT COUNT(1) FROM ComplainManagementEmployeeList WHERE Supervisor = 1 AND EmployeeAccountMasterId = 1"));
+            Assert.Equal(2, Scalar("SELECT COUNT(1) FROM ComplainManagementEmployeeList"));
             Assert.Equal(2m, Scalar("SELECT Quantity FROM ComplainManagementMaterialRequest"));
             Assert.Equal("WP-2026", Scalar("SELECT UDF_Model_102 FROM ComplainManagementDetailsUDF"));
             Assert.Equal(1, Scalar("SELECT IsUsed FROM ComplainInwardDetails"));
