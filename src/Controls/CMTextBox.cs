@@ -136,6 +136,16 @@ namespace VellaNo.Presentation.Windows.Controls
         public decimal ControlWiseSettingId { get; set; }
         public decimal WeighbridgeSetupId { get; set; }
         public DataRow CurrentDataRow { get; set; }
+
+        /// <summary>
+        /// A new value member gives the selected item a new value, which is reported as on .NET
+        /// (Mono's combo box does not report it).
+        /// </summary>
+        protected override void OnValueMemberChanged(EventArgs e)
+        {
+            base.OnValueMemberChanged(e);
+            OnSelectedValueChanged(EventArgs.Empty);
+        }
     }
 
     /// <summary>
