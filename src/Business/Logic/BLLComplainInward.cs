@@ -47,15 +47,11 @@ namespace VellaNo.Business.Logic
         {
             try
             {
-                using (SqlServer db = new SqlServer())
+                return BLLGlobalFunction.InsertDocument("ComplainInward", complainInward, FormId, BLLGlobalFunction.HeaderValues(complainInward), (db, id) =>
                 {
-                    db.BeginTransaction();
-                    bool numberUsed = BLLGlobalFunction.GiveDocumentNo(db, "ComplainInward", complainInward, FormId);
-                    complainInward.ComplainInwardId = BLLGlobalFunction.InsertRow(db, "ComplainInward", null, BLLGlobalFunction.HeaderValues(complainInward));
+                    complainInward.ComplainInwardId = id;
                     SaveLines(db, complainInward, details, materialRequest, areaCauseAction);
-                    db.Commit();
-                    return numberUsed;
-                }
+                });
             }
             catch
             {

@@ -48,15 +48,11 @@ namespace VellaNo.Business.Logic
         {
             try
             {
-                using (SqlServer db = new SqlServer())
+                return BLLGlobalFunction.InsertDocument("ComplainManagement", complainManagement, FormId, BLLGlobalFunction.HeaderValues(complainManagement), (db, id) =>
                 {
-                    db.BeginTransaction();
-                    bool numberUsed = BLLGlobalFunction.GiveDocumentNo(db, "ComplainManagement", complainManagement, FormId);
-                    complainManagement.ComplainManagementId = BLLGlobalFunction.InsertRow(db, "ComplainManagement", null, BLLGlobalFunction.HeaderValues(complainManagement));
+                    complainManagement.ComplainManagementId = id;
                     SaveLines(db, complainManagement, details, employees, materialRequest);
-                    db.Commit();
-                    return numberUsed;
-                }
+                });
             }
             catch
             {

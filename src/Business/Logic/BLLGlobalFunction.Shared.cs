@@ -180,6 +180,23 @@ namespace VellaNo.Business.Logic
         }
 
         /// <summary>
+        /// Saves a new document in one transaction: its number, its header row, then its lines
+        /// (given the new id). Returns true when the typed number was already used.
+        /// </summary>
+        public static bool InsertDocument(string tableName, Entitites.TransactionEntity document, short formId, IDictionary<string, object> headerValues, Action<SqlServer, decimal> saveLines)
+        {
+            using (SqlServer db = new SqlServer())
+            {
+                db.BeginTransaction();
+                bool numberUsed = GiveDocumentNo(db, tableName, document, formId);
+                headerValues["DocumentNo"] = document.DocumentNo;
+                saveLines(db, InsertRow(db, tableName, null, headerValues));
+                db.Commit();
+                return numberUsed;
+            }
+        }
+
+        /// <summary>
         /// The header columns of a document, for saving.
         /// </summary>
         public static Dictionary<string, object> HeaderValues(Entitites.TransactionEntity document)

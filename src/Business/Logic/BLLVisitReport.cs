@@ -49,15 +49,11 @@ namespace VellaNo.Business.Logic
         {
             try
             {
-                using (SqlServer db = new SqlServer())
+                return BLLGlobalFunction.InsertDocument("VisitReport", visitReport, FormId, Values(visitReport), (db, id) =>
                 {
-                    db.BeginTransaction();
-                    bool numberUsed = BLLGlobalFunction.GiveDocumentNo(db, "VisitReport", visitReport, FormId);
-                    visitReport.VisitReportId = BLLGlobalFunction.InsertRow(db, "VisitReport", null, Values(visitReport));
+                    visitReport.VisitReportId = id;
                     SaveLines(db, visitReport, details, employees, materials, areaCauseAction);
-                    db.Commit();
-                    return numberUsed;
-                }
+                });
             }
             catch
             {
