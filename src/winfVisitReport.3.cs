@@ -61,9 +61,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             try
             {
                 string columnName = dgvComplainManagementDetails.DataGridView.Columns[e.ColumnIndex].Name.ToUpper();
-                if (columnName == "NEXTVISITDATE" &&Convert.ToBoolean(this.dgvComplainManagementDetails.DataGridView["Selection", e.RowIndex].Value) && !string.IsNullOrEmpty(this.dgvComplainManagementDetails.DataGridView["NextVisitDate", e.RowIndex].Value.ToString()))
+                if (columnName == "NEXTVISITDATE" &&Convert.ToBoolean(this.dgvComplainManagementDetails.DataGridView["Selection", e.RowIndex].Value) && !string.IsNullOrEmpty(Convert.ToString(e.FormattedValue)))
                 {
-                    var dtvisitReportDate = Convert.ToDateTime(Convert.ToDateTime(this.dgvComplainManagementDetails.DataGridView["NextVisitDate", e.RowIndex].Value).ToShortDateString());
+                    var dtvisitReportDate = Convert.ToDateTime(Convert.ToDateTime(e.FormattedValue).ToShortDateString());
 
                     if (dtvisitReportDate <= Convert.ToDateTime(this.dtpDocDate.Value))
                     {

@@ -122,6 +122,7 @@ namespace ServiceManagement.Tests
             Assert.True(form.View("CI00001"));
             lines = Grid(form, "dgvComplainDetails");
             Assert.True(lines.ReadOnly);
+            Assert.Equal("WP-2026", lines["UDF_Model_101", 0].Value);
             form.Edit();
             Assert.False(lines.ReadOnly);
             Assert.Equal("", BLLGlobalFunction.CheckUpdateLoginDetailsTransactionId("SalesInvoice", "1", form.LoginDetailsTransactionId, 1));
@@ -129,6 +130,7 @@ namespace ServiceManagement.Tests
             Type(lines, "Remarks", 0, "No water flow");
             Assert.True(form.Save());
             Assert.Equal("No water flow", Scalar("SELECT Remarks FROM ComplainInwardDetails"));
+            Assert.Equal("WP-2026", Scalar("SELECT UDF_Model_101 FROM ComplainInwardDetailsUDF"));
             Assert.Equal(1, Scalar("SELECT COUNT(1) FROM ComplainInwardDetails"));
             Assert.True(form.Delete());
             Assert.Equal(0, Scalar("SELECT COUNT(1) FROM ComplainInward"));
@@ -209,6 +211,9 @@ namespace ServiceManagement.Tests
             lines["ExpectedScheduleDate", 0].Value = DateTime.Today;
             Assert.False(form.Save());
             Assert.Equal("Complain No can not be blank.", lines.ErrorMessage);
+            Type(lines, "ComplainNo", 0, "CN");
+            Assert.True(form.Save());
+            Assert.Equal("", Find<CMDataGridViewDescriptive>(form, "dgvComplainDetails").HelpText + lines.Rows[0].ErrorText);
         }
     }
 }

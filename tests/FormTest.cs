@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using VellaNo.Presentation.Windows.Controls;
 using VellaNo.Presentation.Windows.ServiceManagement;
@@ -39,23 +41,51 @@ namespace ServiceManagement.Tests
             return Find<CMDataGridViewDescriptive>(form, name).DataGridView;
         }
 
-        /// <summary>Types text into a cell (True or False ticks a check box) and leaves it, as the user does.</summary>
+        /// <summary>
+        /// Types text into a cell and leaves it, as the user does; True or False presses Space on a
+        /// check box that shows the other state.
+        /// </summary>
         protected static void Type(CMDataGridView grid, string column, int row, string text)
         {
             grid.Focus();
             grid.CurrentCell = grid[column, row];
-            grid.BeginEdit(true);
             if (grid.CurrentCell is DataGridViewCheckBoxCell)
             {
-                ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = bool.Parse(text);
-                grid.NotifyCurrentCellDirty(true);
+                if (Convert.ToBoolean(grid.CurrentCell.EditedFormattedValue) != bool.Parse(text))
+                {
+                    Send(grid, 0x100, (int)Keys.Space, 0);
+                }
             }
-            else if (grid.EditingControl != null)
+            else
             {
-                grid.EditingControl.Text = text;
-                grid.NotifyCurrentCellDirty(true);
+                grid.BeginEdit(true);
+                if (grid.EditingControl != null)
+                {
+                    grid.EditingControl.Text = text;
+                    grid.NotifyCurrentCellDirty(true);
+                }
             }
             grid.EndEdit();
+        }
+
+        /// <summary>Clicks the middle of a cell with the left mouse button (the grid takes the focus).</summary>
+        protected static void Click(CMDataGridView grid, string column, int row)
+        {
+            grid.Focus();
+            Rectangle cell = grid.GetCellDisplayRectangle(grid[column, row].ColumnIndex, row, false);
+            int point = (cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2);
+            Send(grid, 0x201, 1, point);
+            Send(grid, 0x202, 0, point);
+        }
+
+        /// <summary>Hands a window message (key or mouse) to a control as the message loop does.</summary>
+        static void Send(Control control, int message, int wParam, int lParam)
+        {
+            Message m = Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)lParam);
+            if (!control.PreProcessMessage(ref m))
+            {
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { m });
+            }
         }
 
         /// <summary>Brings a tab forward and gives it the focus, which raises its Enter.</summary>

@@ -111,8 +111,9 @@ namespace ServiceManagement.Tests
             Assert.False(form.Save());
             Assert.Equal("Visit Date can not be blank.", lines.ErrorMessage);
             Type(lines, "NextVisitDate", 0, DateTime.Today.ToShortDateString());
-            Assert.False(form.Save());
             Assert.Equal("Visit Date must be greater than  Document Date.", lines.ErrorMessage);
+            Type(lines, "NextVisitDate", 0, DateTime.Today.AddDays(7).ToShortDateString());
+            Assert.Equal(DateTime.Today.AddDays(7), lines["NextVisitDate", 0].Value);
         }
 
         [Fact]
@@ -177,6 +178,7 @@ namespace ServiceManagement.Tests
             Assert.True(Find<Button>(form, "btnSave").Enabled);
             lines["AssignStatus", 0].Value = "Close";
             Assert.True(form.Save());
+            Assert.Equal("Document No VR00001 is saved.", Messages.Last());
             Assert.Equal(3, Scalar("SELECT Status FROM VisitReportDetails"));
             Assert.Equal(3m, Scalar("SELECT PendingQuantity FROM ReturnableIssueDetails"));
             Execute("INSERT INTO SalesInvoiceDetails (SalesInvoiceId, ItemMasterId, Quantity, TableName, ReferenceId, IsMaterialOrCallReportBase) VALUES (3, 3, 2, 'VisitReport', (SELECT VisitReportDetailsId FROM VisitReportDetails), 1)");

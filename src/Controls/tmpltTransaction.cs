@@ -274,7 +274,7 @@ namespace VellaNo.Presentation.Windows.Controls
                     return false;
                 }
                 ClearLoginDetailsTransactionId();
-                ShowMessage("Document No " + TransactionProperties.DocumentNo + " is saved." + (DocumentNoExistsOrNot ? " The number entered was already used, so the next one was given." : string.Empty), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                ShowMessage("Document No " + TransactionProperties.DocumentNo + " is saved." + (adding && DocumentNoExistsOrNot ? " The number entered was already used, so the next one was given." : string.Empty), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                 return View(TransactionProperties.DocumentNo);
             }
             catch (Exception ex)

@@ -43,14 +43,15 @@ namespace VellaNo.Business.Logic
         }
 
         /// <summary>
-        /// The saved lines of a complaint, with their item, party and employee names.
+        /// The saved lines of a complaint, with their item, party and employee names and their UDF
+        /// values.
         /// </summary>
         public static DataTable Get(decimal complainInwardId, short formId, SqlServer connection = null)
         {
             try
             {
-                return BLLGlobalFunction.Run(connection, db => db.GetDataTable("SELECT CID.*, CASE CID.Priority WHEN 1 THEN 'Medium' WHEN 2 THEN 'High' ELSE 'Low' END AS PriorityValue, IM.ItemCode, IM.ItemName, IM.ProductCode, IM.DesignNo, IM.AlternateItemName, IM.Unit AS ExtraUnit, IM.AlternateUnit, AM.AccountName AS PartyName, EM.AccountName AS EmployeeName " +
-                    "FROM ComplainInwardDetails CID INNER JOIN ItemMaster IM ON IM.ItemMasterId = CID.ItemMasterId INNER JOIN AccountMaster AM ON AM.AccountMasterId = CID.PartyAccountMasterId LEFT JOIN AccountMaster EM ON EM.AccountMasterId = CID.EmployeeAccountMasterId WHERE CID.ComplainInwardId = @p0 ORDER BY CID.ComplainInwardDetailsId", complainInwardId));
+                return BLLGlobalFunction.Run(connection, db => db.GetDataTable("SELECT CID.*, CASE CID.Priority WHEN 1 THEN 'Medium' WHEN 2 THEN 'High' ELSE 'Low' END AS PriorityValue, IM.ItemCode, IM.ItemName, IM.ProductCode, IM.DesignNo, IM.AlternateItemName, IM.Unit AS ExtraUnit, IM.AlternateUnit, AM.AccountName AS PartyName, EM.AccountName AS EmployeeName, U.* " +
+                    "FROM ComplainInwardDetails CID INNER JOIN ItemMaster IM ON IM.ItemMasterId = CID.ItemMasterId INNER JOIN AccountMaster AM ON AM.AccountMasterId = CID.PartyAccountMasterId LEFT JOIN AccountMaster EM ON EM.AccountMasterId = CID.EmployeeAccountMasterId LEFT JOIN ComplainInwardDetailsUDF U ON U.ComplainInwardDetailsId = CID.ComplainInwardDetailsId WHERE CID.ComplainInwardId = @p0 ORDER BY CID.ComplainInwardDetailsId", complainInwardId));
             }
             catch
             {
