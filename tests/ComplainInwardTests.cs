@@ -79,7 +79,7 @@ namespace ServiceManagement.Tests
         }
 
         [Fact]
-        public void HistoryListsEarlierComplaintsOfTheItemAndParty()
+        public void HistoryListsEarlierComplaintsAndATakenNumberIsReplacedByTheNext()
         {
             AddLine();
             Assert.True(form.Save());
@@ -90,6 +90,9 @@ namespace ServiceManagement.Tests
             Enter(form, "tabpgComplainHistory");
             DataTable history = (DataTable)Grid(form, "dgvComplainHistory").DataSource;
             Assert.Equal("CI00001", history.Rows.Cast<DataRow>().Single()["DocumentNo"]);
+            Find<TextBox>(form, "txtDocNo").Text = "CI00001";
+            Assert.True(form.Save());
+            Assert.Equal("Document No CI00002 is saved. The number entered was already used, so the next one was given.", Messages.Last());
         }
 
         [Fact]
