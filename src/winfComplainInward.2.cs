@@ -213,8 +213,8 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                     if (dtSearchResult != null && dtSearchResult.Rows.Count > 0 && dtSearchResult.Columns.Contains("BatchNo"))
                                     {
                                         // The batch value goes into the Select filter between
-                                        // quotes.
-                                        intRowCount = dtSearchResult.Select("BatchNo = '" + dtSearchResult.Rows[0]["BatchNo"] + "'").Count();
+                                        // quotes, its own quotes doubled.
+                                        intRowCount = dtSearchResult.Select("BatchNo = '" + dtSearchResult.Rows[0]["BatchNo"].ToString().Replace("'", "''") + "'").Count();
                                     }
                                     if (intRowCount == dtSearchResult.Rows.Count)
                                     {
@@ -245,14 +245,14 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // "CN0002".
                                 var rows = from DataRow o in pvdtComplainInwardDetails.AsEnumerable()
                                            where o.RowState != DataRowState.Deleted && o.Field<string>("ComplainNo") != null && o.Field<string>("ComplainNo").Contains(Convert.ToString(dgvComplainDetails.DataGridView.Rows[e.RowIndex].Cells["ComplainNo"].Value.ToString().ToUpper())) && o.Field<int>("UniqueId") != Convert.ToInt32(dgvComplainDetails.DataGridView["UniqueId", e.RowIndex].Value)
-                                           orderby o.Field<string>("ComplainNo") descending
+                                           orderby o.Field<string>("ComplainNo").Length descending, o.Field<string>("ComplainNo") descending
                                            select o;
                                 if (rows.Count() > 0)
                                 {
-                                    // The rows are ordered descending as text, so the first one is
-                                    // the greatest string, not the greatest number. For example,
-                                    // "CN9" comes before "CN10". The next number is derived from
-                                    // that string.
+                                    // The rows are ordered by length and then as text, both
+                                    // descending, so the first one holds the greatest number. For
+                                    // example, "CN10" comes before "CN9". The next number is
+                                    // derived from that string.
                                     string convertRow = rows.Select(o => o.Field<string>("ComplainNo")).First();
                                     if (!string.IsNullOrEmpty(convertRow))
                                     {
@@ -417,7 +417,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                     intRowCount = 0;
                                     if (dtSearchResult != null && dtSearchResult.Rows.Count > 0 && dtSearchResult.Columns.Contains("BatchNo"))
                                     {
-                                        intRowCount = dtSearchResult.Select("BatchNo = '" + dtSearchResult.Rows[0]["BatchNo"] + "'").Count();
+                                        intRowCount = dtSearchResult.Select("BatchNo = '" + dtSearchResult.Rows[0]["BatchNo"].ToString().Replace("'", "''") + "'").Count();
                                     }
                                     if (intRowCount == dtSearchResult.Rows.Count)
                                     {
@@ -568,7 +568,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                     intRowCount = 0;
                                     if (dtSearchResult != null && dtSearchResult.Rows.Count > 0 && dtSearchResult.Columns.Contains("BatchNo"))
                                     {
-                                        intRowCount = dtSearchResult.Select("BatchNo = '" + dtSearchResult.Rows[0]["BatchNo"] + "'").Count();
+                                        intRowCount = dtSearchResult.Select("BatchNo = '" + dtSearchResult.Rows[0]["BatchNo"].ToString().Replace("'", "''") + "'").Count();
                                     }
                                     if (intRowCount == dtSearchResult.Rows.Count)
                                     {

@@ -211,13 +211,13 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 case "ALTERNATEITEMNAME":
                                 case "PRODUCTCODE":
                                     // Once an invoice reference is chosen, the item, party and
-                                    // batch come from that invoice. Editing them is refused, but
-                                    // the code still goes on to set Status and choose the lookup
-                                    // table.
+                                    // batch come from that invoice. Editing them is refused, and
+                                    // nothing else is done for the refused edit.
                                     if (Convert.ToDecimal(dgvComplainDetails.DataGridView["ReferenceId", e.RowIndex].Value) > 0 && Convert.ToString(dgvComplainDetails.DataGridView["SearchBatchNo", e.RowIndex].Value) != "")
                                     {
                                         dgvComplainDetails.DataGridView.SetError(ResourceAccessor.GetString("AutoBatchValidation").Replace("item is <P1>.", "Complain Reference Search is Selected"));
                                         e.Cancel = true;
+                                        return;
                                     }
 
                                     // Changing what the complaint is about reopens it.

@@ -236,7 +236,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         // ReferenceUniqueId, copied from the line selected in the details grid.
                         dgvComplainMaterialRequest.DataGridView["ReferenceUniqueId", e.RowIndex].Value = dgvComplainDetails.DataGridView.CurrentRow.Cells["UniqueId"].Value;
                     }
-                    if (dgvComplainMaterialRequest.DataGridView.CurrentRow.Cells["PartyAccountMasterId"].Value.ToString() != string.Empty && dgvComplainMaterialRequest.DataGridView.CurrentRow.Cells["PartyAccountMasterId"].Value != null)
+                    if (dgvComplainDetails.DataGridView.CurrentRow.Cells["PartyAccountMasterId"].Value.ToString() != string.Empty && dgvComplainDetails.DataGridView.CurrentRow.Cells["PartyAccountMasterId"].Value != null)
                     {
                         dgvComplainMaterialRequest.DataGridView["PartyAccountMasterId", e.RowIndex].Value = dgvComplainDetails.DataGridView.CurrentRow.Cells["PartyAccountMasterId"].Value;
                     }

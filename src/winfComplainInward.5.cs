@@ -765,7 +765,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                     // The trailing form id is swapped for the source form id, so "UDF_Colour_12"
                     // becomes "UDF_Colour_45" when previousDocumentFormId is 45.
-                    string sourceDocColumn = columnName.Replace(columnName.Substring(columnName.LastIndexOf('_') + 1), previousDocumentFormId.ToString());
+                    string sourceDocColumn = columnName.Substring(0, columnName.LastIndexOf('_') + 1) + previousDocumentFormId.ToString();
 
                     if (udfValues.Table.Columns.Contains(sourceDocColumn))
                     {

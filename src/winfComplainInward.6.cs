@@ -330,12 +330,14 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     && Convert.ToDecimal(dr["ConsumptionMasterId"])
                     == Convert.ToDecimal(dgvComplainDetails.DataGridView.CurrentRow.Cells["ConsumptionMasterId"].Value))
                             {
-                                // Each later pick adds one line to each of the three cells, even
-                                // when that text is empty or repeated. The cells therefore stay
-                                // aligned line by line.
-                                dr["Area"] = dr["Area"]?.ToString() + Environment.NewLine + cboArea.Text.ToString();
-                                dr["Cause"] = dr["Cause"]?.ToString() + Environment.NewLine + cboCause.Text.ToString();
-                                dr["Action"] = dr["Action"]?.ToString() + Environment.NewLine + cboAction.Text.ToString();
+                                // Each later pick adds a line to a cell only when its text is
+                                // not empty and not already there, as in the text boxes above.
+                                if (cboArea.Text != String.Empty && dr["Area"].ToString().Contains(cboArea.Text) == false)
+                                    dr["Area"] = dr["Area"]?.ToString() + Environment.NewLine + cboArea.Text.ToString();
+                                if (cboCause.Text != String.Empty && dr["Cause"].ToString().Contains(cboCause.Text) == false)
+                                    dr["Cause"] = dr["Cause"]?.ToString() + Environment.NewLine + cboCause.Text.ToString();
+                                if (cboAction.Text != String.Empty && dr["Action"].ToString().Contains(cboAction.Text) == false)
+                                    dr["Action"] = dr["Action"]?.ToString() + Environment.NewLine + cboAction.Text.ToString();
                             }
                         }
                     }
@@ -396,10 +398,11 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         FillAreaActionCuase(consumptionMasterId);
                         if (dtComplainAreaCauseAction != null && dtComplainAreaCauseAction.Rows.Count > 0)
                         {
-                            // Only rows already recorded for this parts list are replayed into the
-                            // three text boxes, in table order, one line per row. A row added
+                            // Only rows already recorded for this parts list and the line's
+                            // source (reference and table, as btnAdd keys them) are replayed into
+                            // the three text boxes, in table order, one line per row. A row added
                             // earlier with several lines in one cell adds all of those lines.
-                            foreach (DataRow row in dtComplainAreaCauseAction.Select("ConsumptionMasterId = " + consumptionMasterId.ToString()))
+                            foreach (DataRow row in dtComplainAreaCauseAction.Select("ConsumptionMasterId = " + consumptionMasterId.ToString() + " AND ReferenceId = " + Convert.ToDecimal(dgvComplainDetails.DataGridView.CurrentRow.Cells["ReferenceId"].Value).ToString() + " AND TableName = '" + Convert.ToString(dgvComplainDetails.DataGridView.CurrentRow.Cells["TableName"].Value).Replace("'", "''") + "'"))
                             {
                                 if (txtArea.Text == string.Empty)
                                 {

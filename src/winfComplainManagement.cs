@@ -212,7 +212,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 }
 
                 // Restricts the complaint number search to the chosen party plus the current
-                // company, branch and division. For a decimal Tag the division clause is left out.
+                // company, branch and division.
                 if (this.txtPartyName.Tag is AccountMaster)
                 {
                     TransactionProperties.PartyAccountMasterId = ((AccountMaster)this.txtPartyName.Tag).AccountMasterId;
@@ -221,7 +221,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 else if (this.txtPartyName.Tag is decimal)
                 {
                     TransactionProperties.PartyAccountMasterId = Convert.ToDecimal(this.txtPartyName.Tag);
-                    txtComplainNo.Search.Condition = "CID.PartyAccountMasterId = " + Convert.ToDecimal(this.txtPartyName.Tag) + " AND CI.CompanyMasterId = " + TransactionProperties.CompanyMasterId + " AND CI.BranchGodownMasterId =" + TransactionProperties.BranchGodownMasterId;
+                    txtComplainNo.Search.Condition = "CID.PartyAccountMasterId = " + Convert.ToDecimal(this.txtPartyName.Tag) + " AND CI.CompanyMasterId = " + TransactionProperties.CompanyMasterId + " AND CI.BranchGodownMasterId =" + TransactionProperties.BranchGodownMasterId + " AND CI.DivisionMasterId= " + TransactionProperties.DivisionMasterId;
                 }
                 else
                 {
@@ -745,20 +745,27 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
         private void dgvMaterialRequestDetails_DataGridView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            switch (this.dgvMaterialRequestDetails.DataGridView.Columns[e.ColumnIndex].Name.ToUpper())
+            try
             {
-                case "QUANTITY":
-                    if (this.CurrentMode == GlobalRepository.FormMode.Edit || this.CurrentMode == GlobalRepository.FormMode.Delete)
-                    {
-                        // In Edit or Delete, Quantity cannot drop below the quantity already used.
-                        if (Convert.ToDecimal(e.FormattedValue) < Convert.ToDecimal(dgvMaterialRequestDetails.DataGridView["UsedQuantity", e.RowIndex].Value))
+                switch (this.dgvMaterialRequestDetails.DataGridView.Columns[e.ColumnIndex].Name.ToUpper())
+                {
+                    case "QUANTITY":
+                        if (this.CurrentMode == GlobalRepository.FormMode.Edit || this.CurrentMode == GlobalRepository.FormMode.Delete)
                         {
-                            e.Cancel = true;
-                            dgvMaterialRequestDetails.DataGridView.SetError(ResourceAccessor.GetString("MinNotValidation").Replace("<P1>", "Quantity").Replace("<P2>", "Used Quantity"));
-                            return;
+                            // In Edit or Delete, Quantity cannot drop below the quantity already used.
+                            if (Convert.ToDecimal(e.FormattedValue) < Convert.ToDecimal(dgvMaterialRequestDetails.DataGridView["UsedQuantity", e.RowIndex].Value))
+                            {
+                                e.Cancel = true;
+                                dgvMaterialRequestDetails.DataGridView.SetError(ResourceAccessor.GetString("MinNotValidation").Replace("<P1>", "Quantity").Replace("<P2>", "Used Quantity"));
+                                return;
+                            }
                         }
-                    }
-                    break;
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorHandler.LogError(ex, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, true, this);
             }
         }
 
@@ -986,8 +993,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     else if (this.CurrentMode == GlobalRepository.FormMode.Edit || this.CurrentMode == GlobalRepository.FormMode.Delete)
                     {
                         // Deleted row ids from each grid are collected by key name only when
-                        // present. Hashtable.Add throws if the same key is added again on this
-                        // form instance.
+                        // present. The ids of an earlier save on this form instance are cleared
+                        // first, so a key is never added twice.
+                        this.oCollectListOfTablesAndIds.Clear();
                         if (this.dgvComplainInwardDetails.DataGridView.DeletedUniqueIds != string.Empty)
                         {
                             this.oCollectListOfTablesAndIds.Add("ComplainManagementDetailsId", dgvComplainInwardDetails.DataGridView.DeletedUniqueIds);
@@ -1506,7 +1514,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     {
                         if (!dgvr.IsNewRow)
                         {
-                            var results = pvdtMaterialRequest.AsEnumerable().Where(o => o.Field<int>("ComplainInwardMaterialRequestId") == Convert.ToInt16(dgvr.Cells["ComplainInwardMaterialRequestId"].Value) && o.Field<decimal>("ItemMasterId") == Convert.ToDecimal(dgvr.Cells["ItemMasterId"].Value) && o.Field<decimal>("Quantity") > 0);
+                            var results = pvdtMaterialRequest.AsEnumerable().Where(o => o.Field<int>("ComplainInwardMaterialRequestId") == Convert.ToInt32(dgvr.Cells["ComplainInwardMaterialRequestId"].Value) && o.Field<decimal>("ItemMasterId") == Convert.ToDecimal(dgvr.Cells["ItemMasterId"].Value) && o.Field<decimal>("Quantity") > 0);
                             if (results.Count() > 0)
                             {
                                 // The TableName='ComplainInward' filter limits the UDF lookup to
@@ -1563,17 +1571,17 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         if (dgv.DataGridView.Columns[ColumnName] is CMDataGridViewCMTextBoxColumn)
                         {
                             int maxLength = ((CMDataGridViewCMTextBoxColumn)dgv.DataGridView.Columns[ColumnName]).Validation.MaxLength;
-                            // Measures the length of the first row in the target table, not the
-                            // source UDF row, against the column's MaxLength.
-                            int charCount = Convert.ToString(dtDetails.Rows[0][ColumnName]).Length;
+                            // Measures the length of the source UDF value against the column's
+                            // MaxLength; a longer value is cut to fit.
+                            int charCount = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
                             if (charCount > maxLength)
                             {
                                 // Whether the length check passes or not, a value is copied only
                                 // into a cell that is still empty. A value the user already typed
                                 // is never overwritten.
-                                if (!string.IsNullOrEmpty(dtUDFDetails.Columns[ColumnName].ToString()) && string.IsNullOrEmpty(dgv.DataGridView[ColumnName, rowIndex].Value.ToString()))
+                                if (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && string.IsNullOrEmpty(dgv.DataGridView[ColumnName, rowIndex].Value.ToString()))
                                 {
-                                    dgv.DataGridView[ColumnName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
+                                    dgv.DataGridView[ColumnName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, maxLength);
                                 }
                             }
                             else
@@ -1592,12 +1600,12 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             if (FieldType.ToString().Trim() == "MultilineText")
                             {
                                 int maxLength = ((CMDataGridViewCMButtonColumn)dgv.DataGridView.Columns[ColumnName]).MaxLength;
-                                int charCount = Convert.ToString(dtDetails.Rows[0][ColumnName]).Length;
+                                int charCount = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
                                 if (charCount > maxLength)
                                 {
-                                    if (!string.IsNullOrEmpty(dtUDFDetails.Columns[ColumnName].ToString()) && string.IsNullOrEmpty(dgv.DataGridView[ColumnName, rowIndex].Value.ToString()))
+                                    if (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && string.IsNullOrEmpty(dgv.DataGridView[ColumnName, rowIndex].Value.ToString()))
                                     {
-                                        dgv.DataGridView[ColumnName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
+                                        dgv.DataGridView[ColumnName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, maxLength);
                                     }
                                 }
                                 else
@@ -1699,12 +1707,13 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         // Pads "1" with zeros to a length of precision + scale + 2, giving an
                         // exclusive upper limit. For example, precision 15 and scale 0 gives
                         // length 17, so the limit is 1 followed by 16 zeros. Source values at or
-                        // above this limit are not copied.
+                        // above this limit are not copied. A limit of more than 29 digits is above
+                        // any decimal, so every value is below it.
                         checkValue = checkValue.PadRight((Convert.ToInt32(precision) + Convert.ToInt32(scale) + 2), '0');
 
                         decimal val = Convert.ToDecimal(dtUDFDetails.Rows[0][dc.ColumnName]);
 
-                        if (val < Convert.ToDecimal(checkValue))
+                        if (checkValue.Length > 29 || val < Convert.ToDecimal(checkValue))
                         {
                             decimal checkvalue = 0.000m;
                             // TryParse leaves checkvalue at 0 when the cell text is not numeric.

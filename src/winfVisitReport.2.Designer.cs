@@ -54,7 +54,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     {
                         if (pvdtVisitReportAreaCauseAction.AsEnumerable().Where(a => Convert.ToDecimal(a["ComplainInwardDetailsId"]) == Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ComplainInwardDetailsId"].Value)).Count() == 0)
                         {
-                            pvdtVisitReportAreaCauseAction.Rows.Add(0, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ReferenceId"].Value, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ConsumptionMasterId"].Value, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["TableName"].Value, cboArea.Text, cboCause.Text, cboAction.Text);
+                            pvdtVisitReportAreaCauseAction.Rows.Add(0, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ReferenceId"].Value, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ConsumptionMasterId"].Value, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["TableName"].Value, cboArea.Text, cboCause.Text, cboAction.Text, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ComplainInwardDetailsId"].Value, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["VisitReportDetailsId"].Value);
                         }
                         else if (pvdtVisitReportAreaCauseAction.AsEnumerable().Where(a => Convert.ToDecimal(a["ComplainInwardDetailsId"]) == Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ComplainInwardDetailsId"].Value)).Count() > 0)
                         {
@@ -62,9 +62,14 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             {
                                 if (Convert.ToDecimal(tmpRow["ComplainInwardDetailsId"]) == Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ComplainInwardDetailsId"].Value))
                                 {
-                                    tmpRow["Area"] = tmpRow["Area"]?.ToString() + Environment.NewLine + cboArea.Text.ToString();
-                                    tmpRow["Cause"] = tmpRow["Cause"]?.ToString() + Environment.NewLine + cboCause.Text.ToString();
-                                    tmpRow["Action"] = tmpRow["Action"]?.ToString() + Environment.NewLine + cboAction.Text.ToString();
+                                    // A pick is added only when its text is not empty and not
+                                    // already there, as in the text boxes above.
+                                    if (cboArea.Text != string.Empty && !tmpRow["Area"].ToString().Contains(cboArea.Text))
+                                        tmpRow["Area"] = tmpRow["Area"]?.ToString() + Environment.NewLine + cboArea.Text.ToString();
+                                    if (cboCause.Text != string.Empty && !tmpRow["Cause"].ToString().Contains(cboCause.Text))
+                                        tmpRow["Cause"] = tmpRow["Cause"]?.ToString() + Environment.NewLine + cboCause.Text.ToString();
+                                    if (cboAction.Text != string.Empty && !tmpRow["Action"].ToString().Contains(cboAction.Text))
+                                        tmpRow["Action"] = tmpRow["Action"]?.ToString() + Environment.NewLine + cboAction.Text.ToString();
                                 }
                             }
                         }
@@ -73,7 +78,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     {
                         if (pvdtVisitReportAreaCauseAction.AsEnumerable().Where(a => Convert.ToDecimal(a["VisitReportDetailsId"]) == Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["VisitReportDetailsId"].Value)).Count() == 0)
                         {
-                            pvdtVisitReportAreaCauseAction.Rows.Add(0, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ReferenceId"].Value, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ConsumptionMasterId"].Value, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["TableName"].Value, cboArea.Text, cboCause.Text, cboAction.Text);
+                            pvdtVisitReportAreaCauseAction.Rows.Add(0, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ReferenceId"].Value, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ConsumptionMasterId"].Value, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["TableName"].Value, cboArea.Text, cboCause.Text, cboAction.Text, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ComplainInwardDetailsId"].Value, dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["VisitReportDetailsId"].Value);
                         }
                         else if (pvdtVisitReportAreaCauseAction.AsEnumerable().Where(a => Convert.ToDecimal(a["VisitReportDetailsId"]) == Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["VisitReportDetailsId"].Value)).Count() > 0)
                         {
@@ -81,9 +86,14 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             {
                                 if (Convert.ToDecimal(tmpRow["VisitReportDetailsId"]) == Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["VisitReportDetailsId"].Value))
                                 {
-                                    tmpRow["Area"] = tmpRow["Area"]?.ToString() + Environment.NewLine + cboArea.Text.ToString();
-                                    tmpRow["Cause"] = tmpRow["Cause"]?.ToString() + Environment.NewLine + cboCause.Text.ToString();
-                                    tmpRow["Action"] = tmpRow["Action"]?.ToString() + Environment.NewLine + cboAction.Text.ToString();
+                                    // A pick is added only when its text is not empty and not
+                                    // already there, as in the text boxes above.
+                                    if (cboArea.Text != string.Empty && !tmpRow["Area"].ToString().Contains(cboArea.Text))
+                                        tmpRow["Area"] = tmpRow["Area"]?.ToString() + Environment.NewLine + cboArea.Text.ToString();
+                                    if (cboCause.Text != string.Empty && !tmpRow["Cause"].ToString().Contains(cboCause.Text))
+                                        tmpRow["Cause"] = tmpRow["Cause"]?.ToString() + Environment.NewLine + cboCause.Text.ToString();
+                                    if (cboAction.Text != string.Empty && !tmpRow["Action"].ToString().Contains(cboAction.Text))
+                                        tmpRow["Action"] = tmpRow["Action"]?.ToString() + Environment.NewLine + cboAction.Text.ToString();
                                 }
                             }
                         }

@@ -59,18 +59,18 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         if (((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName] is VellaNo.Presentation.Windows.Controls.CMDataGridViewCMTextBoxColumn)//for TextBox
                         {
                             // The limit comes from the text column's validation MaxLength. It is
-                            // compared with the length of the first details row's value, not the
-                            // value being copied.
+                            // compared with the length of the value being copied, which is cut to
+                            // fit.
                             int Length = ((CMDataGridViewCMTextBoxColumn)((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName]).Validation.MaxLength;
-                            int Length2 = Convert.ToString(dtDetails.Rows[0][UdfFieldName]).Length;
+                            int Length2 = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
                             if (Length2 > Length)
                             {
                                 // In both the over-length and within-length paths, a value is
                                 // copied only into an empty cell, so anything the user has already
                                 // entered is never overwritten.
-                                if (!string.IsNullOrEmpty(dtUDFDetails.Columns[UdfFieldName].ToString()) && string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
+                                if (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
                                 {
-                                    ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
+                                    ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, Length);
                                 }
                             }
                             else
@@ -91,13 +91,13 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             if (fieldType.ToString().Trim() == "MultilineText")
                             {
                                 int Length = ((CMDataGridViewCMButtonColumn)((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName]).MaxLength;
-                                int Length2 = Convert.ToString(dtDetails.Rows[0][UdfFieldName]).Length;
+                                int Length2 = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
 
                                 if (Length2 > Length)
                                 {
-                                    if (!string.IsNullOrEmpty(dtUDFDetails.Columns[UdfFieldName].ToString()) && string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
+                                    if (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
                                     {
-                                        ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
+                                        ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, Length);
                                     }
                                 }
                                 else
@@ -402,12 +402,13 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     else if (this.txtPartyName.Tag is decimal)
                     {
                         TransactionProperties.PartyAccountMasterId = Convert.ToDecimal(this.txtPartyName.Tag);
-                        // When the Tag holds a plain decimal id, the condition filters by company
-                        // and branch only, with no division filter.
+                        // When the Tag holds a plain decimal id, the condition filters by the
+                        // same company, branch and division.
                         txtComplainNo.Search.Condition = "CID.PartyAccountMasterId = " + Convert.ToDecimal(this.txtPartyName.Tag).ToString() + " AND " +
                                                             "( CMEL.EmployeeAccountMasterId=" + SessionInformation.AccountMasterId.ToString() + " OR ADAM.AdminExecutiveAccountMasterId = " + SessionInformation.AccountMasterId.ToString() + " )" +
                                                             " AND CM.CompanyMasterId = " + TransactionProperties.CompanyMasterId.ToString() + "" +
-                                                              " AND CM.BranchGodownMasterId =" + TransactionProperties.BranchGodownMasterId.ToString() + "";
+                                                              " AND CM.BranchGodownMasterId =" + TransactionProperties.BranchGodownMasterId.ToString() + "" +
+                                                              " AND CM.DivisionMasterId= " + TransactionProperties.DivisionMasterId.ToString() + "";
                     }
                     else
                     {
@@ -433,7 +434,8 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         TransactionProperties.PartyAccountMasterId = Convert.ToDecimal(this.txtPartyName.Tag);
                         txtComplainNo.Search.Condition = "CID.PartyAccountMasterId = " + Convert.ToDecimal(this.txtPartyName.Tag).ToString() +
                                                             " AND CM.CompanyMasterId = " + TransactionProperties.CompanyMasterId.ToString() + "" +
-               " AND CM.BranchGodownMasterId =" + TransactionProperties.BranchGodownMasterId.ToString() + "";
+               " AND CM.BranchGodownMasterId =" + TransactionProperties.BranchGodownMasterId.ToString() + "" +
+                                                              " AND CM.DivisionMasterId= " + TransactionProperties.DivisionMasterId.ToString() + "";
                     }
                     else
                     {
@@ -556,6 +558,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         if (oCheckEFA.Count() > 0)
                         {
                             ((DataGridView)(dgvComplainManagementDetails.DataGridView))["Selection", e.RowIndex].Value = false;
+                            return;
                         }
                         else {
                             // Material issues and employees are cleared first, so the grids show

@@ -83,7 +83,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             try
             {
                 object objMaterialIssued = BLLGlobalFunction.GetFieldValue("COUNT(1) COUNT ", "VisitReportDetails VRD INNER JOIN SalesInvoiceDetails SID ON SID.ReferenceId=VRD.VisitReportDetailsId AND SID.TableName = 'VisitReport'", "VRD.VisitReportId=" + oVisitReport.VisitReportId.ToString() + "and (IsMaterialOrCallReportBase = 0)", false);
-                if (objMaterialIssued != System.DBNull.Value && Convert.ToDecimal(objMaterialIssued) == 1)
+                if (objMaterialIssued != System.DBNull.Value && Convert.ToDecimal(objMaterialIssued) > 0)
                 {
                     this.dgvComplainManagementDetails.DataGridView.SetError(ResourceAccessor.GetString("ValidateEdit"));
                     e.Cancel = true;

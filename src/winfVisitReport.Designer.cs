@@ -254,7 +254,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                DataTable dtNextTransactionReference = BLLGlobalFunction.GetFieldValue("ComplainManagementDetails", "TOP 1 ComplainManagementDetailsId ", "ComplainInwardDetailsid=" + Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplaininwardDetailsId", 0].Value) + " ORDER BY ComplainManagementDetailsId DESC");
+                DataTable dtNextTransactionReference = dgvComplainManagementDetails.DataGridView.Rows.Count == 0 ? null : BLLGlobalFunction.GetFieldValue("ComplainManagementDetails", "TOP 1 ComplainManagementDetailsId ", "ComplainInwardDetailsid=" + Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplaininwardDetailsId", 0].Value) + " ORDER BY ComplainManagementDetailsId DESC");
 
                 if (dtNextTransactionReference != null && dtNextTransactionReference.Rows.Count > 0)
                 {

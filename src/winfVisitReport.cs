@@ -99,9 +99,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                 // The newest ComplainManagement detail for this inward line is looked up; if it is
                 // not the one this visit used, a later complaint update exists and editing or
-                // deleting would leave it pointing at changed data. Reading row 0 assumes the grid
-                // has at least one row, since the row-count check only comes further down.
-                if (dgvComplainManagementDetails.DataGridView["TableName", 0].Value.ToString() == "ComplainManagement")
+                // deleting would leave it pointing at changed data. Row 0 is read only when the
+                // grid has a row.
+                if (dgvComplainManagementDetails.DataGridView.Rows.Count > 0 && dgvComplainManagementDetails.DataGridView["TableName", 0].Value.ToString() == "ComplainManagement")
                 {
                     DataTable dt = BLLGlobalFunction.GetFieldValue(" ComplainManagementDetails ", " TOP 1 ComplainManagementDetailsId ", " ComplainInwardDetailsId = " + Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplainInwardDetailsId", 0].Value).ToString() + " ORDER BY ComplainManagementDetailsId DESC");
 
@@ -150,9 +150,8 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 }
                 // Another visit on the same inward line with a higher VisitReportId means a later
                 // visit depends on this one, so edit, delete and amend are all blocked. The
-                // TableName test reads row 0 before the row-count check, so an empty grid fails
-                // here before that check is reached.
-                if (dgvComplainManagementDetails.DataGridView["TableName", 0].Value.ToString() == "ComplainInward" && dgvComplainManagementDetails.DataGridView.Rows.Count > 0 && dgvComplainManagementDetails.DataGridView.Columns.Contains("VisitReportId"))
+                // row-count check comes first, so row 0 is read only when the grid has a row.
+                if (dgvComplainManagementDetails.DataGridView.Rows.Count > 0 && dgvComplainManagementDetails.DataGridView["TableName", 0].Value.ToString() == "ComplainInward" && dgvComplainManagementDetails.DataGridView.Columns.Contains("VisitReportId"))
                 {
                     DataTable dt = BLLGlobalFunction.GetFieldValue(" VisitReportDetails ", " TOP 1 VisitReportId ", " ComplainInwardDetailsId = " + Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplainInwardDetailsId", 0].Value).ToString() + " AND VisitReportId > " + Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["VisitReportId", 0].Value).ToString());
 
@@ -516,11 +515,10 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     foreach (DataGridViewRow row in dgv.DataGridView.Rows)
                     {
                         // Rows without a complaint management id are skipped. The UDF lookup uses
-                        // the current row's detail id, not the looped row's, so every row that
-                        // qualifies gets the same values.
+                        // the looped row's own detail id.
                         if (Convert.ToDecimal(row.Cells["ComplainManagementId"].Value) > 0)
                         {
-                            DataTable dtUDF = (DataTable)BLLGlobalFunction.GetFieldValue("*", "ComplainManagementEmployeeListUDF", "ComplainManagementDetailsId = " + dgv.DataGridView.CurrentRow.Cells["ComplainManagementDetailsId"].Value.ToString(), true);
+                            DataTable dtUDF = (DataTable)BLLGlobalFunction.GetFieldValue("*", "ComplainManagementEmployeeListUDF", "ComplainManagementDetailsId = " + row.Cells["ComplainManagementDetailsId"].Value.ToString(), true);
                             if (dtUDF.Rows.Count > 0)
                             {
                                 foreach (DataColumn col in dtUDF.Columns)

@@ -29,10 +29,10 @@ namespace ServiceManagement.Tests
         }
 
         /// <summary>A line for the invoiced purifier: party and item searched, complaint code generated, priority and date.</summary>
-        void AddLine(int row = 0)
+        void AddLine(int row = 0, string party = "Acme", string item = "Water")
         {
-            Type(lines, "PartyName", row, "Acme");
-            Type(lines, "ItemName", row, "Water");
+            Type(lines, "PartyName", row, party);
+            Type(lines, "ItemName", row, item);
             Type(lines, "ComplainNo", row, "CN");
             lines["PriorityValue", row].Value = winfComplainInward.TypeOfPriority.High;
             lines["ExpectedScheduleDate", row].Value = DateTime.Today.AddDays(2);
@@ -109,6 +109,14 @@ namespace ServiceManagement.Tests
             Assert.Equal("Leak", cause.Text);
             action.SelectedIndex = 0;
             Find<Button>(form, "btnAdd").PerformClick();
+            Find<Button>(form, "btnAdd").PerformClick();
+            Execute("INSERT INTO AccountMaster (AccountMasterId, AccountName, AccountType) VALUES (4, 'Beta Stores', 'Party')");
+            Execute("INSERT INTO SalesInvoice (SalesInvoiceId, DocumentNo, DocumentDate, CompanyMasterId, BranchGodownMasterId, PartyAccountMasterId) VALUES (2, 'SI0002', '2026-06-01 00:00:00', 1, 1, 4)");
+            Execute("INSERT INTO SalesInvoiceDetails (SalesInvoiceDetailsId, SalesInvoiceId, ItemMasterId, BatchNo, Quantity) VALUES (2, 2, 1, 'B1002', 1)");
+            Enter(form, "tabpgGeneralDetails");
+            AddLine(1, "Beta");
+            Enter(form, "tabpgMaintainance");
+            Assert.Equal("", Find<TextBox>(form, "txtArea").Text);
             Assert.True(form.Save());
             Assert.Equal("Filter|Leak|Tighten housing", string.Join("|", BLLGlobalFunction.GetDataFromQuery("SELECT Area, Cause, Action FROM ComplainInwardAreaCauseAction").Rows[0].ItemArray));
             Enter(form, "tabpgMaintainance");
@@ -185,6 +193,12 @@ namespace ServiceManagement.Tests
             form = form.NewDocument();
             lines = Grid(form, "dgvComplainDetails");
             AddLine();
+            Type(lines, "ComplainNo", 0, "CN99999999");
+            AddLine(1, "Acme", "Air");
+            Assert.Equal("CN100000000", lines["ComplainNo", 1].Value);
+            Execute("INSERT INTO AMCDetails (AMCDetailsId, AMCId, ItemMasterId, SerialNo, Quantity) VALUES (2, 1, 3, 'S5003', 1)");
+            AddLine(2, "Acme", "Filter");
+            Assert.Equal("CN100000001", lines["ComplainNo", 2].Value);
             Type(lines, "ComplainNo", 0, "CN00000001");
             Assert.Equal("Complain No is already entered.", lines.ErrorMessage);
         }

@@ -69,16 +69,21 @@ namespace ServiceManagement.Tests
         public void TickingAComplaintPullsItsSparesOnceCarriesItsFieldsAndAssignsIt()
         {
             SaveComplaintInward();
+            Execute("UPDATE ComplainInwardMaterialRequest SET ComplainInwardMaterialRequestId = 40000");
+            Execute("UPDATE GridColumnSetup SET MaxLength = 5 WHERE FormId = 102 AND ColumnName = 'UDF_Model_102'");
             OpenManagement();
             GetData();
             Type(complaints, "Selection", 0, "True");
             Type(complaints, "Selection", 0, "False");
             Type(complaints, "Selection", 0, "True");
             Assert.Equal("Assigned", complaints["AssignStatus", 0].Value.ToString());
-            Assert.Equal("WP-2026", complaints["UDF_Model_102", 0].Value);
+            Assert.Equal("WP-20", complaints["UDF_Model_102", 0].Value);
             DataRow spare = ((DataTable)Grid(form, "dgvMaterialRequestDetails").DataSource).Rows.Cast<DataRow>().Single();
             Assert.Equal(2m, spare["Quantity"]);
             Assert.Equal("Filter Cartridge", spare["ItemName"]);
+            Messages.Clear();
+            Enter(form, "tabpgMaterialRequestDetails");
+            Assert.Empty(Messages);
         }
 
         [Fact]
@@ -161,6 +166,7 @@ namespace ServiceManagement.Tests
             Assert.Equal(1, Scalar("SELECT COUNT(1) FROM ComplainManagementEmployeeList"));
             Execute("INSERT INTO VisitReportDetails (VisitReportId, ComplainManagementDetailsId, ComplainInwardDetailsId, Status) VALUES (1, 1, 1, 3)");
             Assert.True(form.View("CM00001"));
+            Assert.Equal(1, ((DataTable)employees.DataSource).Rows.Count);
             Assert.False(Find<Button>(form, "btnEdit").Enabled);
             Assert.False(Find<Button>(form, "btnDelete").Enabled);
             Assert.Contains("used in a forward document", form.DisableReasons);

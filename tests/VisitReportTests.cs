@@ -103,7 +103,9 @@ namespace ServiceManagement.Tests
         [Fact]
         public void SelectingAComplaintBringsItsEmployeesTheUserVisitedAndItsRecordedAreas()
         {
+            Execute("INSERT INTO GridColumnSetup (FormId, GridName, TableName, ColumnName, Caption, DataType, ColumnKind, MaxLength, DisplayOrder) VALUES (103, 'ComplainManagementDetails_Grid', 'VisitReportComplainManagementDetails', 'UDF_Model_103', 'Model', 'String', 'Text', 5, 12)");
             SelectComplaint();
+            Assert.Equal("WP-20", lines["UDF_Model_103", 0].Value);
             Assert.Equal("Pending", lines["AssignStatus", 0].Value.ToString());
             DataRow employee = ((DataTable)employees.DataSource).Rows.Cast<DataRow>().Single();
             Assert.Equal("Asha Engineer", employee["EmployeeName"]);
@@ -140,9 +142,14 @@ namespace ServiceManagement.Tests
             Find<ComboBox>(form, "cboCause").Text = "Worn seal";
             Find<ComboBox>(form, "cboAction").Text = "Replace seal";
             Find<Button>(form, "btnAdd").PerformClick();
-            Assert.Equal("Pump", Find<TextBox>(form, "txtArea").Text);
+            Find<ComboBox>(form, "cboArea").Text = "Filter";
+            Find<ComboBox>(form, "cboCause").Text = "Leak";
+            Find<ComboBox>(form, "cboAction").Text = "Tighten housing";
+            Find<Button>(form, "btnAdd").PerformClick();
+            Find<Button>(form, "btnAdd").PerformClick();
+            Assert.Equal("Pump" + Environment.NewLine + "Filter", Find<TextBox>(form, "txtArea").Text);
             Assert.True(form.Save());
-            Assert.Equal("Pump|Worn seal|Replace seal", string.Join("|", BLLGlobalFunction.GetDataFromQuery("SELECT Area, Cause, Action FROM VisitReportAreaCauseAction").Rows[0].ItemArray));
+            Assert.Equal("Pump\nFilter|Worn seal\nLeak|Replace seal\nTighten housing".Replace("\n", Environment.NewLine), string.Join("|", BLLGlobalFunction.GetDataFromQuery("SELECT Area, Cause, Action FROM VisitReportAreaCauseAction").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray))));
         }
 
         [Fact]
@@ -181,6 +188,13 @@ namespace ServiceManagement.Tests
             Assert.Equal("Document No VR00001 is saved.", Messages.Last());
             Assert.Equal(3, Scalar("SELECT Status FROM VisitReportDetails"));
             Assert.Equal(3m, Scalar("SELECT PendingQuantity FROM ReturnableIssueDetails"));
+            Execute("INSERT INTO SalesInvoiceDetails (SalesInvoiceId, ItemMasterId, Quantity, TableName, ReferenceId, IsMaterialOrCallReportBase) SELECT 4, 0, 1, 'VisitReport', VisitReportDetailsId, 0 FROM VisitReportDetails, (SELECT 1 UNION ALL SELECT 2)");
+            Assert.True(form.View("VR00001"));
+            form.Edit();
+            Type(lines, "Remarks", 0, "Call again");
+            Assert.Equal("This record can not be edited.", lines.ErrorMessage);
+            Assert.NotEqual("Call again", lines["Remarks", 0].Value);
+            Execute("DELETE FROM SalesInvoiceDetails WHERE TableName = 'VisitReport'");
             Execute("INSERT INTO SalesInvoiceDetails (SalesInvoiceId, ItemMasterId, Quantity, TableName, ReferenceId, IsMaterialOrCallReportBase) VALUES (3, 3, 2, 'VisitReport', (SELECT VisitReportDetailsId FROM VisitReportDetails), 1)");
             Assert.True(form.View("VR00001"));
             Assert.False(Find<Button>(form, "btnDelete").Enabled);
@@ -190,6 +204,12 @@ namespace ServiceManagement.Tests
             Assert.True(form.View("VR00001"));
             Assert.False(Find<Button>(form, "btnEdit").Enabled);
             Assert.Contains("another user", form.DisableReasons);
+            Execute("UPDATE VisitReportDetails SET VisitReportId = 0");
+            Messages.Clear();
+            Assert.True(form.View("VR00001"));
+            Assert.Empty(Messages);
+            Assert.Contains("another user", form.DisableReasons);
+            Execute("UPDATE VisitReportDetails SET VisitReportId = 1");
             Execute("UPDATE VisitReport SET EntryUserMasterId = 1");
             Assert.True(form.View("VR00001"));
             Assert.True(form.Delete());
