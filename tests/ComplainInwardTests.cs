@@ -111,7 +111,7 @@ namespace ServiceManagement.Tests
             Find<Button>(form, "btnAdd").PerformClick();
             Find<Button>(form, "btnAdd").PerformClick();
             Execute("INSERT INTO AccountMaster (AccountMasterId, AccountName, AccountType) VALUES (4, 'Beta Stores', 'Party')");
-            Execute("INSERT INTO SalesInvoice (SalesInvoiceId, DocumentNo, DocumentDate, CompanyMasterId, BranchGodownMasterId, PartyAccountMasterId) VALUES (2, 'SI0002', '2026-06-01 00:00:00', 1, 1, 4)");
+            Execute("INSERT INTO SalesInvoice (SalesInvoiceId, DocumentNo, DocumentDate, CompanyMasterId, BranchGodownMasterId, PartyAccountMasterId, ShippingAddressId, ConsigneeAccountMasterId) VALUES (2, 'SI0002', '2026-06-01 00:00:00', 1, 1, 4, 0, 0)");
             Execute("INSERT INTO SalesInvoiceDetails (SalesInvoiceDetailsId, SalesInvoiceId, ItemMasterId, BatchNo, Quantity) VALUES (2, 2, 1, 'B1002', 1)");
             Enter(form, "tabpgGeneralDetails");
             AddLine(1, "Beta");
@@ -218,6 +218,8 @@ namespace ServiceManagement.Tests
         [Fact]
         public void ALineNeedsItsPartyAndSavingNeedsAComplaintNumber()
         {
+            Type(lines, "ItemName", 0, "Zzz");
+            Assert.Equal("", Convert.ToString(lines["PartyName", 0].Value));
             Type(lines, "ItemName", 0, "Filter");
             lines.CurrentCell = lines["ItemName", 1];
             Assert.Equal(0, lines.CurrentCell.RowIndex);
