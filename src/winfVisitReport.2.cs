@@ -220,12 +220,13 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             // The bound is "1" padded with zeros to a total length of precision +
                             // scale + 2. For Integer (15, 0) that is a 17-character string, 10^16.
                             // For Percent (3, 4) it is 10^8. Values at or above the bound are not
-                            // copied.
+                            // copied. A bound of more than 29 digits is above any decimal, so
+                            // every value is below it.
                             maximumValue = maximumValue.PadRight(precision + scale + 2, '0');
 
                             decimal value = Convert.ToDecimal(dtUDFDetails.Rows[0][dc.ColumnName]);
 
-                            if (value < Convert.ToDecimal(maximumValue))
+                            if (maximumValue.Length > 29 || value < Convert.ToDecimal(maximumValue))
                             {
                                 decimal dec;
                                 // TryParse leaves dec at 0 when the cell text cannot be parsed, so
