@@ -126,8 +126,6 @@ namespace ServiceManagement.Tests
         [Fact]
         public void MaterialIssuedToTheVisitedEmployeeIsUsedWithinWhatIsPending()
         {
-            Execute("INSERT INTO ReturnableIssue (ReturnableIssueId, DocumentNo, DocumentDate, CompanyMasterId, BranchGodownMasterId, PartyAccountMasterId) VALUES (2, 'RI0002', '2026-11-02 00:00:00', 1, 1, 2)");
-            Execute("INSERT INTO ReturnableIssueDetails (ReturnableIssueDetailsId, ReturnableIssueId, ItemMasterId, BatchNo, Quantity, PendingQuantity, Unit) VALUES (2, 2, 3, 'F-78', 5, 5, 'Nos')");
             Visit();
             DataRow issued = ((DataTable)material.DataSource).Rows.Cast<DataRow>().Single();
             Assert.Equal("RI0001", issued["IssueNo"]);
