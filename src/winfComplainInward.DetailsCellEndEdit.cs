@@ -244,7 +244,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // upper-cased. For example, typing "cn" matches "CN0001" and
                                 // "CN0002".
                                 var rows = from DataRow o in pvdtComplainInwardDetails.AsEnumerable()
-                                           where o.RowState != DataRowState.Deleted && o.Field<string>("ComplainNo") != null && o.Field<string>("ComplainNo").Contains(Convert.ToString(dgvComplainDetails.DataGridView.Rows[e.RowIndex].Cells["ComplainNo"].Value.ToString().ToUpper())) && o.Field<int>("UniqueId") != Convert.ToInt32(dgvComplainDetails.DataGridView["UniqueId", e.RowIndex].Value)
+                                           where o.RowState != DataRowState.Deleted && o.Field<string>("ComplainNo") != null && o.Field<string>("ComplainNo").Contains(dgvComplainDetails.DataGridView.Rows[e.RowIndex].Cells["ComplainNo"].Value.ToString().ToUpper()) && o.Field<int>("UniqueId") != Convert.ToInt32(dgvComplainDetails.DataGridView["UniqueId", e.RowIndex].Value)
                                            orderby o.Field<string>("ComplainNo").Length descending, o.Field<string>("ComplainNo") descending
                                            select o;
                                 if (rows.Count() > 0)
@@ -256,7 +256,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                     string convertRow = rows.Select(o => o.Field<string>("ComplainNo")).First();
                                     if (!string.IsNullOrEmpty(convertRow))
                                     {
-                                        dgvComplainDetails.DataGridView.Rows[e.RowIndex].Cells["ComplainNo"].Value = BLLWorkOrder.nextBatchNo(Convert.ToString(convertRow));
+                                        dgvComplainDetails.DataGridView.Rows[e.RowIndex].Cells["ComplainNo"].Value = BLLWorkOrder.nextBatchNo(convertRow);
                                     }
                                     else
                                     {
@@ -634,7 +634,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     // Logged with false as the third argument here, but with true in the generic
                     // case below.
                     ErrorHandler.LogError(er, Assembly.GetExecutingAssembly().GetName().Name, false, this);
-                    ShowMessage(er.Message.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, true);
+                    ShowMessage(er.Message, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, true);
                 }
                 else
                 {

@@ -358,7 +358,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 // excluded so that Field<decimal> is not read on them.
                 var d = pvdtComplainInwardDetails.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.RowState != DataRowState.Detached
                                                                 && o.Field<decimal>("ReferenceId") == 0 && o.Field<decimal>("Quantity") >= 0).Count();
-                if (Convert.ToDecimal(d) > 0)
+                if (d > 0)
                 {
                     this.dgvComplainDetails.DataGridView.SetError(ResourceAccessor.GetString("FirstSelection").Replace("<P1>", "complain source"));
                     this.tabctrlTransactionTabs.SelectedTab = tabpgGeneralDetails;

@@ -190,7 +190,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     // is shown. Two areas with the same name are treated as one.
                     pvdtComplainAreaCauseAction = BLLComplainInwardAreaCauseAction.DistinctCauseAreaWiseGet(
                         Convert.ToDecimal(dgvComplainDetails.DataGridView.CurrentRow.Cells["ConsumptionMasterId"].Value),
-                        cboArea.Text.ToString());
+                        cboArea.Text);
                     cboCause.DataSource = pvdtComplainAreaCauseAction;
                     cboCause.DisplayMember = "Cause";
                     cboCause.ValueMember = "ConsumptionMasterId";
@@ -222,7 +222,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     // clears the action selection through the else branch.
                     pvdtComplainAreaCauseAction = BLLComplainInwardAreaCauseAction.DistinctActionCauseAreaWiseGet(
                         Convert.ToDecimal(dgvComplainDetails.DataGridView.CurrentRow.Cells["ConsumptionMasterId"].Value),
-                        cboArea.Text.ToString(), cboCause.Text.ToString());
+                        cboArea.Text, cboCause.Text);
                     cboAction.DataSource = pvdtComplainAreaCauseAction;
                     cboAction.DisplayMember = "Action";
                     cboAction.ValueMember = "ConsumptionMasterId";
@@ -265,33 +265,33 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 {
                     if (txtArea.Text == String.Empty)
                     {
-                        txtArea.AppendText(cboArea.Text.ToString());
+                        txtArea.AppendText(cboArea.Text);
                     }
                     else
                     {
-                        txtArea.Text = txtArea.Text + Environment.NewLine + cboArea.Text.ToString();
+                        txtArea.Text = txtArea.Text + Environment.NewLine + cboArea.Text;
                     }
                 }
                 if (cboAction.Text != String.Empty && txtAction.Text.Contains(cboAction.Text) == false)
                 {
                     if (txtAction.Text == String.Empty)
                     {
-                        txtAction.AppendText(cboAction.Text.ToString());
+                        txtAction.AppendText(cboAction.Text);
                     }
                     else
                     {
-                        txtAction.Text = txtAction.Text + Environment.NewLine + cboAction.Text.ToString();
+                        txtAction.Text = txtAction.Text + Environment.NewLine + cboAction.Text;
                     }
                 }
                 if (cboCause.Text != String.Empty && txtCause.Text.Contains(cboCause.Text) == false)
                 {
                     if (txtCause.Text == String.Empty)
                     {
-                        txtCause.AppendText(cboCause.Text.ToString());
+                        txtCause.AppendText(cboCause.Text);
                     }
                     else
                     {
-                        txtCause.Text = txtCause.Text + Environment.NewLine + cboCause.Text.ToString();
+                        txtCause.Text = txtCause.Text + Environment.NewLine + cboCause.Text;
                     }
                 }
                 // The table is used only once its columns exist. Until then, picks reach the text
@@ -333,11 +333,11 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // Each later pick adds a line to a cell only when its text is
                                 // not empty and not already there, as in the text boxes above.
                                 if (cboArea.Text != String.Empty && dr["Area"].ToString().Contains(cboArea.Text) == false)
-                                    dr["Area"] = dr["Area"]?.ToString() + Environment.NewLine + cboArea.Text.ToString();
+                                    dr["Area"] = dr["Area"]?.ToString() + Environment.NewLine + cboArea.Text;
                                 if (cboCause.Text != String.Empty && dr["Cause"].ToString().Contains(cboCause.Text) == false)
-                                    dr["Cause"] = dr["Cause"]?.ToString() + Environment.NewLine + cboCause.Text.ToString();
+                                    dr["Cause"] = dr["Cause"]?.ToString() + Environment.NewLine + cboCause.Text;
                                 if (cboAction.Text != String.Empty && dr["Action"].ToString().Contains(cboAction.Text) == false)
-                                    dr["Action"] = dr["Action"]?.ToString() + Environment.NewLine + cboAction.Text.ToString();
+                                    dr["Action"] = dr["Action"]?.ToString() + Environment.NewLine + cboAction.Text;
                             }
                         }
                     }

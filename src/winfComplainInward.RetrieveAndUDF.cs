@@ -318,7 +318,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         tableName = "AMC";
                     }
 
-                    winfTermsAndConditionView winf = new winfTermsAndConditionView(tableName.ToString(), Convert.ToDecimal(this.dgvComplainDetails.DataGridView.CurrentRow.Cells["HeaderId"].Value));
+                    winfTermsAndConditionView winf = new winfTermsAndConditionView(tableName, Convert.ToDecimal(this.dgvComplainDetails.DataGridView.CurrentRow.Cells["HeaderId"].Value));
                     DialogResult dlgResult = winf.ShowDialog();
                     if (dlgResult == DialogResult.OK)
                     {
@@ -347,7 +347,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 // This releases the locks held by this login on every table that EditEntry can
                 // lock, plus the complaint tables themselves.
-                BLLGlobalFunction.ClearLoginDetailsTransactionId("SalesInvoice,SalesInvoiceDetails,AMC,AMCDetails,ComplainInward,ComplainInwardDetails", LoginDetailsTransactionId, null, (short)0);
+                BLLGlobalFunction.ClearLoginDetailsTransactionId("SalesInvoice,SalesInvoiceDetails,AMC,AMCDetails,ComplainInward,ComplainInwardDetails", LoginDetailsTransactionId, null, 0);
             }
             catch (Exception)
             {
@@ -630,7 +630,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                     if (udfValues != null)
                     {
-                        SetDetailLevelUDFValues(udfValues, previousDocumentFormId, (this.dgvComplainDetails.DataGridView), rowIndex);
+                        SetDetailLevelUDFValues(udfValues, previousDocumentFormId, this.dgvComplainDetails.DataGridView, rowIndex);
                     }
                 }
 
@@ -691,7 +691,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                         {
                                             if (udfValue.Length > fieldSize)
                                             {
-                                                dr["FieldValue"] = udfValue.Substring(0, (int)fieldSize);
+                                                dr["FieldValue"] = udfValue.Substring(0, fieldSize);
                                             }
                                             else
                                             {

@@ -114,12 +114,12 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 // must run before any Columns["..."] lookup, because those columns exist only
                 // after it.
                 this.dgvComplainDetails.DataGridView.GenerateColumns(ref pvdtComplainInwardDetails, this.FormId, GlobalRepository.GridNames.ComplainInward_Details, "SerialNo", false, "", 0, null);
-                ((DataGridViewComboBoxColumn)(CMDataGridViewCMComboBoxColumn)this.dgvComplainDetails.DataGridView.Columns["PriorityValue"]).DataSource = new object[] { TypeOfPriority.Low, TypeOfPriority.Medium, TypeOfPriority.High };
+                ((CMDataGridViewCMComboBoxColumn)this.dgvComplainDetails.DataGridView.Columns["PriorityValue"]).DataSource = new object[] { TypeOfPriority.Low, TypeOfPriority.Medium, TypeOfPriority.High };
                 // The history and material request grids get their columns from their own grid
                 // names, but share SerialNo as the key column.
                 this.dgvComplainHistory.DataGridView.GenerateColumns(ref pvdtComplainInwardHistoryDetails, this.FormId, GlobalRepository.GridNames.ComplainInward_HistoryDetails, "SerialNo", false, "", 0, null);
                 this.dgvComplainMaterialRequest.DataGridView.GenerateColumns(ref pvdtComplainInwardMaterialRequest, this.FormId, GlobalRepository.GridNames.ComplainInward_MaterialRequestDetails, "SerialNo", false, "", 0, null);
-                ((DataGridViewComboBoxColumn)(CMDataGridViewCMComboBoxColumn)this.dgvComplainDetails.DataGridView.Columns["ComplainType"]).DataSource = new object[] { ComplainType.Visit, ComplainType.Complain };
+                ((CMDataGridViewCMComboBoxColumn)this.dgvComplainDetails.DataGridView.Columns["ComplainType"]).DataSource = new object[] { ComplainType.Visit, ComplainType.Complain };
                 // Clearing first removes every tab the base template adds. Only the five tabs
                 // added next are shown, in this order. A tab left out of the array is hidden.
                 this.tabctrlTransactionTabs.TabPages.Clear();

@@ -136,7 +136,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                         {
                                             case PresentationRepository.ValidationType.Text:
                                             case PresentationRepository.ValidationType.Integer:
-                                                if (control[i].Text.Trim() == string.Empty && (!control[i].Parent.Name.ToString().ToUpper().StartsWith("TLPAN") | controlsOfPanel))
+                                                if (control[i].Text.Trim() == string.Empty && (!control[i].Parent.Name.ToUpper().StartsWith("TLPAN") | controlsOfPanel))
                                                 {
                                                     string msg = ResourceAccessor.GetString("UserCompulsoryField").Replace("<P1>", dr["Caption"].ToString());
                                                     if (focus)
@@ -157,7 +157,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                                 // Convert.ToDecimal throws on text that is not
                                                 // numeric. The outer catch then logs the error and
                                                 // no data is loaded.
-                                                if ((Convert.ToDecimal(control[i].Text) == 0) && (!control[i].Parent.Name.ToString().ToUpper().StartsWith("TLP") | controlsOfPanel))
+                                                if ((Convert.ToDecimal(control[i].Text) == 0) && (!control[i].Parent.Name.ToUpper().StartsWith("TLP") | controlsOfPanel))
                                                 {
                                                     string msg = ResourceAccessor.GetString("UserCompulsoryField").Replace("<P1>", dr["Caption"].ToString());
                                                     if (focus)
@@ -240,7 +240,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 if (tabctrlTransactionTabs.SelectedTab != null)
                 {
-                    string tabName = tabctrlTransactionTabs.SelectedTab.Name.ToString().ToUpper();
+                    string tabName = tabctrlTransactionTabs.SelectedTab.Name.ToUpper();
                     switch (tabName)
                     {
                         case "TABPGMATERIALREQUESTDETAILS":
@@ -345,7 +345,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                     && (!Convert.ToBoolean(this.dgvComplainInwardDetails.DataGridView["MaterialRequisitionType", e.RowIndex].Value))
                                     && !Convert.ToBoolean(this.dgvComplainInwardDetails.DataGridView["ScheduleToEmployee", e.RowIndex].Value))
                                 {
-                                    FillMaterialRequestDetails(Convert.ToDecimal(this.dgvComplainInwardDetails.DataGridView["ComplainInwardDetailsId", e.RowIndex].Value), base.FormId, Convert.ToInt32(e.RowIndex));
+                                    FillMaterialRequestDetails(Convert.ToDecimal(this.dgvComplainInwardDetails.DataGridView["ComplainInwardDetailsId", e.RowIndex].Value), base.FormId, e.RowIndex);
                                 }
                                 CarryForwardUDFDetails(this.dgvComplainInwardDetails);
                             }
@@ -442,7 +442,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 // employee rows, all its cells except Remarks are locked.
                 int dtCountEmployee = this.pvdtEmployeeDetailsList.AsEnumerable().Where(p => p.Field<int>("ReferenceUniqueId") == Convert.ToDecimal(this.dgvComplainInwardDetails.DataGridView["UniqueId", e.RowIndex].Value)).Count();
 
-                if (Convert.ToDecimal(dtCountEmployee) > 0)
+                if (dtCountEmployee > 0)
                 {
                     if (this.dgvComplainInwardDetails.DataGridView.Columns[e.ColumnIndex].Name.ToUpper() != "REMARKS")
                     {
@@ -487,7 +487,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 // Employee rows can be edited only when the current complaint row is ticked.
                 int dtCount = this.pvdtComplainManagement.AsEnumerable().Where(o => o.Field<bool>("Selection") && o.Field<int>("UniqueId") == Convert.ToInt32(dgvComplainInwardDetails.DataGridView["UniqueId", dgvComplainInwardDetails.DataGridView.CurrentRow.Index].Value)).Count();
 
-                if (Convert.ToDecimal(dtCount) == 0)
+                if (dtCount == 0)
                 {
                     dgvComplainInwardDetails.DataGridView.SetError(ResourceAccessor.GetString("SelectItem").Replace("<P1>", "Complain Inward Details"));
                     e.Cancel = true;
@@ -513,7 +513,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             // cancelled when another non-deleted row under the same complaint,
                             // with a different UniqueDetailsId, already has it.
                             int dt = this.pvdtEmployeeDetailsList.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.RowState != DataRowState.Detached && o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dgvComplainInwardDetails.DataGridView["UniqueId", dgvComplainInwardDetails.DataGridView.CurrentRow.Index].Value) && o.Field<int>("UniqueDetailsId") != Convert.ToInt32(dgvEmployeeDetailsList.DataGridView["UniqueDetailsId", e.RowIndex].Value) && o.Field<bool>("Supervisor")).Count();
-                            if (Convert.ToDecimal(dt) > 0)
+                            if (dt > 0)
                             {
                                 e.Cancel = true;
                                 return;
@@ -638,7 +638,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         // With no employee on the row, the row is rejected if this complaint
                         // already has a supervisor row whose EmployeeAccountMasterId is 0.
                         int count = this.pvdtEmployeeDetailsList.AsEnumerable().Where(p => p.RowState != DataRowState.Deleted && p.RowState != DataRowState.Detached && p.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dgvComplainInwardDetails.DataGridView["UniqueId", dgvComplainInwardDetails.DataGridView.CurrentRow.Index].Value) && p.Field<decimal>("EmployeeAccountMasterId") == 0 && p.Field<bool>("Supervisor")).Count();
-                        if (Convert.ToDecimal(count) > 0)
+                        if (count > 0)
                         {
                             dgvEmployeeDetailsList.DataGridView.SetError(ResourceAccessor.GetString("DuplicateEntryValidation").Replace("<P1>", "Employee Name"));
                             e.Cancel = true;
@@ -814,7 +814,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 // At least one non-deleted complaint row must be ticked before saving.
                 int count = this.pvdtComplainManagement.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.Field<bool>("Selection")).Count();
 
-                if (Convert.ToDecimal(count) == 0)
+                if (count == 0)
                 {
                     dgvComplainInwardDetails.DataGridView.SetError(ResourceAccessor.GetString("SelectionFirst").Replace("<P1>", "One Records from this Grid"));
 
@@ -849,14 +849,14 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // separately that at least one of them is a supervisor.
                                 int dtSupervisor = this.pvdtEmployeeDetailsList.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"])).Count();
 
-                                if (Convert.ToDecimal(dtSupervisor) == 0)
+                                if (dtSupervisor == 0)
                                 {
                                     this.dgvEmployeeDetailsList.DataGridView.SetError(ResourceAccessor.GetString("SelectionFirst").Replace("<P1>", "At lest one supervisor in employee details list"));
                                     return false;
                                 }
 
                                 int cnt = this.pvdtEmployeeDetailsList.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"]) && o.Field<bool>("Supervisor")).Count();
-                                if (Convert.ToDecimal(cnt) == 0)
+                                if (cnt == 0)
                                 {
                                     this.dgvEmployeeDetailsList.DataGridView.SetError(ResourceAccessor.GetString("SelectionFirst").Replace("<P1>", "At lest one supervisor in employee details list"));
                                     return false;
@@ -873,7 +873,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         // This check runs for every non-deleted complaint row, ticked or not. Any
                         // linked employee row with an empty EmployeeName fails the save.
                         int dtEmployee = this.pvdtEmployeeDetailsList.AsEnumerable().Where(p => p.RowState != DataRowState.Deleted && p.RowState != DataRowState.Detached && p.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"]) && p.Field<string>("EmployeeName") == string.Empty).Count();
-                        if (Convert.ToDecimal(dtEmployee) > 0)
+                        if (dtEmployee > 0)
                         {
                             dgvEmployeeDetailsList.DataGridView.SetError(ResourceAccessor.GetString("SelectionFirst").Replace("<P1>", "At lest one EmployeeName in Employee Details Grid"));
                             return false;
@@ -891,7 +891,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // EmployeeAccountMasterId 0 are excluded, and the row being
                                 // checked is left out by its UniqueId.
                                 int dtEmployeeName = this.pvdtEmployeeDetailsList.AsEnumerable().Where(p => p.RowState != DataRowState.Deleted && p.Field<decimal>("EmployeeAccountMasterId") != 0 && p.Field<decimal>("EmployeeAccountMasterId") == Convert.ToDecimal(drValidation["EmployeeAccountMasterId"]) && p.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"]) && p.Field<int>("UniqueId") != Convert.ToInt32(drValidation["UniqueId"])).Count();
-                                if (Convert.ToDecimal(dtEmployeeName) > 0)
+                                if (dtEmployeeName > 0)
                                 {
                                     this.dgvEmployeeDetailsList.DataGridView.SetError(ResourceAccessor.GetString("DuplicateEntryValidation").Replace("<P1>", "EmployeeName"));
                                     return false;
@@ -1444,7 +1444,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 {
                     if (this.pvdtEmployeeDetailsList.Rows[counter].RowState != DataRowState.Deleted)
                     {
-                        if (Convert.ToString(this.pvdtEmployeeDetailsList.Rows[counter][columnName]).ToString().Trim().ToUpper() == value.ToString().Trim().ToUpper())
+                        if (Convert.ToString(this.pvdtEmployeeDetailsList.Rows[counter][columnName]).Trim().ToUpper() == value.ToString().Trim().ToUpper())
                         {
                             rowCounter = rowCounter + 1;
                             if (rowCounter > 1)
@@ -1596,8 +1596,8 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         {
                             // Reads the UDF definition's FieldType by column name. Single quotes
                             // are doubled so the name can sit inside the SQL string literal.
-                            string FieldType = BLLGlobalFunction.GetFieldValue("FieldType", "UserDefinedFields", "FieldName = '" + dgv.DataGridView.Columns[ColumnName].Name.ToString().Replace("'", "''") + "' ", false).ToString();
-                            if (FieldType.ToString().Trim() == "MultilineText")
+                            string FieldType = BLLGlobalFunction.GetFieldValue("FieldType", "UserDefinedFields", "FieldName = '" + dgv.DataGridView.Columns[ColumnName].Name.Replace("'", "''") + "' ", false).ToString();
+                            if (FieldType.Trim() == "MultilineText")
                             {
                                 int maxLength = ((CMDataGridViewCMButtonColumn)dgv.DataGridView.Columns[ColumnName]).MaxLength;
                                 int charCount = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
@@ -1626,7 +1626,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // The value counts as valid only if it is non-empty and exists in
                                 // UDFOnTheFlyMaster for this field and form. Quotes in the value
                                 // are doubled for the SQL literal.
-                                checkValue = (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && Convert.ToDecimal(BLLGlobalFunction.GetFieldValue("COUNT(1)", "UDFOnTheFlyMaster", "UserDefinedFieldsId = " + ((CMDataGridViewCMButtonColumn)dgv.DataGridView.Columns[ColumnName]).UserDefinedFieldId + " AND FormId = " + FormId + " AND SelectionValue = '" + dtUDFDetails.Rows[0][dc.ColumnName].ToString().Replace("'", "''") + "'", false)) > 0) ? true : false;
+                                checkValue = (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && Convert.ToDecimal(BLLGlobalFunction.GetFieldValue("COUNT(1)", "UDFOnTheFlyMaster", "UserDefinedFieldsId = " + ((CMDataGridViewCMButtonColumn)dgv.DataGridView.Columns[ColumnName]).UserDefinedFieldId + " AND FormId = " + FormId + " AND SelectionValue = '" + dtUDFDetails.Rows[0][dc.ColumnName].ToString().Replace("'", "''") + "'", false)) > 0);
                                 if (checkValue)
                                 {
                                     if (charCount > maxLength)
@@ -1709,7 +1709,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         // length 17, so the limit is 1 followed by 16 zeros. Source values at or
                         // above this limit are not copied. A limit of more than 29 digits is above
                         // any decimal, so every value is below it.
-                        checkValue = checkValue.PadRight((Convert.ToInt32(precision) + Convert.ToInt32(scale) + 2), '0');
+                        checkValue = checkValue.PadRight(precision + scale + 2, '0');
 
                         decimal val = Convert.ToDecimal(dtUDFDetails.Rows[0][dc.ColumnName]);
 
@@ -1721,7 +1721,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             decimal.TryParse(dgv.DataGridView[ColumnName, rowIndex].Value.ToString(), out checkvalue);
                             // Only a zero or non-numeric cell is filled, so a non-zero value
                             // already in the grid is kept.
-                            if (Convert.ToDecimal(checkvalue) == 0)
+                            if (checkvalue == 0)
                             {
                                 dgv.DataGridView[ColumnName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
                             }
@@ -1930,7 +1930,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     this.pvdtComplainManagement.Clear();
                     // Replaces the grid contents with pending complaints as of the document date.
                     // The previous rows are discarded.
-                    this.pvdtComplainManagement.Load(BLLComplainManagementDetails.PendingGet(strquery, this.FormId, Convert.ToDateTime(this.dtpDocDate.Value)).CreateDataReader());
+                    this.pvdtComplainManagement.Load(BLLComplainManagementDetails.PendingGet(strquery, this.FormId, this.dtpDocDate.Value).CreateDataReader());
                     SetColor();
 
                     if (pvdtComplainManagement.Rows.Count == 0)

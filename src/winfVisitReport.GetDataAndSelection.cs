@@ -46,7 +46,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 // this form.
                 if (!dtDetails.Columns.Contains(UdfFieldName)) return;
                 // An empty grid has no row to write into, so there is nothing to do.
-                if (((DataGridView)(dgv.DataGridView)).Rows.Count == 0) return;
+                if (dgv.DataGridView.Rows.Count == 0) return;
 
                 // The branch is picked by the CLR type name of the details column, so "String",
                 // "DateTime" and every other type are handled differently.
@@ -56,62 +56,62 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     // same data type.
                     if (dtDetails.Columns[UdfFieldName].DataType.Name == dc.DataType.Name)
                     {
-                        if (((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName] is VellaNo.Presentation.Windows.Controls.CMDataGridViewCMTextBoxColumn)//for TextBox
+                        if (dgv.DataGridView.Columns[UdfFieldName] is VellaNo.Presentation.Windows.Controls.CMDataGridViewCMTextBoxColumn)//for TextBox
                         {
                             // The limit comes from the text column's validation MaxLength. It is
                             // compared with the length of the value being copied, which is cut to
                             // fit.
-                            int Length = ((CMDataGridViewCMTextBoxColumn)((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName]).Validation.MaxLength;
+                            int Length = ((CMDataGridViewCMTextBoxColumn)dgv.DataGridView.Columns[UdfFieldName]).Validation.MaxLength;
                             int Length2 = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
                             if (Length2 > Length)
                             {
                                 // In both the over-length and within-length paths, a value is
                                 // copied only into an empty cell, so anything the user has already
                                 // entered is never overwritten.
-                                if (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
+                                if (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && string.IsNullOrEmpty(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString()))
                                 {
-                                    ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, Length);
+                                    dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, Length);
                                 }
                             }
                             else
                             {
-                                if (string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
+                                if (string.IsNullOrEmpty(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString()))
                                 {
-                                    ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
+                                    dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
                                 }
                             }
 
                         }
-                        else if (((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName] is VellaNo.Presentation.Windows.Controls.CMDataGridViewCMButtonColumn) // for GridButtonColumn
+                        else if (dgv.DataGridView.Columns[UdfFieldName] is VellaNo.Presentation.Windows.Controls.CMDataGridViewCMButtonColumn) // for GridButtonColumn
                         {
                             // Button columns are told apart by the FieldType stored for this field
                             // name in UserDefinedFields. Only "MultilineText" takes the plain
                             // length check.
-                            string fieldType = BLLGlobalFunction.GetFieldValue("FieldType", "UserDefinedFields", "FieldName = '" + ((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName].Name.ToString() + "' ", false).ToString();
-                            if (fieldType.ToString().Trim() == "MultilineText")
+                            string fieldType = BLLGlobalFunction.GetFieldValue("FieldType", "UserDefinedFields", "FieldName = '" + dgv.DataGridView.Columns[UdfFieldName].Name + "' ", false).ToString();
+                            if (fieldType.Trim() == "MultilineText")
                             {
-                                int Length = ((CMDataGridViewCMButtonColumn)((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName]).MaxLength;
+                                int Length = ((CMDataGridViewCMButtonColumn)dgv.DataGridView.Columns[UdfFieldName]).MaxLength;
                                 int Length2 = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
 
                                 if (Length2 > Length)
                                 {
-                                    if (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
+                                    if (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && string.IsNullOrEmpty(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString()))
                                     {
-                                        ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, Length);
+                                        dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, Length);
                                     }
                                 }
                                 else
                                 {
-                                    if (string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
+                                    if (string.IsNullOrEmpty(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString()))
                                     {
-                                        ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
+                                        dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
                                     }
                                 }
                             }
 
                             else
                             {
-                                int Length = ((CMDataGridViewCMButtonColumn)((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName]).MaxLength;
+                                int Length = ((CMDataGridViewCMButtonColumn)dgv.DataGridView.Columns[UdfFieldName]).MaxLength;
                                 // Here the length checked is that of the incoming UDF value
                                 // itself, so it can be truncated to fit.
                                 int Length2 = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
@@ -122,22 +122,22 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // selection for this field and form. Single quotes are doubled so
                                 // the value can sit inside the SQL literal.
                                 if (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()))
-                                    checkMasterValue = Convert.ToDecimal(BLLGlobalFunction.GetFieldValue("COUNT(1)", "UDFOnTheFlyMaster", "UserDefinedFieldsId = " + ((CMDataGridViewCMButtonColumn)((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName]).UserDefinedFieldId.ToString() + " AND FormId = " + FormId.ToString() + " AND SelectionValue = '" + dtUDFDetails.Rows[0][dc.ColumnName].ToString().Replace("'", "''") + "'", false)) > 0 ? true : false;
+                                    checkMasterValue = Convert.ToDecimal(BLLGlobalFunction.GetFieldValue("COUNT(1)", "UDFOnTheFlyMaster", "UserDefinedFieldsId = " + ((CMDataGridViewCMButtonColumn)dgv.DataGridView.Columns[UdfFieldName]).UserDefinedFieldId.ToString() + " AND FormId = " + FormId.ToString() + " AND SelectionValue = '" + dtUDFDetails.Rows[0][dc.ColumnName].ToString().Replace("'", "''") + "'", false)) > 0;
 
                                 if (checkMasterValue)
                                 {
                                     if (Length2 > Length)
                                     {
-                                        if (!string.IsNullOrEmpty(dtUDFDetails.Columns[dc.ColumnName].ToString()) && string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
+                                        if (!string.IsNullOrEmpty(dtUDFDetails.Columns[dc.ColumnName].ToString()) && string.IsNullOrEmpty(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString()))
                                         {
-                                            ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, Length);
+                                            dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, Length);
                                         }
                                     }
                                     else
                                     {
-                                        if (string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
+                                        if (string.IsNullOrEmpty(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString()))
                                         {
-                                            ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
+                                            dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
                                         }
                                     }
                                 }
@@ -145,9 +145,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 {
                                     // A value that is not in the master list is copied unchanged
                                     // when the cell is empty, with no length check.
-                                    if (string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
+                                    if (string.IsNullOrEmpty(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString()))
                                     {
-                                        ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
+                                        dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
                                     }
                                 }
                             }
@@ -157,9 +157,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 else if (dtDetails.Columns[UdfFieldName].DataType.Name == "DateTime")
                 {
                     // Dates follow the same rule: fill only when the cell is empty.
-                    if (string.IsNullOrEmpty(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString()))
+                    if (string.IsNullOrEmpty(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString()))
                     {
-                        ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
+                        dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
                     }
                 }
                 else
@@ -167,7 +167,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     // A DBNull source value leaves the numeric or other cell untouched.
                     if (!Convert.IsDBNull(dtUDFDetails.Rows[0][dc.ColumnName]))
                     {
-                        if (((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName] is VellaNo.Presentation.Windows.Controls.CMDataGridViewCMTextBoxColumn)
+                        if (dgv.DataGridView.Columns[UdfFieldName] is VellaNo.Presentation.Windows.Controls.CMDataGridViewCMTextBoxColumn)
                         {
                             // Precision and scale set the largest value the column will accept
                             // from the carry-over. For the fixed validation types the numbers are
@@ -175,7 +175,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             // validation settings.
                             int precision = 0;
                             int scale = 0;
-                            switch (((CMDataGridViewCMTextBoxColumn)((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName]).Validation.Type)
+                            switch (((CMDataGridViewCMTextBoxColumn)dgv.DataGridView.Columns[UdfFieldName]).Validation.Type)
                             {
 
                                 case ValidationType.Integer:
@@ -187,8 +187,8 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                     scale = 2;
                                     break;
                                 case ValidationType.IntegerWithPrecisionAndScale:
-                                    precision = ((CMDataGridViewCMTextBoxColumn)((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName]).Validation.Precision;
-                                    scale = ((CMDataGridViewCMTextBoxColumn)((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName]).Validation.Scale;
+                                    precision = ((CMDataGridViewCMTextBoxColumn)dgv.DataGridView.Columns[UdfFieldName]).Validation.Precision;
+                                    scale = ((CMDataGridViewCMTextBoxColumn)dgv.DataGridView.Columns[UdfFieldName]).Validation.Scale;
                                     break;
                                 case ValidationType.IntegerWithZeroToInifinity:
                                     precision = 18;
@@ -211,8 +211,8 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                     scale = 15;
                                     break;
                                 default://this case works when ValidationType is 'None'
-                                    precision = ((CMDataGridViewCMTextBoxColumn)((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName]).Validation.Precision;
-                                    scale = ((CMDataGridViewCMTextBoxColumn)((DataGridView)(dgv.DataGridView)).Columns[UdfFieldName]).Validation.Scale;
+                                    precision = ((CMDataGridViewCMTextBoxColumn)dgv.DataGridView.Columns[UdfFieldName]).Validation.Precision;
+                                    scale = ((CMDataGridViewCMTextBoxColumn)dgv.DataGridView.Columns[UdfFieldName]).Validation.Scale;
                                     break;
                             }
 
@@ -231,18 +231,18 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 decimal dec;
                                 // TryParse leaves dec at 0 when the cell text cannot be parsed, so
                                 // an empty or non-numeric cell counts as empty and is filled.
-                                Decimal.TryParse(((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value.ToString(), out dec);
+                                Decimal.TryParse(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString(), out dec);
                                 // A numeric cell is filled only while it is zero, so a non-zero
                                 // user entry is kept.
-                                if (Convert.ToDecimal(dec) == 0)
+                                if (dec == 0)
                                 {
-                                    ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
+                                    dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
                                 }
                             }
                         }
                         else
                         {
-                            ((DataGridView)(dgv.DataGridView))[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
+                            dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
                         }
                     }
                 }
@@ -299,7 +299,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                                 // panel OR skipCheckForPanel). Blank fields inside
                                                 // such panels are exempt unless skipCheckForPanel is
                                                 // set.
-                                                if (mm[i].Text.Trim() == string.Empty && !mm[i].Parent.Name.ToString().ToUpper().StartsWith("TLPAN") | skipCheckForPanel)
+                                                if (mm[i].Text.Trim() == string.Empty && !mm[i].Parent.Name.ToUpper().StartsWith("TLPAN") | skipCheckForPanel)
                                                 {
                                                     string strMessasge1 = ResourceAccessor.GetString("UserCompulsoryField");
                                                     strMessasge1 = strMessasge1.Replace("<P1>", dr["Caption"].ToString());
@@ -323,7 +323,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                                 // the exempt parent prefix is the shorter "TLP", so
                                                 // it also covers any parent whose name starts with
                                                 // "TLPAN".
-                                                if (Convert.ToDecimal(mm[i].Text) == 0 && !mm[i].Parent.Name.ToString().ToUpper().StartsWith("TLP") | skipCheckForPanel)
+                                                if (Convert.ToDecimal(mm[i].Text) == 0 && !mm[i].Parent.Name.ToUpper().StartsWith("TLP") | skipCheckForPanel)
                                                 {
                                                     string strMessasge1 = ResourceAccessor.GetString("UserCompulsoryField");
                                                     strMessasge1 = strMessasge1.Replace("<P1>", dr["Caption"].ToString());
@@ -476,13 +476,13 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     decimal currentRowId = 0;
                     // Complaint rows from ComplainInward are matched by ComplainInwardDetailsId.
                     // All other rows are matched by ComplainManagementDetailsId.
-                    if (((DataGridView)dgvComplainManagementDetails.DataGridView).CurrentRow.Cells["TableName"].Value.ToString() == "ComplainInward")
+                    if (dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["TableName"].Value.ToString() == "ComplainInward")
                     {
-                        currentRowId = Convert.ToDecimal(((DataGridView)dgvComplainManagementDetails.DataGridView).CurrentRow.Cells["ComplainInwardDetailsId"].Value);
+                        currentRowId = Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ComplainInwardDetailsId"].Value);
                     }
                     else
                     {
-                        currentRowId = Convert.ToDecimal(((DataGridView)dgvComplainManagementDetails.DataGridView).CurrentRow.Cells["ComplainManagementDetailsId"].Value);
+                        currentRowId = Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ComplainManagementDetailsId"].Value);
                     }
 
 
@@ -490,32 +490,32 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     // green. All other rows get VATColor4.
                     for (int i = 0; i < dgvMaterialIssueDetails.DataGridView.Rows.Count; i++)
                     {
-                        if (currentRowId == Convert.ToDecimal(((DataGridView)dgvMaterialIssueDetails.DataGridView)["ComplainManagementDetailsId", i].Value))
+                        if (currentRowId == Convert.ToDecimal(dgvMaterialIssueDetails.DataGridView["ComplainManagementDetailsId", i].Value))
                         {
-                            ((DataGridView)dgvMaterialIssueDetails.DataGridView).Rows[i].DefaultCellStyle.BackColor = GlobalRepository.GetColor(GlobalRepository.ControlColor.DarkGreen);
+                            dgvMaterialIssueDetails.DataGridView.Rows[i].DefaultCellStyle.BackColor = GlobalRepository.GetColor(GlobalRepository.ControlColor.DarkGreen);
                         }
                         else
                         {
-                            ((DataGridView)dgvMaterialIssueDetails.DataGridView).Rows[i].DefaultCellStyle.BackColor = GlobalRepository.GetColor(GlobalRepository.ControlColor.VATColor4);
+                            dgvMaterialIssueDetails.DataGridView.Rows[i].DefaultCellStyle.BackColor = GlobalRepository.GetColor(GlobalRepository.ControlColor.VATColor4);
                         }
 
                     }
 
                 }
-                if (dgvComplainManagementDetails.DataGridView != null && ((DataGridView)dgvComplainManagementDetails.DataGridView).Rows.Count > 0)
+                if (dgvComplainManagementDetails.DataGridView != null && dgvComplainManagementDetails.DataGridView.Rows.Count > 0)
                 {
                     // Complaint rows are coloured by source table: inward rows get VATColor1 and
                     // management rows get VATColor3. Rows from any other table keep their colour.
-                    for (int i = 0; i < ((DataGridView)dgvComplainManagementDetails.DataGridView).Rows.Count; i++)
+                    for (int i = 0; i < dgvComplainManagementDetails.DataGridView.Rows.Count; i++)
                     {
-                        if (((DataGridView)dgvComplainManagementDetails.DataGridView).Rows[i].Cells["TableName"].Value.ToString() == "ComplainInward")
+                        if (dgvComplainManagementDetails.DataGridView.Rows[i].Cells["TableName"].Value.ToString() == "ComplainInward")
                         {
-                            ((DataGridView)dgvComplainManagementDetails.DataGridView).Rows[i].DefaultCellStyle.BackColor = GlobalRepository.GetColor(GlobalRepository.ControlColor.VATColor1);
+                            dgvComplainManagementDetails.DataGridView.Rows[i].DefaultCellStyle.BackColor = GlobalRepository.GetColor(GlobalRepository.ControlColor.VATColor1);
                         }
                         else
-                            if (((DataGridView)dgvComplainManagementDetails.DataGridView).Rows[i].Cells["TableName"].Value.ToString() == "ComplainManagement")
+                            if (dgvComplainManagementDetails.DataGridView.Rows[i].Cells["TableName"].Value.ToString() == "ComplainManagement")
                         {
-                            ((DataGridView)dgvComplainManagementDetails.DataGridView).Rows[i].DefaultCellStyle.BackColor = GlobalRepository.GetColor(GlobalRepository.ControlColor.VATColor3);
+                            dgvComplainManagementDetails.DataGridView.Rows[i].DefaultCellStyle.BackColor = GlobalRepository.GetColor(GlobalRepository.ControlColor.VATColor3);
 
                         }
                     }
@@ -533,23 +533,23 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                string columnName = ((DataGridView)(dgvComplainManagementDetails.DataGridView)).Columns[e.ColumnIndex].Name.ToUpper();
+                string columnName = dgvComplainManagementDetails.DataGridView.Columns[e.ColumnIndex].Name.ToUpper();
                 if (columnName == "SELECTION")
                 {
                     // Only one complaint row can be selected. Ticking a row clears Selection and
                     // AssignStatus on every other row, matched by UniqueId.
-                    if (Convert.ToBoolean(((DataGridView)(dgvComplainManagementDetails.DataGridView))["Selection", e.RowIndex].Value) == true)
+                    if (Convert.ToBoolean(dgvComplainManagementDetails.DataGridView["Selection", e.RowIndex].Value) == true)
                     {
                         foreach (DataRow dr in dtComplainManagementDetails.Rows)
                         {
-                            if (Convert.ToDecimal(dr["UniqueId"]) != Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView))["UniqueId", e.RowIndex].Value))
+                            if (Convert.ToDecimal(dr["UniqueId"]) != Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["UniqueId", e.RowIndex].Value))
                             {
                                 dr["Selection"] = false;
                                 dr["AssignStatus"] = string.Empty;
                             }
                         }
                     }
-                    if (Convert.ToBoolean(((DataGridView)(dgvComplainManagementDetails.DataGridView))["Selection", e.RowIndex].Value) == true)
+                    if (Convert.ToBoolean(dgvComplainManagementDetails.DataGridView["Selection", e.RowIndex].Value) == true)
                     {
                         // This relies on UniqueId being equal to the grid row index. If another
                         // selected row is still found, the new tick is undone and nothing is
@@ -558,7 +558,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             .Where(o => o.Field<Boolean>("Selection") == true && o.Field<Int32>("UniqueId") != e.RowIndex));
                         if (oCheckEFA.Count() > 0)
                         {
-                            ((DataGridView)(dgvComplainManagementDetails.DataGridView))["Selection", e.RowIndex].Value = false;
+                            dgvComplainManagementDetails.DataGridView["Selection", e.RowIndex].Value = false;
                             return;
                         }
                         else {
@@ -572,14 +572,14 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             // An inward complaint scheduled to employees that has no management
                             // detail yet (id <= 0) is looked up by its inward detail id. Every
                             // other case uses the management detail id.
-                            if (dd.Count() > 0 && Convert.ToBoolean(dd.First()["ScheduleToEmployee"]) == true && ((DataGridView)(dgvComplainManagementDetails.DataGridView))["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView))["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
+                            if (dd.Count() > 0 && Convert.ToBoolean(dd.First()["ScheduleToEmployee"]) == true && dgvComplainManagementDetails.DataGridView["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
                                 mUniqueId = dtComplainManagementDetails.AsEnumerable().Where(complainId => complainId.Field<Boolean>("Selection") == true).Select(complainId => complainId.Field<decimal>("ComplainInwardDetailsId")).First();
                             else
                                 mUniqueId = dtComplainManagementDetails.AsEnumerable().Where(complainId => complainId.Field<Boolean>("Selection") == true).Select(complainId => complainId.Field<decimal>("ComplainManagementDetailsId")).First();
 
                             // The pending employees for the chosen complaint are loaded using the
                             // grid's own criteria and the row's source table name.
-                            dtEmployeeListDetails.Load(BLLVisitReportEmployeeList.PendingGet(mUniqueId, dgvEmployeeListDetails.DataGridView.Criteria, ((DataGridView)(dgvComplainManagementDetails.DataGridView))["TableName", e.RowIndex].Value.ToString()).CreateDataReader());
+                            dtEmployeeListDetails.Load(BLLVisitReportEmployeeList.PendingGet(mUniqueId, dgvEmployeeListDetails.DataGridView.Criteria, dgvComplainManagementDetails.DataGridView["TableName", e.RowIndex].Value.ToString()).CreateDataReader());
                             var checkLoginEmployee = (dtEmployeeListDetails.AsEnumerable().Where(o => o.Field<decimal>("AdminExecutiveAccountMasterId") == SessionInformation.AccountMasterId));
                             // Unless the logged-in user is the admin executive on some row, the
                             // user's own employee rows are marked as visited.
@@ -596,24 +596,24 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // left as pending row changes.
                                 dtEmployeeListDetails.AcceptChanges();
                             }
-                            if (dgvEmployeeListDetails.DataGridView != null && ((DataGridView)(dgvEmployeeListDetails.DataGridView)).Rows.Count > 0 && dd.Count() > 0 && Convert.ToBoolean(dd.First()["ScheduleToEmployee"]) == true && ((DataGridView)(dgvComplainManagementDetails.DataGridView))["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView))["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
+                            if (dgvEmployeeListDetails.DataGridView != null && dgvEmployeeListDetails.DataGridView.Rows.Count > 0 && dd.Count() > 0 && Convert.ToBoolean(dd.First()["ScheduleToEmployee"]) == true && dgvComplainManagementDetails.DataGridView["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
                             {
                                 // In the same scheduled-inward-without-management case, start and
                                 // end times are cleared so they must be entered again for the
                                 // visit.
-                                foreach (DataGridViewRow dr in ((DataGridView)(dgvEmployeeListDetails.DataGridView)).Rows)
+                                foreach (DataGridViewRow dr in dgvEmployeeListDetails.DataGridView.Rows)
                                 {
                                     dr.Cells["StartDateTime"].Value = DBNull.Value;
                                     dr.Cells["EndDateTime"].Value = DBNull.Value;
                                 }
                             }
                         }
-                        ((DataGridView)(dgvComplainManagementDetails.DataGridView))["AssignStatus", e.RowIndex].Value = AssignStatus.Pending.ToString();
+                        dgvComplainManagementDetails.DataGridView["AssignStatus", e.RowIndex].Value = AssignStatus.Pending.ToString();
                         // Area, cause and action details load only when the row has an inward
                         // detail id above zero, in place of those of an earlier selection.
                         pvdtVisitReportAreaCauseAction.Clear();
-                        if (Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView))["ComplainInwardDetailsId", e.RowIndex].Value) > 0)
-                            pvdtVisitReportAreaCauseAction.Load(BLLVisitReportAreaCauseAction.Get(Convert.ToDecimal(((DataGridView)(dgvComplainManagementDetails.DataGridView))["ComplainInwardDetailsId", e.RowIndex].Value)).CreateDataReader());
+                        if (Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplainInwardDetailsId", e.RowIndex].Value) > 0)
+                            pvdtVisitReportAreaCauseAction.Load(BLLVisitReportAreaCauseAction.Get(Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplainInwardDetailsId", e.RowIndex].Value)).CreateDataReader());
 
                     }
 

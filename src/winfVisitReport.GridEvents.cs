@@ -42,7 +42,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 {
                     var dtvisitReportDate = Convert.ToDateTime(Convert.ToDateTime(this.dgvComplainManagementDetails.DataGridView["NextVisitDate", e.RowIndex].Value).ToShortDateString());
 
-                    if( dtvisitReportDate <= Convert.ToDateTime(this.dtpDocDate.Value))
+                    if( dtvisitReportDate <= this.dtpDocDate.Value)
                     {
                         this.dgvComplainManagementDetails.DataGridView.SetError(ResourceAccessor.GetString("MaxValidation").Replace("<P1>", "Visit Date").Replace("<P2>", " Document Date"));
                         e.Cancel = true;
@@ -65,7 +65,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 {
                     var dtvisitReportDate = Convert.ToDateTime(Convert.ToDateTime(e.FormattedValue).ToShortDateString());
 
-                    if (dtvisitReportDate <= Convert.ToDateTime(this.dtpDocDate.Value))
+                    if (dtvisitReportDate <= this.dtpDocDate.Value)
                     {
                         this.dgvComplainManagementDetails.DataGridView.SetError(ResourceAccessor.GetString("MaxValidation").Replace("<P1>", "Visit Date").Replace("<P2>", " Document Date"));
                         e.Cancel = true;
@@ -523,7 +523,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     strCriteria = strCriteria + "  AND  CMD.ComplainNo like '%" + this.txtComplainNo.Text.Replace("'", "''") + "%'  ";
                 }
                 dtComplainManagementDetails.Clear();
-                this.dtComplainManagementDetails.Load(BLLVisitReportDetails.PendingGet(strCriteria, this.dgvComplainManagementDetails.DataGridView.Criteria,Convert.ToDateTime(dtpDocDate.Value)).CreateDataReader());
+                this.dtComplainManagementDetails.Load(BLLVisitReportDetails.PendingGet(strCriteria, this.dgvComplainManagementDetails.DataGridView.Criteria,dtpDocDate.Value).CreateDataReader());
 
                 if (this.dtComplainManagementDetails.Rows.Count == 0)
                 {

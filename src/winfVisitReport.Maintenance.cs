@@ -18,33 +18,33 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 {
                     if (this.txtArea.Text == string.Empty)
                     {
-                        this.txtArea.AppendText(cboArea.Text.ToString());
+                        this.txtArea.AppendText(cboArea.Text);
                     }
                     else
                     {
-                        this.txtArea.Text = this.txtArea.Text + Environment.NewLine + cboArea.Text.ToString();
+                        this.txtArea.Text = this.txtArea.Text + Environment.NewLine + cboArea.Text;
                     }
                 }
                 if (cboAction.Text != string.Empty && !this.txtAction.Text.Contains(cboAction.Text))
                 {
                     if (this.txtAction.Text == string.Empty)
                     {
-                        this.txtAction.AppendText(cboAction.Text.ToString());
+                        this.txtAction.AppendText(cboAction.Text);
                     }
                     else
                     {
-                        this.txtAction.Text = this.txtAction.Text + Environment.NewLine + cboAction.Text.ToString();
+                        this.txtAction.Text = this.txtAction.Text + Environment.NewLine + cboAction.Text;
                     }
                 }
                 if (cboCause.Text != string.Empty && !this.txtCause.Text.Contains(cboCause.Text))
                 {
                     if (this.txtCause.Text == string.Empty)
                     {
-                        this.txtCause.AppendText(cboCause.Text.ToString());
+                        this.txtCause.AppendText(cboCause.Text);
                     }
                     else
                     {
-                        this.txtCause.Text = this.txtCause.Text + Environment.NewLine + cboCause.Text.ToString();
+                        this.txtCause.Text = this.txtCause.Text + Environment.NewLine + cboCause.Text;
                     }
                 }
 
@@ -65,11 +65,11 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                     // A pick is added only when its text is not empty and not
                                     // already there, as in the text boxes above.
                                     if (cboArea.Text != string.Empty && !tmpRow["Area"].ToString().Contains(cboArea.Text))
-                                        tmpRow["Area"] = tmpRow["Area"]?.ToString() + Environment.NewLine + cboArea.Text.ToString();
+                                        tmpRow["Area"] = tmpRow["Area"]?.ToString() + Environment.NewLine + cboArea.Text;
                                     if (cboCause.Text != string.Empty && !tmpRow["Cause"].ToString().Contains(cboCause.Text))
-                                        tmpRow["Cause"] = tmpRow["Cause"]?.ToString() + Environment.NewLine + cboCause.Text.ToString();
+                                        tmpRow["Cause"] = tmpRow["Cause"]?.ToString() + Environment.NewLine + cboCause.Text;
                                     if (cboAction.Text != string.Empty && !tmpRow["Action"].ToString().Contains(cboAction.Text))
-                                        tmpRow["Action"] = tmpRow["Action"]?.ToString() + Environment.NewLine + cboAction.Text.ToString();
+                                        tmpRow["Action"] = tmpRow["Action"]?.ToString() + Environment.NewLine + cboAction.Text;
                                 }
                             }
                         }
@@ -89,11 +89,11 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                     // A pick is added only when its text is not empty and not
                                     // already there, as in the text boxes above.
                                     if (cboArea.Text != string.Empty && !tmpRow["Area"].ToString().Contains(cboArea.Text))
-                                        tmpRow["Area"] = tmpRow["Area"]?.ToString() + Environment.NewLine + cboArea.Text.ToString();
+                                        tmpRow["Area"] = tmpRow["Area"]?.ToString() + Environment.NewLine + cboArea.Text;
                                     if (cboCause.Text != string.Empty && !tmpRow["Cause"].ToString().Contains(cboCause.Text))
-                                        tmpRow["Cause"] = tmpRow["Cause"]?.ToString() + Environment.NewLine + cboCause.Text.ToString();
+                                        tmpRow["Cause"] = tmpRow["Cause"]?.ToString() + Environment.NewLine + cboCause.Text;
                                     if (cboAction.Text != string.Empty && !tmpRow["Action"].ToString().Contains(cboAction.Text))
-                                        tmpRow["Action"] = tmpRow["Action"]?.ToString() + Environment.NewLine + cboAction.Text.ToString();
+                                        tmpRow["Action"] = tmpRow["Action"]?.ToString() + Environment.NewLine + cboAction.Text;
                                 }
                             }
                         }

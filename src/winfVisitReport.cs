@@ -122,7 +122,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             }
             catch (Exception ex)
             {
-                if (ex.Message.ToString() == "PendingQuantityUpdateWrong")
+                if (ex.Message == "PendingQuantityUpdateWrong")
                 {
                     ShowMessage(ResourceAccessor.GetString("PendingQuantityUpdateWrong"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, false);
                     ErrorHandler.LogError(ex, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, true, this);
@@ -237,7 +237,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             }
             catch (Exception ex)
             {
-                if (ex.Message.ToString() == "PendingQuantityUpdateWrong")
+                if (ex.Message == "PendingQuantityUpdateWrong")
                 {
                     ShowMessage(ResourceAccessor.GetString("PendingQuantityUpdateWrong"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1, false);
                     ErrorHandler.LogError(ex, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, true, this);
