@@ -253,10 +253,10 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                     // descending, so the first one holds the greatest number. For
                                     // example, "CN10" comes before "CN9". The next number is
                                     // derived from that string.
-                                    string convertRow = rows.Select(o => o.Field<string>("ComplainNo")).First();
-                                    if (!string.IsNullOrEmpty(convertRow))
+                                    string lastComplainNo = rows.Select(o => o.Field<string>("ComplainNo")).First();
+                                    if (!string.IsNullOrEmpty(lastComplainNo))
                                     {
-                                        dgvComplainDetails.DataGridView.Rows[e.RowIndex].Cells["ComplainNo"].Value = BLLWorkOrder.nextBatchNo(convertRow);
+                                        dgvComplainDetails.DataGridView.Rows[e.RowIndex].Cells["ComplainNo"].Value = BLLWorkOrder.nextBatchNo(lastComplainNo);
                                     }
                                     else
                                     {

@@ -461,9 +461,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             // Counts sales invoice lines that point at these requests. Any count
                             // above zero means parts were already invoiced, so the type can no
                             // longer change.
-                            decimal decStockQty = Convert.ToDecimal(BLLGlobalFunction.GetFieldValue("ISNULL(COUNT(1),0) AS TotalCount", "SalesInvoiceDetails", "TableName='ComplainInward' AND ReferenceId IN(" + ComplainInwardMaterialRequestIds + ")", false));
+                            decimal countAssigned = Convert.ToDecimal(BLLGlobalFunction.GetFieldValue("ISNULL(COUNT(1),0) AS TotalCount", "SalesInvoiceDetails", "TableName='ComplainInward' AND ReferenceId IN(" + ComplainInwardMaterialRequestIds + ")", false));
 
-                            if (decStockQty > 0)
+                            if (countAssigned > 0)
                             {
                                 rdoIssueToParty.Enabled = false;
                                 rdoSuggestedSpares.Enabled = false;

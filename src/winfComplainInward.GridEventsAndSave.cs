@@ -356,9 +356,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 // Live lines with Quantity at least zero, meaning every valid line, must have a
                 // complaint source, shown as ReferenceId not zero. Deleted and detached rows are
                 // excluded so that Field<decimal> is not read on them.
-                var d = pvdtComplainInwardDetails.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.RowState != DataRowState.Detached
+                var linesWithoutSource = pvdtComplainInwardDetails.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.RowState != DataRowState.Detached
                                                                 && o.Field<decimal>("ReferenceId") == 0 && o.Field<decimal>("Quantity") >= 0).Count();
-                if (d > 0)
+                if (linesWithoutSource > 0)
                 {
                     this.dgvComplainDetails.DataGridView.SetError(ResourceAccessor.GetString("FirstSelection").Replace("<P1>", "complain source"));
                     this.tabctrlTransactionTabs.SelectedTab = tabpgGeneralDetails;
@@ -553,7 +553,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     this.SetDisableReason(ResourceAccessor.GetString("BaseDisableReasonUsedEntity").Replace("<P1>", "Document").Replace("<P2>", "in Complain Management OR Visit Report OR Returnable Issue"), false, false, true, "Specific");
                 }
 
-                string referenceUniqueId = string.Empty;
+                string materialRequestIds = string.Empty;
                 // The ids of all saved, live material request rows are gathered into a comma list,
                 // for example "12,15,20". A single count query then checks them all against sales
                 // invoices.
@@ -562,15 +562,15 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     if (oRow.RowState != DataRowState.Detached && oRow.RowState != DataRowState.Deleted
                        && Convert.ToDecimal(oRow["ComplainInwardMaterialRequestId"]) > 0)
                     {
-                        referenceUniqueId += referenceUniqueId == string.Empty ? Convert.ToString(oRow["ComplainInwardMaterialRequestId"]) : ("," + Convert.ToString(oRow["ComplainInwardMaterialRequestId"]));
+                        materialRequestIds += materialRequestIds == string.Empty ? Convert.ToString(oRow["ComplainInwardMaterialRequestId"]) : ("," + Convert.ToString(oRow["ComplainInwardMaterialRequestId"]));
                     }
                 }
                 // The lookup is skipped when no saved request rows exist, since an empty IN list
                 // would be invalid SQL.
-                if (referenceUniqueId != string.Empty)
+                if (materialRequestIds != string.Empty)
                 {
                     decimal countAssigned = Convert.ToDecimal(BLLGlobalFunction.GetFieldValue("ISNULL(COUNT(1),0) AS TotalCount", "SalesInvoiceDetails",
-                                                   "TableName='ComplainInward' AND ReferenceId IN(" + referenceUniqueId + ")", false));
+                                                   "TableName='ComplainInward' AND ReferenceId IN(" + materialRequestIds + ")", false));
                     // Any sales invoice line that references one of these requests also disables
                     // the document.
                     if (countAssigned > 0)

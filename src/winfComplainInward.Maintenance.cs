@@ -111,22 +111,22 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                string transactionId = string.Empty;
+                string userLock = string.Empty;
                 // Without detail ids the check covers the whole header. With detail ids, only
                 // those detail rows are checked against the header.
                 if (string.IsNullOrEmpty(detailsIds) == true)
                 {
                     // The literals 1, 0, false and null are passed through to the business layer
                     // unchanged.
-                    transactionId = BLLGlobalFunction.CheckUpdateLoginDetailsTransactionId(tableName, headerUniqueId, LoginDetailsTransactionId, 1, 0, false, null);
+                    userLock = BLLGlobalFunction.CheckUpdateLoginDetailsTransactionId(tableName, headerUniqueId, LoginDetailsTransactionId, 1, 0, false, null);
                 }
                 else
                 {
-                    transactionId = BLLGlobalFunction.CheckUpdateDetailLoginDetailsTransactionId(tableName, Convert.ToDecimal(headerUniqueId), detailsIds, LoginDetailsTransactionId, null);
+                    userLock = BLLGlobalFunction.CheckUpdateDetailLoginDetailsTransactionId(tableName, Convert.ToDecimal(headerUniqueId), detailsIds, LoginDetailsTransactionId, null);
                 }
-                if (!string.IsNullOrEmpty(transactionId))
+                if (!string.IsNullOrEmpty(userLock))
                 {
-                    OtherUserLock = transactionId;
+                    OtherUserLock = userLock;
                     ShowLoginDetailsTransactionIdMessage();
                     return false;
                 }
@@ -389,10 +389,10 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     // The item id is formatted from a decimal before it goes into the text, so the
                     // filter compares against a number. Only the parts list flagged as the default
                     // for that parent item is wanted.
-                    string constr = "SELECT ConsumptionMasterId FROM ConsumptionMaster WHERE ParentItemMasterId = " + Convert.ToDecimal(dgvComplainDetails.DataGridView.CurrentRow.Cells["ItemMasterId"].Value).ToString() + " AND DefaultConsumption = 1";
+                    string strQuery = "SELECT ConsumptionMasterId FROM ConsumptionMaster WHERE ParentItemMasterId = " + Convert.ToDecimal(dgvComplainDetails.DataGridView.CurrentRow.Cells["ItemMasterId"].Value).ToString() + " AND DefaultConsumption = 1";
                     // A zero or missing result leaves consumptionMasterId at zero, and the guard
                     // below then skips loading the area list.
-                    decimal consumptionMasterId = Convert.ToInt32(BLLGlobalFunction.ExecuteQuery(constr));
+                    decimal consumptionMasterId = Convert.ToInt32(BLLGlobalFunction.ExecuteQuery(strQuery));
                     if (consumptionMasterId > 0)
                     {
                         FillAreaActionCuase(consumptionMasterId);

@@ -440,9 +440,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                 // Runs for every column, not only Selection. Once the complaint row has any
                 // employee rows, all its cells except Remarks are locked.
-                int dtCountEmployee = this.pvdtEmployeeDetailsList.AsEnumerable().Where(p => p.Field<int>("ReferenceUniqueId") == Convert.ToDecimal(this.dgvComplainInwardDetails.DataGridView["UniqueId", e.RowIndex].Value)).Count();
+                int employeeCount = this.pvdtEmployeeDetailsList.AsEnumerable().Where(p => p.Field<int>("ReferenceUniqueId") == Convert.ToDecimal(this.dgvComplainInwardDetails.DataGridView["UniqueId", e.RowIndex].Value)).Count();
 
-                if (dtCountEmployee > 0)
+                if (employeeCount > 0)
                 {
                     if (this.dgvComplainInwardDetails.DataGridView.Columns[e.ColumnIndex].Name.ToUpper() != "REMARKS")
                     {
@@ -485,9 +485,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 }
 
                 // Employee rows can be edited only when the current complaint row is ticked.
-                int dtCount = this.pvdtComplainManagement.AsEnumerable().Where(o => o.Field<bool>("Selection") && o.Field<int>("UniqueId") == Convert.ToInt32(dgvComplainInwardDetails.DataGridView["UniqueId", dgvComplainInwardDetails.DataGridView.CurrentRow.Index].Value)).Count();
+                int selectedCount = this.pvdtComplainManagement.AsEnumerable().Where(o => o.Field<bool>("Selection") && o.Field<int>("UniqueId") == Convert.ToInt32(dgvComplainInwardDetails.DataGridView["UniqueId", dgvComplainInwardDetails.DataGridView.CurrentRow.Index].Value)).Count();
 
-                if (dtCount == 0)
+                if (selectedCount == 0)
                 {
                     dgvComplainInwardDetails.DataGridView.SetError(ResourceAccessor.GetString("SelectItem").Replace("<P1>", "Complain Inward Details"));
                     e.Cancel = true;
@@ -512,8 +512,8 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             // Allows only one supervisor per complaint. Ticking Supervisor is
                             // cancelled when another non-deleted row under the same complaint,
                             // with a different UniqueDetailsId, already has it.
-                            int dt = this.pvdtEmployeeDetailsList.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.RowState != DataRowState.Detached && o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dgvComplainInwardDetails.DataGridView["UniqueId", dgvComplainInwardDetails.DataGridView.CurrentRow.Index].Value) && o.Field<int>("UniqueDetailsId") != Convert.ToInt32(dgvEmployeeDetailsList.DataGridView["UniqueDetailsId", e.RowIndex].Value) && o.Field<bool>("Supervisor")).Count();
-                            if (dt > 0)
+                            int supervisorCount = this.pvdtEmployeeDetailsList.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.RowState != DataRowState.Detached && o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dgvComplainInwardDetails.DataGridView["UniqueId", dgvComplainInwardDetails.DataGridView.CurrentRow.Index].Value) && o.Field<int>("UniqueDetailsId") != Convert.ToInt32(dgvEmployeeDetailsList.DataGridView["UniqueDetailsId", e.RowIndex].Value) && o.Field<bool>("Supervisor")).Count();
+                            if (supervisorCount > 0)
                             {
                                 e.Cancel = true;
                                 return;
@@ -847,16 +847,16 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             {
                                 // Counts non-deleted employee rows for this complaint, then checks
                                 // separately that at least one of them is a supervisor.
-                                int dtSupervisor = this.pvdtEmployeeDetailsList.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"])).Count();
+                                int employeeCount = this.pvdtEmployeeDetailsList.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"])).Count();
 
-                                if (dtSupervisor == 0)
+                                if (employeeCount == 0)
                                 {
                                     this.dgvEmployeeDetailsList.DataGridView.SetError(ResourceAccessor.GetString("SelectionFirst").Replace("<P1>", "At lest one supervisor in employee details list"));
                                     return false;
                                 }
 
-                                int cnt = this.pvdtEmployeeDetailsList.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"]) && o.Field<bool>("Supervisor")).Count();
-                                if (cnt == 0)
+                                int supervisorCount = this.pvdtEmployeeDetailsList.AsEnumerable().Where(o => o.RowState != DataRowState.Deleted && o.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"]) && o.Field<bool>("Supervisor")).Count();
+                                if (supervisorCount == 0)
                                 {
                                     this.dgvEmployeeDetailsList.DataGridView.SetError(ResourceAccessor.GetString("SelectionFirst").Replace("<P1>", "At lest one supervisor in employee details list"));
                                     return false;
@@ -872,8 +872,8 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                         // This check runs for every non-deleted complaint row, ticked or not. Any
                         // linked employee row with an empty EmployeeName fails the save.
-                        int dtEmployee = this.pvdtEmployeeDetailsList.AsEnumerable().Where(p => p.RowState != DataRowState.Deleted && p.RowState != DataRowState.Detached && p.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"]) && p.Field<string>("EmployeeName") == string.Empty).Count();
-                        if (dtEmployee > 0)
+                        int blankEmployeeCount = this.pvdtEmployeeDetailsList.AsEnumerable().Where(p => p.RowState != DataRowState.Deleted && p.RowState != DataRowState.Detached && p.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"]) && p.Field<string>("EmployeeName") == string.Empty).Count();
+                        if (blankEmployeeCount > 0)
                         {
                             dgvEmployeeDetailsList.DataGridView.SetError(ResourceAccessor.GetString("SelectionFirst").Replace("<P1>", "At lest one EmployeeName in Employee Details Grid"));
                             return false;
@@ -890,8 +890,8 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // No employee may appear twice under the same complaint. Rows with
                                 // EmployeeAccountMasterId 0 are excluded, and the row being
                                 // checked is left out by its UniqueId.
-                                int dtEmployeeName = this.pvdtEmployeeDetailsList.AsEnumerable().Where(p => p.RowState != DataRowState.Deleted && p.Field<decimal>("EmployeeAccountMasterId") != 0 && p.Field<decimal>("EmployeeAccountMasterId") == Convert.ToDecimal(drValidation["EmployeeAccountMasterId"]) && p.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"]) && p.Field<int>("UniqueId") != Convert.ToInt32(drValidation["UniqueId"])).Count();
-                                if (dtEmployeeName > 0)
+                                int duplicateCount = this.pvdtEmployeeDetailsList.AsEnumerable().Where(p => p.RowState != DataRowState.Deleted && p.Field<decimal>("EmployeeAccountMasterId") != 0 && p.Field<decimal>("EmployeeAccountMasterId") == Convert.ToDecimal(drValidation["EmployeeAccountMasterId"]) && p.Field<int>("ReferenceUniqueId") == Convert.ToInt32(dr["UniqueId"]) && p.Field<int>("UniqueId") != Convert.ToInt32(drValidation["UniqueId"])).Count();
+                                if (duplicateCount > 0)
                                 {
                                     this.dgvEmployeeDetailsList.DataGridView.SetError(ResourceAccessor.GetString("DuplicateEntryValidation").Replace("<P1>", "EmployeeName"));
                                     return false;
@@ -1111,16 +1111,16 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         // Links rows by the saved ComplainManagementDetailsId, because
                         // ReferenceUniqueId is not stored with the data.
                         DataRow[] oEmployeeDetails = pvdtEmployeeDetailsList.Select("ComplainManagementDetailsId = " + dr["ComplainManagementDetailsId"]);
-                        foreach (DataRow dr1 in oEmployeeDetails)
+                        foreach (DataRow drEmployee in oEmployeeDetails)
                         {
-                            dr1["ReferenceUniqueId"] = dr["UniqueId"];
+                            drEmployee["ReferenceUniqueId"] = dr["UniqueId"];
 
-                            DataRow[] dtMaterialrequest = pvdtMaterialRequest.Select("ComplainManagementEmployeeListId =" + dr1["ComplainManagementEmployeeListId"]);
+                            DataRow[] dtMaterialrequest = pvdtMaterialRequest.Select("ComplainManagementEmployeeListId =" + drEmployee["ComplainManagementEmployeeListId"]);
 
-                            foreach (DataRow dr3 in dtMaterialrequest)
+                            foreach (DataRow drMaterial in dtMaterialrequest)
                             {
-                                dr3["ReferenceUniqueId"] = dr["UniqueId"];
-                                dr3["UniqueDetailsId"] = dr1["UniqueDetailsId"];
+                                drMaterial["ReferenceUniqueId"] = dr["UniqueId"];
+                                drMaterial["UniqueDetailsId"] = drEmployee["UniqueDetailsId"];
                             }
                         }
                     }
@@ -1234,13 +1234,13 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 {
                     // Terms are read from the complaint inward of the current row. Only OK copies
                     // them into both terms boxes.
-                    winfTermsAndConditionView oWInterfaceTermsAndCondiiton = new winfTermsAndConditionView("ComplainInward", Convert.ToDecimal(dgvComplainInwardDetails.DataGridView.CurrentRow.Cells["ComplainInwardId"].Value));
-                    DialogResult result = oWInterfaceTermsAndCondiiton.ShowDialog();
+                    winfTermsAndConditionView winfTermsAndCondition = new winfTermsAndConditionView("ComplainInward", Convert.ToDecimal(dgvComplainInwardDetails.DataGridView.CurrentRow.Cells["ComplainInwardId"].Value));
+                    DialogResult result = winfTermsAndCondition.ShowDialog();
 
                     if (result == DialogResult.OK)
                     {
-                        this.rchtxtTerms1.RichTextBoxControl.Rtf = oWInterfaceTermsAndCondiiton.TermsAndCondition1;
-                        this.rchtxtTerms2.RichTextBoxControl.Rtf = oWInterfaceTermsAndCondiiton.TermsAndCondition2;
+                        this.rchtxtTerms1.RichTextBoxControl.Rtf = winfTermsAndCondition.TermsAndCondition1;
+                        this.rchtxtTerms2.RichTextBoxControl.Rtf = winfTermsAndCondition.TermsAndCondition2;
                     }
                 }
             }
@@ -1350,21 +1350,21 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     // complaint again therefore does not duplicate its material rows.
                     if (this.pvdtMaterialRequest.Select("ComplainInwardMaterialRequestId=" + dr["ComplainInwardMaterialRequestId"]).Length == 0)
                     {
-                        DataRow dr1 = this.pvdtMaterialRequest.NewRow();
+                        DataRow drMaterialRequest = this.pvdtMaterialRequest.NewRow();
                         // Copies only the columns that both tables share. Extra source columns are
                         // dropped and missing target columns keep their defaults.
                         foreach (DataColumn dc in dr.Table.Columns)
                         {
-                            if (dr1.Table.Columns.Contains(dc.ColumnName))
+                            if (drMaterialRequest.Table.Columns.Contains(dc.ColumnName))
                             {
-                                dr1[dc.ColumnName] = dr[dc.ColumnName];
+                                drMaterialRequest[dc.ColumnName] = dr[dc.ColumnName];
                             }
                         }
 
                         // Ties the new material row to its complaint grid row through UniqueId,
                         // which is the key the material tab filters on.
-                        dr1["ReferenceUniqueId"] = Convert.ToInt32(this.dgvComplainInwardDetails.DataGridView["UniqueId", rowIndex].Value);
-                        this.pvdtMaterialRequest.Rows.Add(dr1);
+                        drMaterialRequest["ReferenceUniqueId"] = Convert.ToInt32(this.dgvComplainInwardDetails.DataGridView["UniqueId", rowIndex].Value);
+                        this.pvdtMaterialRequest.Rows.Add(drMaterialRequest);
                     }
                 }
             }
@@ -1703,25 +1703,25 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 scale = ((CMDataGridViewCMTextBoxColumn)dgv.DataGridView.Columns[ColumnName]).Validation.Scale; break;
                         }
 
-                        string checkValue = "1";
+                        string maxAllowedValue = "1";
                         // Pads "1" with zeros to a length of precision + scale + 2, giving an
                         // exclusive upper limit. For example, precision 15 and scale 0 gives
                         // length 17, so the limit is 1 followed by 16 zeros. Source values at or
                         // above this limit are not copied. A limit of more than 29 digits is above
                         // any decimal, so every value is below it.
-                        checkValue = checkValue.PadRight(precision + scale + 2, '0');
+                        maxAllowedValue = maxAllowedValue.PadRight(precision + scale + 2, '0');
 
                         decimal val = Convert.ToDecimal(dtUDFDetails.Rows[0][dc.ColumnName]);
 
-                        if (checkValue.Length > 29 || val < Convert.ToDecimal(checkValue))
+                        if (maxAllowedValue.Length > 29 || val < Convert.ToDecimal(maxAllowedValue))
                         {
-                            decimal checkvalue = 0.000m;
-                            // TryParse leaves checkvalue at 0 when the cell text is not numeric.
+                            decimal cellValue = 0.000m;
+                            // TryParse leaves cellValue at 0 when the cell text is not numeric.
                             // Such a cell is treated as empty and receives the source value.
-                            decimal.TryParse(dgv.DataGridView[ColumnName, rowIndex].Value.ToString(), out checkvalue);
+                            decimal.TryParse(dgv.DataGridView[ColumnName, rowIndex].Value.ToString(), out cellValue);
                             // Only a zero or non-numeric cell is filled, so a non-zero value
                             // already in the grid is kept.
-                            if (checkvalue == 0)
+                            if (cellValue == 0)
                             {
                                 dgv.DataGridView[ColumnName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
                             }
@@ -1814,19 +1814,19 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                string value = string.Empty;
+                string userLock = string.Empty;
                 if (String.IsNullOrEmpty(detailsIds))
                 {
-                    value = BLLGlobalFunction.CheckUpdateLoginDetailsTransactionId(tableName, headerUniqueId, base.LoginDetailsTransactionId, 1);
+                    userLock = BLLGlobalFunction.CheckUpdateLoginDetailsTransactionId(tableName, headerUniqueId, base.LoginDetailsTransactionId, 1);
                 }
                 else
                 {
-                    value = BLLGlobalFunction.CheckUpdateDetailLoginDetailsTransactionId(tableName, Convert.ToDecimal(headerUniqueId), detailsIds, base.LoginDetailsTransactionId);
+                    userLock = BLLGlobalFunction.CheckUpdateDetailLoginDetailsTransactionId(tableName, Convert.ToDecimal(headerUniqueId), detailsIds, base.LoginDetailsTransactionId);
                 }
 
-                if (!string.IsNullOrEmpty(value))
+                if (!string.IsNullOrEmpty(userLock))
                 {
-                    base.OtherUserLock = value;
+                    base.OtherUserLock = userLock;
                     base.ShowLoginDetailsTransactionIdMessage();
                     return false;
                 }

@@ -61,16 +61,16 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             // The limit comes from the text column's validation MaxLength. It is
                             // compared with the length of the value being copied, which is cut to
                             // fit.
-                            int Length = ((CMDataGridViewCMTextBoxColumn)dgv.DataGridView.Columns[UdfFieldName]).Validation.MaxLength;
-                            int Length2 = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
-                            if (Length2 > Length)
+                            int maxLength = ((CMDataGridViewCMTextBoxColumn)dgv.DataGridView.Columns[UdfFieldName]).Validation.MaxLength;
+                            int charCount = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
+                            if (charCount > maxLength)
                             {
                                 // In both the over-length and within-length paths, a value is
                                 // copied only into an empty cell, so anything the user has already
                                 // entered is never overwritten.
                                 if (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && string.IsNullOrEmpty(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString()))
                                 {
-                                    dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, Length);
+                                    dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, maxLength);
                                 }
                             }
                             else
@@ -90,14 +90,14 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             string fieldType = BLLGlobalFunction.GetFieldValue("FieldType", "UserDefinedFields", "FieldName = '" + dgv.DataGridView.Columns[UdfFieldName].Name + "' ", false).ToString();
                             if (fieldType.Trim() == "MultilineText")
                             {
-                                int Length = ((CMDataGridViewCMButtonColumn)dgv.DataGridView.Columns[UdfFieldName]).MaxLength;
-                                int Length2 = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
+                                int maxLength = ((CMDataGridViewCMButtonColumn)dgv.DataGridView.Columns[UdfFieldName]).MaxLength;
+                                int charCount = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
 
-                                if (Length2 > Length)
+                                if (charCount > maxLength)
                                 {
                                     if (!string.IsNullOrEmpty(dtUDFDetails.Rows[0][dc.ColumnName].ToString()) && string.IsNullOrEmpty(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString()))
                                     {
-                                        dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, Length);
+                                        dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, maxLength);
                                     }
                                 }
                                 else
@@ -111,10 +111,10 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                             else
                             {
-                                int Length = ((CMDataGridViewCMButtonColumn)dgv.DataGridView.Columns[UdfFieldName]).MaxLength;
+                                int maxLength = ((CMDataGridViewCMButtonColumn)dgv.DataGridView.Columns[UdfFieldName]).MaxLength;
                                 // Here the length checked is that of the incoming UDF value
                                 // itself, so it can be truncated to fit.
-                                int Length2 = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
+                                int charCount = Convert.ToString(dtUDFDetails.Rows[0][dc.ColumnName]).Length;
 
                                 bool checkMasterValue = false;
                                 // The value is checked only when it is non-empty. It counts as a
@@ -126,11 +126,11 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                                 if (checkMasterValue)
                                 {
-                                    if (Length2 > Length)
+                                    if (charCount > maxLength)
                                     {
                                         if (!string.IsNullOrEmpty(dtUDFDetails.Columns[dc.ColumnName].ToString()) && string.IsNullOrEmpty(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString()))
                                         {
-                                            dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, Length);
+                                            dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName].ToString().Substring(0, maxLength);
                                         }
                                     }
                                     else
@@ -228,13 +228,13 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                             if (maximumValue.Length > 29 || value < Convert.ToDecimal(maximumValue))
                             {
-                                decimal dec;
-                                // TryParse leaves dec at 0 when the cell text cannot be parsed, so
+                                decimal cellValue;
+                                // TryParse leaves cellValue at 0 when the cell text cannot be parsed, so
                                 // an empty or non-numeric cell counts as empty and is filled.
-                                Decimal.TryParse(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString(), out dec);
+                                Decimal.TryParse(dgv.DataGridView[UdfFieldName, rowIndex].Value.ToString(), out cellValue);
                                 // A numeric cell is filled only while it is zero, so a non-zero
                                 // user entry is kept.
-                                if (dec == 0)
+                                if (cellValue == 0)
                                 {
                                     dgv.DataGridView[UdfFieldName, rowIndex].Value = dtUDFDetails.Rows[0][dc.ColumnName];
                                 }
@@ -258,7 +258,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                Control[] mm;
+                Control[] control;
                 bool restoreBgColor = false;
                 bool reFocusToControl = false;
                 bool skipCheckForPanel = false;
@@ -272,24 +272,24 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         {
                             // Controls are searched recursively by name, and every control that
                             // matches is checked.
-                            mm = this.Controls.Find(dr["ControlName"].ToString(), true);
+                            control = this.Controls.Find(dr["ControlName"].ToString(), true);
 
-                            if (mm.Length != 0)
+                            if (control.Length != 0)
                             {
-                                for (int i = 0; i < mm.Length; i++)
+                                for (int i = 0; i < control.Length; i++)
                                 {
 
                                     if (restoreBgColor)
                                     {
                                         // Once restoreBgColor is set, controls are only repainted
                                         // white and their validation is skipped.
-                                        mm[i].BackColor = GlobalRepository.GetColor(GlobalRepository.ControlColor.White);
+                                        control[i].BackColor = GlobalRepository.GetColor(GlobalRepository.ControlColor.White);
                                         continue;
                                     }
 
-                                    if (!restoreBgColor && (mm[i] is MelteroControls.CMTextBox))
+                                    if (!restoreBgColor && (control[i] is MelteroControls.CMTextBox))
                                     {
-                                        MelteroControls.CMTextBox txt = ((MelteroControls.CMTextBox)(mm[i]));
+                                        MelteroControls.CMTextBox txt = ((MelteroControls.CMTextBox)(control[i]));
                                         switch (txt.TypeOfEntry.TypeOfEntry)
                                         {
                                             case ValidationType.None:
@@ -299,12 +299,12 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                                 // panel OR skipCheckForPanel). Blank fields inside
                                                 // such panels are exempt unless skipCheckForPanel is
                                                 // set.
-                                                if (mm[i].Text.Trim() == string.Empty && !mm[i].Parent.Name.ToUpper().StartsWith("TLPAN") | skipCheckForPanel)
+                                                if (control[i].Text.Trim() == string.Empty && !control[i].Parent.Name.ToUpper().StartsWith("TLPAN") | skipCheckForPanel)
                                                 {
-                                                    string strMessasge1 = ResourceAccessor.GetString("UserCompulsoryField");
-                                                    strMessasge1 = strMessasge1.Replace("<P1>", dr["Caption"].ToString());
-                                                    if (reFocusToControl) mm[i].Focus();
-                                                    this.ShowMessage(strMessasge1, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false);
+                                                    string strMessage = ResourceAccessor.GetString("UserCompulsoryField");
+                                                    strMessage = strMessage.Replace("<P1>", dr["Caption"].ToString());
+                                                    if (reFocusToControl) control[i].Focus();
+                                                    this.ShowMessage(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false);
                                                     // The check stops at the first compulsory field that
                                                     // fails, names its caption in the message, and does
                                                     // not load the report.
@@ -323,12 +323,12 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                                 // the exempt parent prefix is the shorter "TLP", so
                                                 // it also covers any parent whose name starts with
                                                 // "TLPAN".
-                                                if (Convert.ToDecimal(mm[i].Text) == 0 && !mm[i].Parent.Name.ToUpper().StartsWith("TLP") | skipCheckForPanel)
+                                                if (Convert.ToDecimal(control[i].Text) == 0 && !control[i].Parent.Name.ToUpper().StartsWith("TLP") | skipCheckForPanel)
                                                 {
-                                                    string strMessasge1 = ResourceAccessor.GetString("UserCompulsoryField");
-                                                    strMessasge1 = strMessasge1.Replace("<P1>", dr["Caption"].ToString());
-                                                    if (reFocusToControl) mm[i].Focus();
-                                                    this.ShowMessage(strMessasge1, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false);
+                                                    string strMessage = ResourceAccessor.GetString("UserCompulsoryField");
+                                                    strMessage = strMessage.Replace("<P1>", dr["Caption"].ToString());
+                                                    if (reFocusToControl) control[i].Focus();
+                                                    this.ShowMessage(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, false);
                                                     return;
                                                 }
                                                 break;
@@ -554,9 +554,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         // This relies on UniqueId being equal to the grid row index. If another
                         // selected row is still found, the new tick is undone and nothing is
                         // reloaded.
-                        var oCheckEFA = (dtComplainManagementDetails.AsEnumerable()
+                        var otherSelectedRows = (dtComplainManagementDetails.AsEnumerable()
                             .Where(o => o.Field<Boolean>("Selection") == true && o.Field<Int32>("UniqueId") != e.RowIndex));
-                        if (oCheckEFA.Count() > 0)
+                        if (otherSelectedRows.Count() > 0)
                         {
                             dgvComplainManagementDetails.DataGridView["Selection", e.RowIndex].Value = false;
                             return;
@@ -567,19 +567,19 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             dtMaterialIssueDetails.Clear();
                             dtEmployeeListDetails.Clear();
 
-                            decimal mUniqueId = 0;
-                            var dd = (dtComplainManagementDetails.AsEnumerable().Where(o => o.Field<Boolean>("Selection") == true));
+                            decimal uniqueId = 0;
+                            var selectedRows = (dtComplainManagementDetails.AsEnumerable().Where(o => o.Field<Boolean>("Selection") == true));
                             // An inward complaint scheduled to employees that has no management
                             // detail yet (id <= 0) is looked up by its inward detail id. Every
                             // other case uses the management detail id.
-                            if (dd.Count() > 0 && Convert.ToBoolean(dd.First()["ScheduleToEmployee"]) == true && dgvComplainManagementDetails.DataGridView["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
-                                mUniqueId = dtComplainManagementDetails.AsEnumerable().Where(complainId => complainId.Field<Boolean>("Selection") == true).Select(complainId => complainId.Field<decimal>("ComplainInwardDetailsId")).First();
+                            if (selectedRows.Count() > 0 && Convert.ToBoolean(selectedRows.First()["ScheduleToEmployee"]) == true && dgvComplainManagementDetails.DataGridView["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
+                                uniqueId = dtComplainManagementDetails.AsEnumerable().Where(complainId => complainId.Field<Boolean>("Selection") == true).Select(complainId => complainId.Field<decimal>("ComplainInwardDetailsId")).First();
                             else
-                                mUniqueId = dtComplainManagementDetails.AsEnumerable().Where(complainId => complainId.Field<Boolean>("Selection") == true).Select(complainId => complainId.Field<decimal>("ComplainManagementDetailsId")).First();
+                                uniqueId = dtComplainManagementDetails.AsEnumerable().Where(complainId => complainId.Field<Boolean>("Selection") == true).Select(complainId => complainId.Field<decimal>("ComplainManagementDetailsId")).First();
 
                             // The pending employees for the chosen complaint are loaded using the
                             // grid's own criteria and the row's source table name.
-                            dtEmployeeListDetails.Load(BLLVisitReportEmployeeList.PendingGet(mUniqueId, dgvEmployeeListDetails.DataGridView.Criteria, dgvComplainManagementDetails.DataGridView["TableName", e.RowIndex].Value.ToString()).CreateDataReader());
+                            dtEmployeeListDetails.Load(BLLVisitReportEmployeeList.PendingGet(uniqueId, dgvEmployeeListDetails.DataGridView.Criteria, dgvComplainManagementDetails.DataGridView["TableName", e.RowIndex].Value.ToString()).CreateDataReader());
                             var checkLoginEmployee = (dtEmployeeListDetails.AsEnumerable().Where(o => o.Field<decimal>("AdminExecutiveAccountMasterId") == SessionInformation.AccountMasterId));
                             // Unless the logged-in user is the admin executive on some row, the
                             // user's own employee rows are marked as visited.
@@ -596,7 +596,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // left as pending row changes.
                                 dtEmployeeListDetails.AcceptChanges();
                             }
-                            if (dgvEmployeeListDetails.DataGridView != null && dgvEmployeeListDetails.DataGridView.Rows.Count > 0 && dd.Count() > 0 && Convert.ToBoolean(dd.First()["ScheduleToEmployee"]) == true && dgvComplainManagementDetails.DataGridView["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
+                            if (dgvEmployeeListDetails.DataGridView != null && dgvEmployeeListDetails.DataGridView.Rows.Count > 0 && selectedRows.Count() > 0 && Convert.ToBoolean(selectedRows.First()["ScheduleToEmployee"]) == true && dgvComplainManagementDetails.DataGridView["TableName", e.RowIndex].Value.ToString().ToUpper() == "COMPLAININWARD" && Convert.ToDecimal(dgvComplainManagementDetails.DataGridView["ComplainManagementDetailsId", e.RowIndex].Value) <= 0)
                             {
                                 // In the same scheduled-inward-without-management case, start and
                                 // end times are cleared so they must be entered again for the

@@ -193,9 +193,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         dtMaterialIssueDetails.Load(BLLVisitReportMaterialUsedDetails.PendingGet(decComplainManagementDetails, strFilterCondition).CreateDataReader());
                         GlobalRepository.SetExpressions(htExpression, dtMaterialIssueDetails.Columns);
                     }
-                    decimal iEmployeeMasterId = new decimal();
-                    iEmployeeMasterId = Convert.ToDecimal(this.dgvEmployeeListDetails.DataGridView["EmployeeAccountMasterId", e.RowIndex].Value);
-                    this.dtMaterialIssueDetails.DefaultView.RowFilter = " PartyAccountMasterId = " + iEmployeeMasterId;
+                    decimal employeeAccountMasterId = new decimal();
+                    employeeAccountMasterId = Convert.ToDecimal(this.dgvEmployeeListDetails.DataGridView["EmployeeAccountMasterId", e.RowIndex].Value);
+                    this.dtMaterialIssueDetails.DefaultView.RowFilter = " PartyAccountMasterId = " + employeeAccountMasterId;
 
                     this.setRowColour();
                 }
@@ -356,19 +356,19 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                string strSelectedIds = string.Empty;
+                string userLock = string.Empty;
                 if (string.IsNullOrEmpty(detailsIds))
                 {
-                    strSelectedIds =BLLGlobalFunction.CheckUpdateLoginDetailsTransactionId(tableName, headerUniqueId, base.LoginDetailsTransactionId, 1);
+                    userLock =BLLGlobalFunction.CheckUpdateLoginDetailsTransactionId(tableName, headerUniqueId, base.LoginDetailsTransactionId, 1);
                 }
                 else
                 {
-                    strSelectedIds = BLLGlobalFunction.CheckUpdateDetailLoginDetailsTransactionId(tableName, Convert.ToDecimal(headerUniqueId), detailsIds, base.LoginDetailsTransactionId);
+                    userLock = BLLGlobalFunction.CheckUpdateDetailLoginDetailsTransactionId(tableName, Convert.ToDecimal(headerUniqueId), detailsIds, base.LoginDetailsTransactionId);
                 }
                 
-                if (!string.IsNullOrEmpty(strSelectedIds))
+                if (!string.IsNullOrEmpty(userLock))
                 {
-                    OtherUserLock = strSelectedIds;
+                    OtherUserLock = userLock;
                     base.ShowLoginDetailsTransactionIdMessage();
                     return false;
 

@@ -415,24 +415,24 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 if (dgv.DataGridView.DataSource.ToString() == "VisitReportComplainManagementDetails")
                 {
-                    var dr = (from o in dtComplainManagementDetails.AsEnumerable()
+                    var sourceRows = (from o in dtComplainManagementDetails.AsEnumerable()
                               where o.Field<decimal>("ComplainInwardId") == Convert.ToDecimal(dgv.DataGridView.CurrentRow.Cells["ComplainInwardId"].Value)
                               && o.Field<decimal>("ComplainInwardDetailsId") == Convert.ToDecimal(dgv.DataGridView.CurrentRow.Cells["ComplainInwardDetailsId"].Value)
                               && o.Field<decimal>("ComplainManagementId") == Convert.ToDecimal(dgv.DataGridView.CurrentRow.Cells["ComplainManagementId"].Value)
                               && o.Field<decimal>("ComplainManagementDetailsId") == Convert.ToDecimal(dgv.DataGridView.CurrentRow.Cells["ComplainManagementDetailsId"].Value)
                               select o);
                     // When no table row matches the current grid row, nothing is carried forward.
-                    if (dr.Count() > 0)
+                    if (sourceRows.Count() > 0)
                     {
 
 
                         // Inward UDFs are read only when some row came from ComplainInward. When
                         // rows of both kinds exist, management UDFs are applied after them, so
                         // their values are the ones that remain.
-                        DataRow[] udfR = dtComplainManagementDetails.Select("TableName='ComplainInward'");
-                        if (udfR.Length != 0)
+                        DataRow[] inwardRows = dtComplainManagementDetails.Select("TableName='ComplainInward'");
+                        if (inwardRows.Length != 0)
                         {
-                            DataTable dtUDF = (DataTable)BLLGlobalFunction.GetFieldValue("*", "ComplainInwardDetailsUDF", "ComplainInwardDetailsId = " + dr.First()["ComplainInwardDetailsId"].ToString(), true);
+                            DataTable dtUDF = (DataTable)BLLGlobalFunction.GetFieldValue("*", "ComplainInwardDetailsUDF", "ComplainInwardDetailsId = " + sourceRows.First()["ComplainInwardDetailsId"].ToString(), true);
                             if (dtUDF.Rows.Count > 0)
                             {
                                 foreach (DataColumn col in dtUDF.Columns)
@@ -443,7 +443,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                         {
                                             // The new-row placeholder is skipped, since it has no
                                             // backing data row.
-                                            if (Convert.ToDecimal(row.Cells["ComplainInwardDetailsId"].Value) == Convert.ToDecimal(dr.First()["ComplainInwardDetailsId"]) && !row.IsNewRow)
+                                            if (Convert.ToDecimal(row.Cells["ComplainInwardDetailsId"].Value) == Convert.ToDecimal(sourceRows.First()["ComplainInwardDetailsId"]) && !row.IsNewRow)
                                             {
                                                 this.CheckAndSetUDFValue(dtUDF, dtComplainManagementDetails, col, dgv, row.Index);
                                             }
@@ -452,10 +452,10 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 }
                             }
                         }
-                        DataRow[] udfRC = dtComplainManagementDetails.Select("TableName='ComplainManagement'");
-                        if (udfRC.Length != 0)
+                        DataRow[] managementRows = dtComplainManagementDetails.Select("TableName='ComplainManagement'");
+                        if (managementRows.Length != 0)
                         {
-                            DataTable dtUDF = (DataTable)BLLGlobalFunction.GetFieldValue("*", "ComplainManagementDetailsUDF", "ComplainManagementDetailsId = " + dr.First()["ComplainManagementDetailsId"].ToString(), true);
+                            DataTable dtUDF = (DataTable)BLLGlobalFunction.GetFieldValue("*", "ComplainManagementDetailsUDF", "ComplainManagementDetailsId = " + sourceRows.First()["ComplainManagementDetailsId"].ToString(), true);
                             if (dtUDF.Rows.Count > 0)
                             {
                                 foreach (DataColumn col in dtUDF.Columns)
@@ -464,7 +464,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                     {
                                         foreach (DataGridViewRow row in dgv.DataGridView.Rows)
                                         {
-                                            if (Convert.ToDecimal(row.Cells["ComplainManagementDetailsId"].Value) == Convert.ToDecimal(dr.First()["ComplainManagementDetailsId"]) && !row.IsNewRow)
+                                            if (Convert.ToDecimal(row.Cells["ComplainManagementDetailsId"].Value) == Convert.ToDecimal(sourceRows.First()["ComplainManagementDetailsId"]) && !row.IsNewRow)
                                             {
                                                 this.CheckAndSetUDFValue(dtUDF, dtComplainManagementDetails, col, dgv, row.Index);
                                             }
@@ -479,18 +479,18 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                 if (dgv.DataGridView.DataSource.ToString() == "VisitReportMaterialRequestDetails")
                 {
-                    var dr = (from o in dtMaterialIssueDetails.AsEnumerable()
+                    var sourceRows = (from o in dtMaterialIssueDetails.AsEnumerable()
                               where o.Field<decimal>("ReturnableIssueBatchDetailsId") == Convert.ToDecimal(dgv.DataGridView.CurrentRow.Cells["ReturnableIssueBatchDetailsId"].Value)
                               && o.Field<decimal>("ReturnableIssueDetailsId") == Convert.ToDecimal(dgv.DataGridView.CurrentRow.Cells["ReturnableIssueDetailsId"].Value)
                               && o.Field<decimal>("ReturnableIssueId") == Convert.ToDecimal(dgv.DataGridView.CurrentRow.Cells["ReturnableIssueId"].Value)
                               && o.Field<decimal>("ItemMasterId") == Convert.ToDecimal(dgv.DataGridView.CurrentRow.Cells["ItemMasterId"].Value)
                               && o.Field<decimal>("Quantity") > 0
                               select o);
-                    if (dr.Count() > 0)
+                    if (sourceRows.Count() > 0)
                     {
 
 
-                        DataTable dtUDF = (DataTable)BLLGlobalFunction.GetFieldValue("*", "ReturnableIssueBatchDetailsUDF", "ReturnableIssueBatchDetailsId = " + dr.First()["ReturnableIssueBatchDetailsId"].ToString(), true);
+                        DataTable dtUDF = (DataTable)BLLGlobalFunction.GetFieldValue("*", "ReturnableIssueBatchDetailsUDF", "ReturnableIssueBatchDetailsId = " + sourceRows.First()["ReturnableIssueBatchDetailsId"].ToString(), true);
                         if (dtUDF.Rows.Count > 0)
                         {
                             foreach (DataColumn col in dtUDF.Columns)
@@ -499,7 +499,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 {
                                     foreach (DataGridViewRow row in dgv.DataGridView.Rows)
                                     {
-                                        if (Convert.ToDecimal(row.Cells["ReturnableIssueBatchDetailsId"].Value) == Convert.ToDecimal(dr.First()["ReturnableIssueBatchDetailsId"]) && !row.IsNewRow)
+                                        if (Convert.ToDecimal(row.Cells["ReturnableIssueBatchDetailsId"].Value) == Convert.ToDecimal(sourceRows.First()["ReturnableIssueBatchDetailsId"]) && !row.IsNewRow)
                                         {
                                             this.CheckAndSetUDFValue(dtUDF, dtMaterialIssueDetails, col, dgv, row.Index);
                                         }
