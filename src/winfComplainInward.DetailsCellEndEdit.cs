@@ -26,7 +26,6 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             try
             {
                 string strCriteria = "";
-                string strComplainAddress;
                 // The column name is upper-cased, so the case labels match no matter how the grid
                 // column names are cased. A column not listed here changes nothing in the switch,
                 // but its row still gets the commit below.
@@ -428,8 +427,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         }
                         // The address is derived from the row as it stands after the lookup, so it
                         // has to follow the field copies above.
-                        strComplainAddress = SetComplainAddress(e);
-                        dgvComplainDetails.DataGridView["ComplainAddress", e.RowIndex].Value = strComplainAddress.ToString();
+                        dgvComplainDetails.DataGridView["ComplainAddress", e.RowIndex].Value = SetComplainAddress(e);
                         break;
                     #endregion
                     // Same criteria building and lookup as the search columns. Afterwards, an AMC

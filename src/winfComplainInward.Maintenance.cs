@@ -88,12 +88,10 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     var results = from u in sourceTable.AsEnumerable()
                                   where u.Field<decimal>(previousColumnName) == Convert.ToDecimal(currentGrid[currentColumnName, rowIndex].Value)
                                   select u;
-                    DataTable dtUDFDetails = new DataTable();
                     sourceTable = results.AsDataView().ToTable();
                     if (sourceTable.Rows.Count > 0)
                     {
-                        DataRow drUDFDetails = sourceTable.Rows[0];
-                        return drUDFDetails;
+                        return sourceTable.Rows[0];
                     }
                 }
                 return null;
@@ -185,7 +183,6 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 if (cboArea.SelectedIndex != -1 && !isArea)
                 {
-                    pvdtComplainAreaCauseAction = new DataTable();
                     // Causes are filtered by the current line's parts list and the area text that
                     // is shown. Two areas with the same name are treated as one.
                     pvdtComplainAreaCauseAction = BLLComplainInwardAreaCauseAction.DistinctCauseAreaWiseGet(
@@ -217,7 +214,6 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 if (cboCause.SelectedIndex != -1 && !isArea)
                 {
-                    pvdtComplainAreaCauseAction = new DataTable();
                     // Actions depend on both the area and the cause texts, so a new area pick
                     // clears the action selection through the else branch.
                     pvdtComplainAreaCauseAction = BLLComplainInwardAreaCauseAction.DistinctActionCauseAreaWiseGet(

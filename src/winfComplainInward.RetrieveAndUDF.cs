@@ -614,14 +614,11 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 {
                     UDFValues = BLLGlobalFunction.GetUDFValue(tableName, tableUniqueId);
 
-                    DataTable dt = new DataTable();
-                    dt = UDFValues.Tables["DetailLevel"];
+                    DataTable dt = UDFValues.Tables["DetailLevel"];
 
                     DataRow udfValues;
-                    string strParentKey = string.Empty;
-                    string strCurrentKey = string.Empty;
-                    strCurrentKey = tableName + "DetailsId";
-                    strParentKey = "ReferenceDetailsId";
+                    string strParentKey = "ReferenceDetailsId";
+                    string strCurrentKey = tableName + "DetailsId";
                     // This works on the grid's current row, so that row must be the one being
                     // filled from the source document.
                     int rowIndex = this.dgvComplainDetails.DataGridView.CurrentRow.Index;

@@ -191,26 +191,6 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                AccountMaster oAccountMaster = new AccountMaster();
-                decimal customerMasterId = 0;
-
-                if (this.txtPartyName.Tag != null)
-                {
-                    if (this.txtPartyName.Tag is AccountMaster)
-                    {
-                        oAccountMaster = (AccountMaster)this.txtPartyName.Tag;
-                        customerMasterId = oAccountMaster.AccountMasterId;
-                    }
-                    else if (this.txtPartyName.Tag is decimal)
-                    {
-                        customerMasterId = oAccountMaster.AccountMasterId;
-                    }
-                }
-                else
-                {
-                    customerMasterId = 0;
-                }
-
                 // Restricts the complaint number search to the chosen party plus the current
                 // company, branch and division.
                 if (this.txtPartyName.Tag is AccountMaster)
@@ -469,21 +449,6 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                // accountMasterId is worked out here but not read later in this method.
-                decimal accountMasterId = 0;
-
-                if (this.txtPartyName.Tag != null)
-                {
-                    if (this.txtPartyName.Tag is AccountMaster)
-                    {
-                        accountMasterId = ((AccountMaster)this.txtPartyName.Tag).AccountMasterId;
-                    }
-                    else if (this.txtPartyName.Tag is decimal)
-                    {
-                        accountMasterId = Convert.ToDecimal(this.txtPartyName.Tag);
-                    }
-                }
-
                 // Employee rows can be edited only when the current complaint row is ticked.
                 int selectedCount = this.pvdtComplainManagement.AsEnumerable().Where(o => o.Field<bool>("Selection") && o.Field<int>("UniqueId") == Convert.ToInt32(dgvComplainInwardDetails.DataGridView["UniqueId", dgvComplainInwardDetails.DataGridView.CurrentRow.Index].Value)).Count();
 
@@ -915,7 +880,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 // Deletes by header id. Failures are logged and reported as false instead of being
                 // thrown.
-                int intRowEffected = BLLComplainManagement.Delete(this.oComplainManagement.ComplainManagementId);
+                BLLComplainManagement.Delete(this.oComplainManagement.ComplainManagementId);
                 return true;
             }
             catch (Exception ex)
@@ -929,8 +894,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                bool retValue = true;
-                return retValue;
+                return true;
             }
             catch
             {
@@ -1860,8 +1824,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 decimal ComplainInwardDetailsId = 0;
                 // HeaderValidation disables the header and search controls before loading, so the
                 // criteria cannot change afterwards.
-                bool Check = HeaderValidation();
-                if (Check)
+                if (HeaderValidation())
                 {
                     if (this.txtPartyName.Tag is AccountMaster)
                     {

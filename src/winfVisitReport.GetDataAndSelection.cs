@@ -360,32 +360,6 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                AccountMaster partyMaster = new AccountMaster();
-                decimal partyAccountMasterId;
-                if (this.txtPartyName.Tag != null)
-                {
-                    if (this.txtPartyName.Tag is AccountMaster)
-                    {
-                        // An AccountMaster in the Tag supplies the party id directly. Any other
-                        // Tag type falls back to 0.
-                        partyMaster = (AccountMaster)this.txtPartyName.Tag;
-                        partyAccountMasterId = partyMaster.AccountMasterId;
-                    }
-                    else if (this.txtPartyName.Tag is decimal)
-                    {
-                        partyAccountMasterId = partyMaster.AccountMasterId;
-                    }
-                    else
-                    {
-                        partyAccountMasterId = 0;
-                    }
-                }
-                else
-                {
-                    partyAccountMasterId = 0;
-                }
-
-
                 // When the visit report cannot be filled by just anyone, the complaint lookup is
                 // limited to complaints where the logged-in user is an assigned employee or the
                 // admin executive.

@@ -139,10 +139,6 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 if (this.CurrentMode == GlobalRepository.FormMode.Edit || this.CurrentMode == GlobalRepository.FormMode.New)
                 {
-                    int iCount = (from List in dtMaterialIssueDetails.AsEnumerable()
-                                   where List.Field<decimal>("complainManagementId") == Convert.ToDecimal(this.dgvEmployeeListDetails.DataGridView["complainManagementId", e.RowIndex].Value)
-                                   select List).Count();
-
                     if (dtMaterialIssueDetails.Rows.Count == 0)
                     {
                         var decComplainManagementDetails = decimal.Zero;
@@ -157,9 +153,8 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             decComplainManagementDetails = (from complainId in dtComplainManagementDetails.AsEnumerable() where complainId.Field<bool>("Selection") == true select complainId.Field<decimal>("ComplainManagementDetailsId")).First();
                         }
 
-                        var decItemMaster = (from complainId in dtComplainManagementDetails.AsEnumerable() where complainId.Field<bool>("Selection") == true select complainId.Field<decimal>("ItemMasterId")).First();
                         Hashtable htExpression = GlobalRepository.GetExpressions(dtMaterialIssueDetails.Columns);
-                        DataTable dtEmployeeId = new DataTable();
+                        DataTable dtEmployeeId;
 
                         if (selectComplainInwward.Count() > 0)
                         {
@@ -193,8 +188,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                         dtMaterialIssueDetails.Load(BLLVisitReportMaterialUsedDetails.PendingGet(decComplainManagementDetails, strFilterCondition).CreateDataReader());
                         GlobalRepository.SetExpressions(htExpression, dtMaterialIssueDetails.Columns);
                     }
-                    decimal employeeAccountMasterId = new decimal();
-                    employeeAccountMasterId = Convert.ToDecimal(this.dgvEmployeeListDetails.DataGridView["EmployeeAccountMasterId", e.RowIndex].Value);
+                    decimal employeeAccountMasterId = Convert.ToDecimal(this.dgvEmployeeListDetails.DataGridView["EmployeeAccountMasterId", e.RowIndex].Value);
                     this.dtMaterialIssueDetails.DefaultView.RowFilter = " PartyAccountMasterId = " + employeeAccountMasterId;
 
                     this.setRowColour();
