@@ -82,15 +82,15 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                             // The Priority code maps to a label: 0 is Low, 1 is Medium and 2 is
                             // High. Any other code leaves PriorityValue untouched.
-                            if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == 0)
+                            if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == (int)TypeOfPriority.Low)
                             {
                                 drComplainInwardDetails["PriorityValue"] = "Low";
                             }
-                            else if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == 1)
+                            else if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == (int)TypeOfPriority.Medium)
                             {
                                 drComplainInwardDetails["PriorityValue"] = "Medium";
                             }
-                            else if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == 2)
+                            else if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == (int)TypeOfPriority.High)
                             {
                                 drComplainInwardDetails["PriorityValue"] = "High";
                             }
@@ -98,15 +98,15 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                         // This repeats the mapping outside the request loop, so a detail row with
                         // no material requests still gets its label.
-                        if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == 0)
+                        if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == (int)TypeOfPriority.Low)
                         {
                             drComplainInwardDetails["PriorityValue"] = "Low";
                         }
-                        else if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == 1)
+                        else if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == (int)TypeOfPriority.Medium)
                         {
                             drComplainInwardDetails["PriorityValue"] = "Medium";
                         }
-                        else if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == 2)
+                        else if (Convert.ToInt32(drComplainInwardDetails["Priority"]) == (int)TypeOfPriority.High)
                         {
                             drComplainInwardDetails["PriorityValue"] = "High";
                         }
