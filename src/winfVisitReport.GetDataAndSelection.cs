@@ -15,8 +15,6 @@ using static VellaNo.Presentation.Windows.Controls.PresentationRepository;
 using VellaNo.Presentation.Windows.Resources;
 using System.Linq.Expressions;
 
-using VisibilityPolicy = VellaNo.Global.GlobalRepository.VisibilityPolicyType;
-using PositionPolicy = VellaNo.Global.GlobalRepository.PositionPolicyType;
 using GlobalRepository = VellaNo.Global.GlobalRepository;
 using VellaNo.Presentation.Windows.Controls;
 

@@ -16,7 +16,6 @@ using Control = System.Windows.Forms.Control;
 #endregion
 
 #pragma warning disable IDE1006 // Naming Styles
-#pragma warning disable IDE1006 // Naming Styles
 
 namespace VellaNo.Presentation.Windows.ServiceManagement
 {    
@@ -538,5 +537,4 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         #endregion
     }
 }
-#pragma warning restore IDE1006 // Naming Styles
 #pragma warning restore IDE1006 // Naming Styles

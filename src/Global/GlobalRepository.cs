@@ -103,20 +103,6 @@ namespace VellaNo.Global
             NoStock = 2
         }
 
-        /// <summary>
-        /// Visibility policy of a control.
-        /// </summary>
-        public enum VisibilityPolicyType
-        {
-        }
-
-        /// <summary>
-        /// Position policy of a control.
-        /// </summary>
-        public enum PositionPolicyType
-        {
-        }
-
         #endregion
 
         #region Methods
