@@ -403,9 +403,9 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 string query = "SELECT COUNT(1) FROM ComplainManagementDetails CMD LEFT JOIN VisitReportDetails VRD ON CMD.ComplainInwardDetailsId = VRD.ComplainInwardDetailsId ";
                                 query += " WHERE CMD.ComplainInwardDetailsId = " + Convert.ToDecimal(dgvComplainInwardDetails.DataGridView["ComplainInwardDetailsId", e.RowIndex].Value).ToString() + " AND ISNULL( VRD.Status, 0 ) <> 2 ";
 
-                                // ExecuteScalar's result is cast directly to int, which matches
+                                // The scalar result is cast directly to int, which matches
                                 // COUNT(1) returning a SQL int.
-                                int Count = (int)BLLGlobalFunction.ExecuteQuery(query, GlobalRepository.Execute.ExecuteScalar);
+                                int Count = (int)BLLGlobalFunction.ExecuteQuery(query, GlobalRepository.Execute.Scalar);
 
                                 if (Count > 0)
                                 {

@@ -136,7 +136,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                if (this.CurrentMode == GlobalRepository.FormMode.Edit || this.CurrentMode == GlobalRepository.FormMode.New)
+                if (this.CurrentMode == GlobalRepository.FormMode.Edit || this.CurrentMode == GlobalRepository.FormMode.Add)
                 {
                     if (dtMaterialIssueDetails.Rows.Count == 0)
                     {
@@ -298,7 +298,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 string columnName = this.dgvMaterialIssueDetails.DataGridView.Columns[e.ColumnIndex].Name.ToUpper();
                 if (columnName == "REPLACEMENT")
                 {
-                    if (CurrentMode == GlobalRepository.FormMode.New || CurrentMode == GlobalRepository.FormMode.Edit)
+                    if (CurrentMode == GlobalRepository.FormMode.Add || CurrentMode == GlobalRepository.FormMode.Edit)
                     {
                         if (this.dgvMaterialIssueDetails.DataGridView.Columns.Contains("ReturnableReceiptIssueBaseBatchDetailsId"))
                         {

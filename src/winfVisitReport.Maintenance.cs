@@ -50,7 +50,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                 if (pvdtVisitReportAreaCauseAction != null && pvdtVisitReportAreaCauseAction.Columns.Count > 0)
                 {
-                    if (CurrentMode == Global.GlobalRepository.FormMode.NEW)
+                    if (CurrentMode == Global.GlobalRepository.FormMode.Add)
                     {
                         if (pvdtVisitReportAreaCauseAction.AsEnumerable().Where(a => Convert.ToDecimal(a["ComplainInwardDetailsId"]) == Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ComplainInwardDetailsId"].Value)).Count() == 0)
                         {
@@ -139,7 +139,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 {
                     if (pvdtVisitReportAreaCauseAction != null && pvdtVisitReportAreaCauseAction.Rows.Count > 0)
                     {
-                        if (CurrentMode == Global.GlobalRepository.FormMode.NEW)
+                        if (CurrentMode == Global.GlobalRepository.FormMode.Add)
                         {
                             foreach (DataRow tmpRow in pvdtVisitReportAreaCauseAction.Select("ComplainInwardDetailsId = " + Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ComplainInwardDetailsId"].Value).ToString()))
                             {

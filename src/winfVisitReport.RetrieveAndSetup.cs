@@ -287,7 +287,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 // Party name is required only for a new document; a loaded one already carries its
                 // party.
-                if (this.CurrentMode == GlobalRepository.FormMode.New && txtPartyName.Tag == null)
+                if (this.CurrentMode == GlobalRepository.FormMode.Add && txtPartyName.Tag == null)
                 {
                     txtPartyName.Focus();
                     txtPartyName.SetError(ResourceAccessor.GetString("CanNotLeftBlank").Replace("<P1>", "Party Name "));

@@ -64,7 +64,7 @@ namespace ServiceManagement.Tests
         {
             Assert.Equal(1, Convert.ToInt32(BLLGlobalFunction.ExecuteQuery("SELECT 1 FROM ComplainInwardDetails WHERE ComplainInwardId = 1", GlobalRepository.Execute.Scalar, null)));
             Assert.Null(BLLGlobalFunction.ExecuteQuery("SELECT 1 FROM ComplainInwardDetails WHERE ComplainInwardId = 99"));
-            Assert.Equal(2, (int)BLLGlobalFunction.ExecuteQuery("SELECT COUNT(1) FROM ComplainManagementDetails CMD LEFT JOIN VisitReportDetails VRD ON CMD.ComplainInwardDetailsId = VRD.ComplainInwardDetailsId  WHERE CMD.ComplainInwardDetailsId = 2 OR ISNULL( VRD.Status, 0 ) <> 2 AND VRD.VisitReportId = 5", GlobalRepository.Execute.ExecuteScalar));
+            Assert.Equal(2, (int)BLLGlobalFunction.ExecuteQuery("SELECT COUNT(1) FROM ComplainManagementDetails CMD LEFT JOIN VisitReportDetails VRD ON CMD.ComplainInwardDetailsId = VRD.ComplainInwardDetailsId  WHERE CMD.ComplainInwardDetailsId = 2 OR ISNULL( VRD.Status, 0 ) <> 2 AND VRD.VisitReportId = 5", GlobalRepository.Execute.Scalar));
             Assert.Equal("Acme Warehouse", BLLGlobalFunction.GetDataFromQuery("SELECT Address1,Address2,Address3 FROM ShippingAddress WHERE AccountMasterId = 3").Rows[0]["Address1"]);
         }
 

@@ -12,13 +12,11 @@ namespace VellaNo.Global
         #region Enums
 
         /// <summary>
-        /// The mode a document form is in. New and NEW are other names of Add.
+        /// The mode a document form is in.
         /// </summary>
         public enum FormMode
         {
             Add,
-            New = Add,
-            NEW = Add,
             Edit,
             Update,
             Copy,
@@ -40,12 +38,11 @@ namespace VellaNo.Global
         }
 
         /// <summary>
-        /// How ExecuteQuery runs its text: both names return the first column of the first row.
+        /// How ExecuteQuery runs its text: Scalar returns the first column of the first row.
         /// </summary>
         public enum Execute
         {
-            Scalar,
-            ExecuteScalar = Scalar
+            Scalar
         }
 
         /// <summary>
