@@ -154,7 +154,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // Commits the pending edit on the binding for the search result
                                 // before colours and UDF values are applied.
                                 this.dgvComplainDetails.DataGridView.BindingContext[dtSearchResult].EndCurrentEdit();
-                                SetColor();
+                                SetRowColour();
                                 // UDF values are set after the reference fields, because the
                                 // source line is known only once they are filled.
                                 SetUDFValues(this.dgvComplainDetails.DataGridView, e);
@@ -371,7 +371,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                                 // Unlike the search-column branch, ConsumptionMasterId is not
                                 // copied from a single match here.
                                 this.dgvComplainDetails.DataGridView.BindingContext[dtSearchResult].EndCurrentEdit();
-                                SetColor();
+                                SetRowColour();
                                 SetUDFValues(this.dgvComplainDetails.DataGridView, e);
                             }
                             else
@@ -576,7 +576,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             }
                         }
                         // Colours are refreshed whether the lookup matched or not.
-                        SetColor();
+                        SetRowColour();
                         // A line that came from an "AMCSERIAL" source is accepted only when
                         // CheckUpdateLoginDetailsTransactionId agrees for its AMCDetails id. In
                         // every other case, UDF values are applied as usual. When the check

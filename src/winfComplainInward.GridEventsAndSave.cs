@@ -216,7 +216,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 // Sorting by a header reorders the rows, so the row colouring is applied again
                 // afterwards.
-                SetColor();
+                SetRowColour();
             }
             catch (Exception ex)
             {

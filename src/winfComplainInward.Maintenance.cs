@@ -139,7 +139,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         /// Loads the distinct fault areas for a parts list and leaves area, cause and action
         /// unselected.
         /// </summary>
-        private void FillAreaActionCuase(decimal consumptionMasterId)
+        private void FillAreaCauseAction(decimal consumptionMasterId)
         {
             try
             {
@@ -391,7 +391,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     decimal consumptionMasterId = Convert.ToInt32(BLLGlobalFunction.ExecuteQuery(strQuery));
                     if (consumptionMasterId > 0)
                     {
-                        FillAreaActionCuase(consumptionMasterId);
+                        FillAreaCauseAction(consumptionMasterId);
                         if (dtComplainAreaCauseAction != null && dtComplainAreaCauseAction.Rows.Count > 0)
                         {
                             // Only rows already recorded for this parts list and the line's

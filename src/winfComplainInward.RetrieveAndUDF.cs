@@ -224,7 +224,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                             rdoSuggestedSpares.Enabled = false;
                         }
                     }
-                    SetColor();
+                    SetRowColour();
                 }
 
             }
@@ -427,12 +427,12 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         }
         #endregion
 
-        #region Method: SetColor
+        #region Method: SetRowColour
         /// <summary>
         /// Rows are tinted by source type, matching the legend colours set in SetColour. Rows from
         /// any other source keep the default colour.
         /// </summary>
-        private void SetColor()
+        private void SetRowColour()
         {
             try
             {
@@ -578,7 +578,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         #region Method: Set SpecificOrder Colour
 
         /// <summary>
-        /// The legend labels are tied to the same two colours that SetColor applies to the grid
+        /// The legend labels are tied to the same two colours that SetRowColour applies to the grid
         /// rows.
         /// </summary>
         protected override void SetColour()

@@ -368,7 +368,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             try
             {
-                SetColor();
+                SetRowColour();
             }
             catch (Exception ex)
             {
@@ -1059,7 +1059,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
                     this.pvdtComplainManagement.Clear();
                     this.pvdtComplainManagement.Load(BLLComplainManagementDetails.Get(this.oComplainManagement.ComplainManagementId, FormId).CreateDataReader());
-                    SetColor();
+                    SetRowColour();
 
                     this.pvdtEmployeeDetailsList.Clear();
                     this.pvdtMaterialRequest.Clear();
@@ -1285,7 +1285,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             {
                 base.SetColour();
                 base.SpecificColour.Clear();
-                // The keys must match the source names that SetColor colours.
+                // The keys must match the source names that SetRowColour colours.
                 base.SpecificColour.Add(GlobalRepository.GetColor(GlobalRepository.ControlColor.AMC), "AMCSerial");
                 base.SpecificColour.Add(GlobalRepository.GetColor(GlobalRepository.ControlColor.SalesInvoice), "Sales Invoice");
             }
@@ -1358,7 +1358,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
             }
         }
 
-        private void SetColor()
+        private void SetRowColour()
         {
             try
             {
@@ -1894,7 +1894,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     // Replaces the grid contents with pending complaints as of the document date.
                     // The previous rows are discarded.
                     this.pvdtComplainManagement.Load(BLLComplainManagementDetails.PendingGet(strquery, this.FormId, this.dtpDocDate.Value).CreateDataReader());
-                    SetColor();
+                    SetRowColour();
 
                     if (pvdtComplainManagement.Rows.Count == 0)
                     {

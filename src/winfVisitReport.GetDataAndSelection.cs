@@ -340,11 +340,11 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     }
                     // The report loads only after every listed compulsory control has passed. If
                     // there is no control list, it loads with no checks.
-                    LoadVistiReport();
+                    LoadVisitReport();
                 }
                 else
                 {
-                    LoadVistiReport();
+                    LoadVisitReport();
                 }
             }
             catch (Exception)
@@ -435,11 +435,11 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         {
             // Row colours are set before the UDF values are carried into the employee grid each
             // time the tab changes.
-            setRowColour();
+            SetRowColour();
             CarryForwardUDFDetails(dgvEmployeeListDetails);
         }
 
-        private void setRowColour()
+        private void SetRowColour()
         {
             try
             {

@@ -190,7 +190,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     decimal employeeAccountMasterId = Convert.ToDecimal(this.dgvEmployeeListDetails.DataGridView["EmployeeAccountMasterId", e.RowIndex].Value);
                     this.dtMaterialIssueDetails.DefaultView.RowFilter = " PartyAccountMasterId = " + employeeAccountMasterId;
 
-                    this.setRowColour();
+                    this.SetRowColour();
                 }
             }
             catch (Exception)
@@ -434,11 +434,11 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
 
         private void dgvComplainManagementDetails_DataGridView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            setRowColour();
+            SetRowColour();
         }
         private void dgvMaterialIssueDetails_DataGridView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            this.setRowColour();
+            this.SetRowColour();
         }
         #endregion Grid state Change
 
@@ -477,7 +477,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
         #region Load ControlList
 
 
-        private void LoadVistiReport()
+        private void LoadVisitReport()
         {
             try
             {
@@ -525,7 +525,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                 this.txtComplainNo.Enabled = false;
                 this.txtPartyName.Enabled = false;
                 this.btnGetData.Enabled = false;
-                this.setRowColour();
+                this.SetRowColour();
 
             }
             catch (Exception)

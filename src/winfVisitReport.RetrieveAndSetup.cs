@@ -173,7 +173,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     btnAmend.Enabled = false;
                 }
 
-                this.setRowColour();
+                this.SetRowColour();
             }
             catch (Exception ex)
             {
