@@ -380,7 +380,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     txtAction.Text = "";
                 }
                 // Items with id 0 or less have no parts list, so the tab is left empty.
-                if (Convert.ToDecimal(dgvComplainDetails.DataGridView.CurrentRow.Cells["ItemMasterId"].Value) > 0)
+                if (dgvComplainDetails.DataGridView.CurrentRow != null && Convert.ToDecimal(dgvComplainDetails.DataGridView.CurrentRow.Cells["ItemMasterId"].Value) > 0)
                 {
                     // The item id is formatted from a decimal before it goes into the text, so the
                     // filter compares against a number. Only the parts list flagged as the default

@@ -135,7 +135,7 @@ namespace VellaNo.Presentation.Windows.ServiceManagement
                     this.txtAction.Text = "";
                 }
 
-                if (Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ComplainInwardDetailsId"].Value) > 0)
+                if (dgvComplainManagementDetails.DataGridView.CurrentRow != null && Convert.ToDecimal(dgvComplainManagementDetails.DataGridView.CurrentRow.Cells["ComplainInwardDetailsId"].Value) > 0)
                 {
                     if (pvdtVisitReportAreaCauseAction != null && pvdtVisitReportAreaCauseAction.Rows.Count > 0)
                     {

@@ -125,6 +125,14 @@ namespace ServiceManagement.Tests
         }
 
         [Fact]
+        public void TheMaintenanceTabWithNoCurrentLineOpensEmpty()
+        {
+            Enter(form, "tabpgMaintainance");
+            Assert.Empty(Messages);
+            Assert.Null(Find<ComboBox>(form, "cboArea").DataSource);
+        }
+
+        [Fact]
         public void SavedComplaintIsViewedByNumberEditedAndDeleted()
         {
             AddLine();

@@ -78,6 +78,20 @@ namespace ServiceManagement.Tests
             Send(grid, 0x202, 0, point);
         }
 
+        /// <summary>Clicks the middle of a control with the left mouse button.</summary>
+        protected static void Click(Control control)
+        {
+            int point = (control.Height / 2) << 16 | (control.Width / 2);
+            Send(control, 0x201, 1, point);
+            Send(control, 0x202, 0, point);
+        }
+
+        /// <summary>Presses a key on a control, as the keyboard does.</summary>
+        protected static void Press(Control control, Keys key)
+        {
+            Send(control, 0x100, (int)key, 0);
+        }
+
         /// <summary>Hands a window message (key or mouse) to a control as the message loop does.</summary>
         static void Send(Control control, int message, int wParam, int lParam)
         {

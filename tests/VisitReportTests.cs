@@ -158,6 +158,27 @@ namespace ServiceManagement.Tests
         }
 
         [Fact]
+        public void TheMaintenanceTabWithNoCurrentLineOpensEmptyAndTheReportStillCloses()
+        {
+            OpenReport();
+            Enter(form, "tabpgMaintainance");
+            Assert.All(Messages, message => Assert.Equal("Party Name  can not be left blank.", message));
+            Messages.Clear();
+            Click(Find<Button>(form, "btnClose"));
+            Assert.True(form.IsDisposed);
+            Assert.Empty(Messages);
+            SelectComplaint();
+            Enter(form, "tabpgMaintainance");
+            Find<ComboBox>(form, "cboArea").Text = "Pump";
+            Find<Button>(form, "btnAdd").PerformClick();
+            Enter(form, "tabpgGeneralDetails");
+            Click(lines, "Remarks", 0);
+            Press(lines, Keys.Tab);
+            Enter(form, "tabpgMaintainance");
+            Assert.Equal("Pump", Find<TextBox>(form, "txtArea").Text);
+        }
+
+        [Fact]
         public void SaveNeedsASelectedComplaintAndAVisitedEmployeeThenGivesANumber()
         {
             Execute("UPDATE AdminExecutiveMaster SET AdminExecutiveAccountMasterId = 1");

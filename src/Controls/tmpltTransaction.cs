@@ -89,6 +89,7 @@ namespace VellaNo.Presentation.Windows.Controls
         readonly int transactionCode;
         bool headerValidated;
         bool shown;
+        bool closing;
         string disableReasons = string.Empty;
 
         #region Constructor
@@ -412,6 +413,22 @@ namespace VellaNo.Presentation.Windows.Controls
             base.OnFormClosing(e);
         }
 
+        /// <summary>
+        /// A document closes without checking its controls, as its Close button, which causes no
+        /// validation, does: Mono's form validates every control it holds when it closes, even
+        /// ones never entered, and stays open when one refuses.
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return closing || base.ValidateChildren();
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            closing = m.Msg == 0x0010; // WM_CLOSE
+            base.WndProc(ref m);
+        }
+
         #endregion
 
         #region Methods the forms call
@@ -726,6 +743,9 @@ namespace VellaNo.Presentation.Windows.Controls
             btnAmend = ToolButton("btnAmend", "&Amend", () => { });
             btnOptions = ToolButton("btnOptions", "&Options", () => { SetOptions(); TransactionFormWiseOptionData = BLLGlobalFunction.GetFormWiseOptions(FormId); });
             btnClose = ToolButton("btnClose", "&Close", Close);
+            // Close checks nothing the user leaves for it (on Mono, neither may the bar it is on).
+            btnClose.CausesValidation = false;
+            tlpnlOCRButtons.CausesValidation = false;
             btnCopy.Visible = false;
             btnAmend.Visible = false;
             lblDisableReason = new Label { Name = "lblDisableReason", Dock = DockStyle.Bottom, AutoSize = true, ForeColor = Color.DarkRed };
