@@ -128,8 +128,12 @@ namespace ServiceManagement.Tests
         public void TheMaintenanceTabWithNoCurrentLineOpensEmpty()
         {
             Enter(form, "tabpgMaintainance");
-            Assert.Empty(Messages);
             Assert.Null(Find<ComboBox>(form, "cboArea").DataSource);
+            Enter(form, "tabpgGeneralDetails");
+            AddLine();
+            Click(lines, "ItemName", 1);
+            Enter(form, "tabpgMaintainance");
+            Assert.Empty(Messages);
         }
 
         [Fact]
